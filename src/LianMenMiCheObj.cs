@@ -1,0 +1,16 @@
+using Game.Message;
+using Game.Event;
+using Game.Protocol;
+using Game.Data;
+using protoc;
+using Game.Utility;
+using UnityEngine;
+
+/// <summary>
+/// Holds one MiCheData record and its position on a scene object.
+/// </summary>
+public class LianMenMiCheObj : MonoBehaviour
+{
+    public protoc.gameproto.MiCheData data;
+    public int pos;
+}

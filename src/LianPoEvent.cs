@@ -1,0 +1,26 @@
+using UnityEngine;
+using BrilaRo.U3D.Event;
+
+/// <summary>
+/// Event that opens the Huangjin Lianpo panel through the global dispatcher.
+/// </summary>
+class LianPoEvent : CEvent
+{
+    BrilaRo.U3D.Event.EventDispatcher _dispatcher;
+    public LianPoEvent(string type,BrilaRo.U3D.Event.EventDispatcher dispatcher) : base(type)
+    {
+        _dispatcher = dispatcher;
+    }
+    public static readonly string Show = "LianPoEvent.Show";
+    public static LianPoEvent UIShow()
+    {
+        LianPoEvent evt = new LianPoEvent(LianPoEvent.Show, BrilaRo.U3D.Event.EventDispatcher.me);
+        return evt;
+    }
+    public void dEvent()
+    {
+        // With a null dispatcher the event is silently dropped.
+        if (this._dispatcher != null)
+            this._dispatcher.dispatchEvent(this);
+    }
+}

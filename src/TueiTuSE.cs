@@ -1,0 +1,40 @@
+using System.Collections.Generic;
+
+using UnityEngine;
+using protocol;
+using protocol.command;
+using NbLab.U3D.Controller;
+using NbLab.U3D.Base;
+using NbLab.U3D.Loader;
+using NbLab.U3D.Event;
+using NbLab.U3D.Util;
+
+using protoc.gameproto;
+using protoc.msg;
+
+public class TueiTuSE : BaseCommand
+{
+    public static readonly TueiTuSE me = new TueiTuSE();
+
+    public bool openTongGuanPanel = false;
+
+    /// <summary>
+    /// Neither this field nor the others are used by the shown code; onRegister adds no listeners.
+    /// </summary>
+    private bool _flag = false;
+
+    public List<EveryStep> cachSteps;
+
+    public GameObject levelWinObj;
+
+    public List<uint> curCityList;
+
+
+    public override void onRegister()
+    {
+        base.onRegister();
+        
+
+    }
+
+}

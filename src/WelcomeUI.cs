@@ -1,0 +1,16 @@
+using UnityEngine;
+using protoc;
+using protoc.gameproto;
+using NbLab.U3D.Event;
+using pEntitys.xml.ArmPropConfig;
+using pEntitys.Config;
+/// <summary>
+/// Adds nothing to BaseView registration.
+/// </summary>
+public class WelcomeUI :BaseView
+{
+    public override void onRegister()
+    {
+        base.onRegister();
+    }
+}

@@ -1,0 +1,107 @@
+using System;
+using UnityEngine;
+
+using BrilaRo.U3D;
+using BrilaRo.U3D.Core;
+using BrilaRo.U3D.Interface;
+using BrilaRo.U3D.Extend;
+using BrilaRo.U3D.IO;
+using BrilaRo.U3D.LocalLog;
+using BrilaRo.U3D.Tick;
+using BrilaRo.U3D.Timer;
+using BrilaRo.U3D.Event;
+using BrilaRo.U3D.Event.Interface;
+using BrilaRo.U3D.Group;
+using BrilaRo.U3D.Loader;
+using BrilaRo.U3D.Extend.Timer;
+using BrilaRo.U3D.Tween;
+using BrilaRo.U3D.UI.Button;
+using BrilaRo.U3D.UI.SlideTouch;
+using BrilaRo.U3D.Bundle;
+
+/// <summary>
+/// Bridge to org.brilaro.GameSdk, the same Java class that miuiCall and MMYCall call.
+/// </summary>
+public class jyCall : SDKCall
+{
+    public string appKey = "YOUR_APP_KEY";
+    public int appId = 0;
+    bool ishorizontal = true;
+
+    const string UCSDK_JAVA_CLASS = "org.brilaro.GameSdk";
+
+    public jyCall() : base() { }
+
+    public override void callSdkApi(String apiName, params object[] args)
+    {
+        using (AndroidJavaClass jc = new AndroidJavaClass(UCSDK_JAVA_CLASS))
+        {
+            jc.CallStatic(apiName, args);
+        }
+    }
+
+    /** 初始化  */
+    public override void initSDK()
+    {
+        // appId, appKey and the landscape flag are passed in this fixed order.
+        callSdkApi("InitSDK", appId, appKey, ishorizontal);
+    }
+
+    /// <summary>
+    /// The six-argument overload does nothing for this channel.
+    /// </summary>
+    public override void pay(float amount, UInt64 goodid, int count, string title, string customInfo, String merchantSign)
+    {
+        
+    }
+
+    public override void pay(float amount, UInt64 goodid, int count, string title, string customInfo)
+    {
+        // Falls back to "无" when the player has no LianMengData.
+        String yueka = "无";
+        if (PlayerSE.me.LianMengData != null)
+        {
+            yueka = PlayerSE.me.LianMengData.membername;
+        }
+        
+        // Ten string arguments in a fixed order. The amount is truncated, e.g. 30.7f becomes "30".
+        // PlayerSE.me, its PlayerLevel and its Data must be non-null.
+        callSdkApi("pay", PlayerSE.me.qYuanBao.ToString(), "vip" + PlayerSE.me.vipLevel.ToString(),
+                PlayerSE.me.PlayerLevel.id.ToString(), yueka, PlayerSE.me.playername,
+                PlayerSE.me.PlayerID.ToString(), "服务器" + PlayerSE.me.Data.quhao.ToString(),
+                ((long)amount).ToString(), customInfo, "充值元宝");
+    }
+	
+	/** 进入个人用户中心
+     */
+    public override void enterUserCenter()
+    {
+        callSdkApi("UserEnter");
+    }
+
+    public override void login()
+    {
+        callSdkApi("Login");
+    }
+
+    public override void logout()
+    {
+        callSdkApi("Logout");
+    }
+
+    public override void exitSDK()
+    {
+        // Exit sends the same Logout call as logout.
+        callSdkApi("Logout");
+    }
+
+    public override string getSessionId()
+    {
+        return string.Empty;
+    }
+    public override void uPointCharge() { }
+
+    public override void enterUI(string business) { }
+
+    public override void submitExtendData(string dataType, string dataStr) { }
+}

@@ -1,0 +1,35 @@
+using System;
+using System.ComponentModel;
+using ProtoBuf;
+using Config;
+namespace protoc
+{
+namespace gameproto
+{
+
+[Serializable, ProtoContract(Name = @"JoinLianMengTattleAck")]
+public partial class JoinLianMengTattleAck : IExtensible
+{
+    /// <summary>
+    /// The reply to JoinLianMengTattleReq.
+    /// </summary>
+    public JoinLianMengTattleAck() {}
+    
+
+    /// <summary>
+    /// A missing err_no reads as 0.
+    /// </summary>
+    private int _err_no = default(int);
+    [ProtoMember(1, IsRequired = false, Name=@"err_no", DataFormat = DataFormat.TwosComplement), DefaultValue(default(int))]
+    public int err_no
+    {
+      get { return _err_no; }
+      set { _err_no = value; }
+    }
+
+  private IExtension extensionObject;
+  IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+    { return Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
+}
+}
+}

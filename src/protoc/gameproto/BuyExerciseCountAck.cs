@@ -1,0 +1,28 @@
+using System;
+using System.ComponentModel;
+using ProtoBuf;
+
+namespace protoc.gameproto
+{
+    [Serializable, ProtoContract(Name = @"BuyExerciseCountAck")]
+    public partial class BuyExerciseCountAck : IExtensible
+    {
+        public BuyExerciseCountAck() { }
+
+        private int _err_no = default(int);
+        /// <summary>
+        /// Zero is not written, so an absent err_no reads as zero. A negative value takes ten bytes
+        /// under TwosComplement.
+        /// </summary>
+        [ProtoMember(1, IsRequired = false, Name = @"err_no", DataFormat = DataFormat.TwosComplement)]
+        [DefaultValue(default(int))]
+        public int err_no
+        {
+            get { return _err_no; }
+            set { _err_no = value; }
+        }
+        private IExtension extensionObject;
+        IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+        { return Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
+    }
+}
