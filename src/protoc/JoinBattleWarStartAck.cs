@@ -1,7 +1,6 @@
 using System;
 using System.ComponentModel;
 using ProtoBuf;
-using Config;
 namespace protoc
 {
 namespace gameproto

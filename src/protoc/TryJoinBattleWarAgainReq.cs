@@ -1,6 +1,5 @@
 using System;
 using ProtoBuf;
-using Config;
 namespace protoc
 {
 namespace gameproto

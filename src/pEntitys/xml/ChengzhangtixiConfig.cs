@@ -1,6 +1,5 @@
 using System.Xml;
 using System.IO;
-using pCustomData;
 using pEntitys.Base;
 using System.Collections.Generic;
 

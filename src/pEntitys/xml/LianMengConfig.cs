@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using pEntitys.Base;
 using System.Xml;
-using pTools;
 
 namespace pEntitys.xml
 {

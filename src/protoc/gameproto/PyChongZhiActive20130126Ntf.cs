@@ -39,7 +39,7 @@ namespace protoc.gameproto
             }
         }
 
-        [ProtoBuf.ProtoMember(2, IsRequired=false, Name="in_active", DataFormat=ProtoBuf.DataFormat.TwosComplement), System.ComponponentModelPlaceholder]
+        [ProtoBuf.ProtoMember(2, IsRequired=false, Name="in_active", DataFormat=ProtoBuf.DataFormat.TwosComplement), System.ComponentModel.DefaultValue(0)]
         public int in_active
         {
             get
