@@ -7,7 +7,6 @@ using ProtoBuf;
 using UnityEngine;
 using LitJson;
 using protoc;
-using SocketModul;
 using protoc.gameproto;
 using pEntitys.Config;
 

@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using NbLab.U3D.Event;
 using protoc;
 using protoc.gameproto;
 using pEntitys.xml;

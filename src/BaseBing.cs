@@ -3,7 +3,6 @@ using System.Collections;
 using System.Collections.Generic;
 using System.Text;
 using NbLab.U3D.Common;
-using protoc.basemessage;
 using protoc.gameproto;
 using UnityEngine;
 using Random = UnityEngine.Random;

@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.IO;
 using NbLab.U3D.Event;
 using protoc;
+using LitJson;
 
 /// <summary>
 /// 界面Helper

@@ -10,6 +10,7 @@ using UnityEngine;
 using NbLab.U3D.Event;
 using protoc;
 using pEntitys.Config;
+using LitJson;
 
 /// <summary>
 /// Base for interface screens. Listeners go on the global dispatcher and are tracked in eventDict,

@@ -2,7 +2,6 @@ using System.Collections.Generic;
 using NbLab.U3D.Event;
 using protoc;
 using UnityEngine;
-using NbLab.U3D;
 using protoc.gameproto;
 
 /// <summary>

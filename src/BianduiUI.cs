@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using NbLab.U3D;
 using UnityEngine;
 using protoc;
 using System.Text;
@@ -8,8 +7,6 @@ using pEntitys.xml;
 using pEntitys.Config;
 using protoc.gameproto;
 using System.Xml.Serialization;
-using NbLab.U3D.Support;
-using NbLab.U3D.Extend;
 using NbLab.U3D.Event;
 
 public class BianduiUI : BaseView

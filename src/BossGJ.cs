@@ -2,6 +2,7 @@ using UnityEngine;
 using protoc;
 using protoc.gameproto;
 using System.Collections.Generic;
+using NbLab.U3D.Event;
 
 /// <summary>
 /// Auto-battle panel: counts down to the next fight, revives automatically while crosses last, asks

@@ -1,5 +1,4 @@
 using protoc;
-using protoc.common;
 using protoc.gameproto;
 
 /// <summary>

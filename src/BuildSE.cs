@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using protoc;
-using protoc.common;
 using protoc.gameproto;
 using UnityEngine;
 

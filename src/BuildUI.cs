@@ -1,10 +1,8 @@
 using UnityEngine;
 using pEntitys.xml;
 using System.Collections.Generic;
-using pEntitys.bean;
 using pEntitys.Config;
 using NbLab.U3D.Event;
-using NbLab.U3D;
 using protoc;
 using protoc.gameproto;
 

@@ -1,8 +1,6 @@
 using UnityEngine;
 using System;
 using System.Collections.Generic;
-using Deilt;
-using NbLab.U3D.Event;
 /// <summary>
 /// Use count for one loaded bundle: the instances in Records plus explicit pack refs. When it
 /// reaches zero, ClearTime is set, and Removed turns true once that time passes.

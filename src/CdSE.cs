@@ -1,5 +1,4 @@
 using NbLab.U3D.Event;
-using NbLab.U3D.Log;
 using protoc;
 using protoc.gameproto;
 using System;

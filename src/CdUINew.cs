@@ -7,8 +7,6 @@
   using ProtoBuf;
   using protoc;
   using protoc.gameproto;
-  using u3dTipsLabWindows;
-  using NbLab.U3D.AudioManager;
   /// <summary>
   /// Panel listing the timed queues in a fixed row layout. Rows 0 to buidlength-1 are building
   /// slots, row buidlength is movement, buidlength+1 is the trial and buidlength+2 is tax. Every

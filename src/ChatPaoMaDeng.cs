@@ -1,9 +1,6 @@
 using UnityEngine;
 using System.Collections;
 using NbLab.U3D.Event;
-using NbLab.U3D.Xml;
-using NbLab.U3D.ResPool;
-using NbLab.U3D;
 using System.Collections.Generic;
 using protoc;
 

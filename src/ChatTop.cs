@@ -1,8 +1,5 @@
 using UnityEngine;
 using NbLab.U3D.Event;
-using NbLab.U3D.Xml;
-using NbLab.U3D.ResPool;
-using NbLab.U3D;
 /// <summary>
 /// Top chat feed; mirrors ChatSE's cached lines on chat or system-message events.
 /// </summary>

@@ -4,7 +4,6 @@ using NbLab.U3D.Event;
 using protoc;
 using protoc.gameproto;
 using ProtoBuf;
-using Net;
 using System.IO;
 using pEntitys.Config;
 using pEntitys.xml;

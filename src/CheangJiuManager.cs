@@ -5,6 +5,7 @@ using UnityEngine;
 using protoc.gameproto;
 using protoc.tableconfig;
 using pEntitys.Config;
+using NbLab.U3D.Event;
 
 /// <summary>
 /// Achievements screen: five category tabs on the left, a list of groups for the selected tab, and

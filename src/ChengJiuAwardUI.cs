@@ -6,6 +6,7 @@ using protoc;
 using protoc.gameproto;
 using protoc.tableconfig;
 using pEntitys.Config;
+using NbLab.U3D.Event;
 
 /// <summary>
 /// Claim screen: one row per claimable achievement id. The player selects one row, and a claim

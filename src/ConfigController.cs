@@ -1,4 +1,3 @@
-using NbLab.U3D.Controller;
 using UnityEngine;
 using System;
 using System.IO;

@@ -2,7 +2,6 @@ using UnityEngine;
 using System;
 using System.Text;
 using System.Collections.Generic;
-using NbLab.U3D;
 using NbLab.U3D.Event;
 
 public class Console : MonoBehaviour

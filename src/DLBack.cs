@@ -1,6 +1,7 @@
 using System;
 using NbLab.U3D.Event;
 using UnityEngine;
+using LitJson;
 
 public class DLBack : BaseView
 {

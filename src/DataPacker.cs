@@ -2,10 +2,8 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using ProtoBuf;
-using Config;
 using protoc;
 using protoc.gameproto;
-using NbLab.U3D.Event;
 
 /*
  *  这是网络包解析类

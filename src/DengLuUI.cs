@@ -3,8 +3,6 @@ using System.Collections.Generic;
 using System.IO;
 using NbLab.U3D.Event;
 using UnityEngine;
-using NbLab.U3D;
-using NbLab.U3D.Utility;
 using protoc.gameproto;
 using protoc;
 using protoc.loginclient;

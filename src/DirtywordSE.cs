@@ -1,4 +1,3 @@
-using NbLab.U3D.FrameWork.Core;
 
 /// <summary>
 /// Registers a masker that replaces each configured banned word with "*"; the list is read once

@@ -1,6 +1,5 @@
 using UnityEngine;
 using System.Collections.Generic;
-using NbLab.U3D;
 using NbLab.U3D.Event;
 
 /// <summary>

@@ -1,7 +1,6 @@
 using UnityEngine;
 using System.Collections;
 using System.Collections.Generic;
-using NbLab.U3D.Event;
 using protoc;
 using protoc.gameproto;
 

@@ -1,15 +1,11 @@
 using System;
 using System.Collections;
 using System.Collections.Generic;
-using Fenratro.Data;
-using Fenratro.Data.Pey_Data;
 using pEntitys;
 using pEntitys.Config;
-using pEntitys.GuideLeadConfig;
 using protoc.gameproto;
 using protoc.tableconfig;
 using UnityEngine;
-using WndFormKit;
 
 /// <summary>
 /// Win or loss panel; it closes itself after ten seconds unless the player closes it first.

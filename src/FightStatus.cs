@@ -1,11 +1,9 @@
 using System;
 using System.Collections.Generic;
-using Pey_GameEvents;
 using NbLab.U3D.Event;
 using protoc.tableconfig;
 using pEntitys.Config;
 using protoc.gameproto;
-using Fenratro.Data;
 
 /// <summary>
 /// Pausing stats panel listing up to five units per side; any click closes it and resumes through

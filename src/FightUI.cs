@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using NbLab.U3D.Event;
-using NbLab.U3D.View;
 using protoc.gameproto;
 using UnityEngine;
 using Random = UnityEngine.Random;

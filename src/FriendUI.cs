@@ -1,9 +1,7 @@
 using System;
 using System.Collections.Generic;
 using UnityEngine;
-using cmd;
 using protoc;
-using TsyNetwork;
 using NbLab.U3D.Event;
 
 /// <summary>

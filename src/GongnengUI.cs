@@ -1,10 +1,8 @@
 using UnityEngine;
 using System.Collections.Generic;
-using BrilaRo.U3D.Event;
+using NbLab.U3D.Event;
 using protoc;
 using protoc.gameproto;
-using protocCommand;
-using App.Tip;
 
 
 /// <summary>

@@ -1,8 +1,6 @@
 using System;
 using System.Collections.Generic;
-using NbLab.U3D.Event;
 using UnityEngine;
-using NbLab.U3D.FrameWork.Core;
 using System.Xml.Linq;
 using System.Xml.Schema;
 using System.Xml.Serialization;

@@ -1,5 +1,4 @@
 using UnityEngine;
-using NbLab.U3D.Event;
 
 /// <summary>
 /// Blinks the "clip" child while isPlay is set; it is shown on register so it starts visible.

@@ -1,8 +1,6 @@
 using System.Collections.Generic;
 using UnityEngine;
 using protoc;
-using NbLab.U3D.Net;
-using NbLab.U3D.Scene;
 using NbLab.U3D.Event;
 
 /// <summary>

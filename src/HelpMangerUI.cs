@@ -1,8 +1,6 @@
 using System;
 using UnityEngine;
 using System.Collections.Generic;
-using BrilaRo.U3D.Event;
-using App.Tip;
 
 /// <summary>
 /// Help window: lists the sections of the ReadData named by "winname" as stacked title/context

@@ -1,6 +1,4 @@
 using UnityEngine;
-using NbLab.U3D.Loader;
-using NbLab.U3D.Event;
 
 
 

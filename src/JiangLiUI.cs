@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using UnityEngine;
-using NbLab.U3D.Event;
 using protoc;
 /// <summary>
 /// Reward popup: one pooled box per granted entry under "Table", then the background and confirm

@@ -1,6 +1,5 @@
 using UnityEngine;
 using System.Collections.Generic;
-using NbLab.U3D;
 using protoc;
 using protoc.gameproto;
 using protoc.tableconfig;

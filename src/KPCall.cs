@@ -1,5 +1,4 @@
 using System;
-using NbLab.U3D.Event;
 using UnityEngine;
 using System.Net.Sockets;
 

@@ -1,9 +1,5 @@
 using UnityEngine;
 using System.Collections.Generic;
-using Game.Message;
-using NbLab.U3D.Event;
-using Game.Event;
-using NbLab.U3D.Utility;
 using protoc;
 /// <summary>
 /// 拉霸机

@@ -1,9 +1,4 @@
-using Game.Message;
-using Game.Event;
-using Game.Protocol;
-using Game.Data;
 using protoc;
-using Game.Utility;
 using UnityEngine;
 
 /// <summary>

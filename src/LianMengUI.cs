@@ -6,7 +6,6 @@ using protoc;
 using pEntitys.xml;
 using System.Linq;
 using NbLab.U3D.Event;
-using XmlConfig;
 
 public class LianMengUI : BaseView
 {

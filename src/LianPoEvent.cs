@@ -1,5 +1,5 @@
 using UnityEngine;
-using BrilaRo.U3D.Event;
+using NbLab.U3D.Event;
 
 /// <summary>
 /// Event that opens the Huangjin Lianpo panel through the global dispatcher.

@@ -5,8 +5,6 @@ using UnityEngine;
 using protoc;
 using protoc.gameproto;
 using pEntitys.xml;
-using NbLab.U3D;
-using NbLab.U3D.Event;
 
 
 

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using NbLab.U3D.Event;
 using protoc;
 using protoc.gameproto;
 using UnityEngine;

@@ -1,5 +1,4 @@
 using UnityEngine;
-using NbLab.U3D.Controller;
 using System.IO;
 using NbLab.U3D.Event;
 using System;

@@ -2,8 +2,6 @@ using System;
 using System.Collections.Generic;
 using NbLab.U3D.Event;
 using UnityEngine;
-using NbLab.U3D;
-using NbLab.U3D.Utility;
 using protoc.gameproto;
 using protoc;
 using protoc.loginclient;

@@ -2,13 +2,11 @@ using UnityEngine;
 using System;
 using System.Collections.Generic;
 using System.Collections;
-using pLogin.api;
 using System.Linq;
 using protoc;
 using pEntitys.Config;
 using protoc.gameproto;
 using NbLab.U3D.Event;
-using NProto;
 using System.Text;
 
 /// <summary>

@@ -3,7 +3,6 @@ using protoc;
 using pEntitys;
 using pEntitys.Config;
 using System.Collections.Generic;
-using Zalbedex.Holder;
 
 using protoc.gameproto;
 using NbLab.U3D.Event;

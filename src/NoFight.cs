@@ -1,6 +1,5 @@
 using System;
 using NbLab.U3D.Event;
-using NbLab.U3D.View;
 using pEntitys.xml;
 using UnityEngine;
 

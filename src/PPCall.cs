@@ -1,4 +1,3 @@
-using NbLab.U3D.Event;
 using UnityEngine;
 /// <summary>
 /// Android bridge for the PP store: each API call is forwarded as a static method on the Java class

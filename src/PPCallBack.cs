@@ -2,7 +2,6 @@ using UnityEngine;
 using System;
 using LitJson;
 using NbLab.U3D.Event;
-using UnityEngine.SocialPlatforms.Impl;
 
 /// <summary>
 /// SDK被调回

@@ -2,9 +2,6 @@ using System;
 using System.IO;
 using System.Timers;
 using UnityEngine;
-using NbLab.U3D;
-using NbLab.U3D.Event;
-using NbLab.U3D.Mvc;
 using ProtoBuf;
 using protoc;
 

@@ -2,7 +2,6 @@ using System.Collections;
 using System.Collections.Generic;
 using System;
 using NbLab.U3D.Event;
-using NbLab.U3D.UI;
 
 /// <summary>
 /// Shows paged list data as one PageView per page under rootGrid, keeping up to CacheLength pages

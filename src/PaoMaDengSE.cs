@@ -1,4 +1,3 @@
-using NbLab.U3D.Event;
 using protoc.gameproto;
 using protoc;
 

@@ -4,7 +4,6 @@ using NbLab.U3D.Event;
 using pEntitys.xml;
 using protoc;
 using protoc.gameproto;
-using pattern;
 using skillItem = pEntitys.xml.SkillConfig.skillItem;
 
 

@@ -1,5 +1,4 @@
 using UnityEngine;
-using NbLab.U3D.Event;
 public class QuitManager : BaseView
 {
 	private GameObject mBGMobj;

@@ -1,11 +1,9 @@
 using UnityEngine;
 using System;
 using System.Collections.Generic;
-using NbLab.U3D;
 using NbLab.U3D.Event;
 using protoc.gameproto;
 using protoc.tableconfig;
-using NbLab.Net;
 using protoc;
 using pEntitys.xml;
 using pEntitys;

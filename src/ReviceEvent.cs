@@ -2,7 +2,6 @@ using System;
 using NbLab.U3D.Event;
 using System.IO;
 using protoc;
-using NbLab.U3D;
 using UnityEngine;
 using System.Diagnostics;
 

@@ -3,7 +3,6 @@ using System.Collections;
 using System.Collections.Generic;
 using UnityEngine;
 using NbLab.U3D.Event;
-using NbLab.U3D.Storage;
 using protoc;
 using protoc.gameproto;
 

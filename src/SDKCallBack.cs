@@ -1,5 +1,4 @@
 using LitJson;
-using NbLab.U3D.Event;
 using UnityEngine;
 
 /// <summary>

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System;
 using protoc;
 using protoc.gameproto;
-using NbLab.U3D;
 using NbLab.U3D.Event;
 using pEntitys.Config;
 

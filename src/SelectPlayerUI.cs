@@ -3,10 +3,7 @@ using UnityEngine;
 using System.Threading;
 using protoc;
 using protoc.loginclient;
-using NbLab.U3D;
 using NbLab.U3D.Event;
-using NbLab.U3D.Sound;
-using piSDK;
 using protoc.gameproto;
 
 

@@ -1,5 +1,4 @@
 using UnityEngine;
-using NbLab.U3D;
 using protoc;
 using protoc.gameproto;
 using pEntitys.xml;

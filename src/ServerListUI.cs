@@ -2,6 +2,7 @@ using UnityEngine;
 using System.Collections.Generic;
 using protoc;
 using protoc.gameproto;
+using LitJson;
 /// <summary>
 /// Server list and login screen. Downloads the server list, verifies the store account over the
 /// web, then walks ConnectState 0→1 (login server) and 2→3 (gateway) as each socket reports

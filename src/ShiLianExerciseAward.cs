@@ -2,7 +2,6 @@ using UnityEngine;
 using System;
 using protoc;
 using protoc.gameproto;
-using NbLab.U3D;
 using NbLab.U3D.Event;
 
 	/// <summary>

@@ -1,9 +1,6 @@
 using System;
 using System.Collections.Generic;
 using UnityEngine;
-using NbLab.U3D;
-using NbLab.U3D.UI;
-using NbLab.U3D.NGUI;
 using protoc;
 using protoc.gameproto;
 using pEntitys.Config;

@@ -1,10 +1,7 @@
 using System.Collections.Generic;
 using protoc;
 using protoc.gameproto;
-using NbLab.U3D;
 using pEntitys.xml;
-using NbLab.U3D.UI;
-using NbLab.U3D.NGUI;
 using NbLab.U3D.Event;
 using pEntitys.Config;
 using UnityEngine;

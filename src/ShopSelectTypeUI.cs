@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using NbLab.U3D.Event;
 using UnityEngine;
 
 /// <summary>

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using UnityEngine;
 using NbLab.U3D.Event;
-using NbLab.U3D.Loader;
 using protoc;
 using protoc.gameproto;
 using protoc.tableconfig;

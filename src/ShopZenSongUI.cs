@@ -1,8 +1,6 @@
 using System;
 using System.Collections.Generic;
 using UnityEngine;
-using NbLab.U3D.Event;
-using NbLab.U3D.Loader;
 
 using protoc;
 using protoc.gameproto;

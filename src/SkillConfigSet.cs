@@ -4,7 +4,6 @@ using protoc.gameproto;
 using UnityEngine;
 using pEntitys.xml;
 using pEntitys;
-using NbLab.U3D.Component;
 /// <summary>
 /// 战斗技能动作配置
 /// </summary>

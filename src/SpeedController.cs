@@ -1,8 +1,8 @@
 using System.Text;
-using NbLab.U3D.Controller;
 using protoc;
 using System;
 using UnityEngine;
+using NbLab.U3D.Event;
 
 /// <summary>
 /// Tracks bytes sent and received since the first send, ping, and frame rate.

@@ -1,5 +1,4 @@
 using System.Net.Sockets;
-using NbLab.U3D;
 using UnityEngine;
 
 public class StateObject 

@@ -1,7 +1,6 @@
 using System;
 using System.Linq;
 using UnityEngine;
-using NbLab.U3D.Event;
 using protoc;
 
 /// <summary>

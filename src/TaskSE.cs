@@ -1,11 +1,6 @@
 using UnityEngine;
-using protocol.command;
 using System;
 using System.Collections.Generic;
-using NbLab.U3D.Controller;
-using NbLab.U3D.Base;
-using protocol;
-using protoc.msg;
 using protoc.gameproto;
 using protoc;
 public class TaskSE : BaseCommand

@@ -1,4 +1,3 @@
-using NbLab.U3D.Event;
 using System.Collections.Generic;
 using UnityEngine;
 using Event = NbLab.U3D.Event.CEvent;

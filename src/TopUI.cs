@@ -2,7 +2,6 @@ using UnityEngine;
 using System.Collections;
 using System.Collections.Generic;
 using System;
-using NbLab.U3D.Event;
 using protoc.gameproto;
 using Event = NbLab.U3D.Event.CEvent;
 

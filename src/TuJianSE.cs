@@ -1,16 +1,8 @@
 using System.Collections.Generic;
 
 using UnityEngine;
-using protocol;
-using protocol.command;
-using NbLab.U3D.Controller;
-using NbLab.U3D.Base;
-using NbLab.U3D.Loader;
-using NbLab.U3D.Event;
-using NbLab.U3D.Util;
 
 using protoc.gameproto;
-using protoc.msg;
 
 public class TuJianSE : BaseCommand
 {

@@ -5,7 +5,6 @@ using pEntitys.xml;
 using pEntitys;
 using protoc;
 using protoc.gameproto;
-using pEntitys.entityEnums;
 
 public class TueiTuLevelControl : BaseView
 {

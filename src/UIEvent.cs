@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using UnityEngine;
 using NbLab.U3D.Event;
-using NbLab.U3D.FrameWork.Core;
 
 /// <summary>
 /// 帮助系列指引事件

@@ -1,5 +1,3 @@
-using NbLab.U3D;
-using NbLab.U3D.Mvc;
 using UnityEngine;
 
 public class UIRecord : MonoBehaviour

@@ -3,8 +3,6 @@ using System.Collections.Generic;
 using UnityEngine;
 using NbLab.U3D.Event;
 using PigeonCoopToolkit.Effects.Trails;
-using Config;
-using Deilt;
 /// <summary>
 /// Tracks every open panel per parent tag, keyed by layer id, and puts each new panel in front of
 /// those already shown under that parent.

@@ -1,6 +1,7 @@
 using System;
 using UnityEngine;
 using NbLab.U3D.Event;
+using LitJson;
 
 /// <summary>
 /// Handles plugin callbacks for the WDJ SDK; assumes AppContext.me.Sdk is a WDJCall, otherwise

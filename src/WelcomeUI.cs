@@ -1,8 +1,6 @@
 using UnityEngine;
 using protoc;
 using protoc.gameproto;
-using NbLab.U3D.Event;
-using pEntitys.xml.ArmPropConfig;
 using pEntitys.Config;
 /// <summary>
 /// Adds nothing to BaseView registration.

@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using NbLab.U3D.UI;
 using pEntitys.xml;
 using UnityEngine;
 

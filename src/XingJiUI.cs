@@ -2,17 +2,10 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Text;
-using Assets.Scripts.UI;
-using NbLab.U3D;
 using NbLab.U3D.Event;
-using NbLab.U3D.Loader;
-using NbLab.U3D.UI;
-using NbLab.U3D.UI.Event;
-using NbLab.U3D.UI.Helpers;
 using UnityEngine;
 using pEntitys.xml;
 using pEntitys.Config;
-using NbLab.NET.Command;
 using protoc;
 using protoc.gameproto;
 

@@ -1,5 +1,6 @@
 using UnityEngine;
 using System.Collections.Generic;
+using NbLab.U3D.Event;
 
 /// <summary>
 /// Lets the player pick one of the five formation slots as the squad's commander and reports the

@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using UnityEngine;
-using NbLab.U3D.UI;
 using NbLab.U3D.Event;
 
 

@@ -1,6 +1,5 @@
 using UnityEngine;
 using System.Collections.Generic;
-using CyveRia.Utils;
 using NbLab.U3D.Event;
 using protoc;
 using gameproto = protoc.gameproto;

@@ -1,12 +1,9 @@
 using System.Collections.Generic;
 
 using UnityEngine;
-using NbLab.U3D.Event;
 using protoc;
 using pEntitys.Config;
-using pUtils;
 using pEntitys.xml.SkillConfig;
-using pEntitys.xml.ArmPropConfig;
 
 
 /// <summary>

@@ -1,6 +1,3 @@
-using NbLab.U3D.Event;
-using CyveRia.Content;
-using CyveRia.Utils;
 using protoc;
 using protoc.gameproto;
 using UnityEngine;

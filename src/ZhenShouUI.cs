@@ -1,8 +1,6 @@
 using System;
 using System.Collections.Generic;
 using NbLab.U3D.Event;
-using CyveRia.Content;
-using CyveRia.Utils;
 using protoc;
 using protoc.gameproto;
 using UnityEngine;

@@ -3,7 +3,6 @@ using NbLab.U3D.Event;
 using System.Collections.Generic;
 using protoc;
 using protoc.gameproto;
-using NbLab.Core;
 public class ZhuangBeiUI : BaseView
 {
     TabHelper mMenuHelper;

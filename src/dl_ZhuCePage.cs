@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using UnityEngine;
+using LitJson;
 
 /// <summary>
 /// Registration page: sends the sign-up form to the web service and turns the reply into an error

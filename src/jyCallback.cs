@@ -1,23 +1,8 @@
 using System;
 using UnityEngine;
 
-using BrilaRo.U3D;
-using BrilaRo.U3D.Core;
-using BrilaRo.U3D.Interface;
-using BrilaRo.U3D.Extend;
-using BrilaRo.U3D.IO;
-using BrilaRo.U3D.LocalLog;
-using BrilaRo.U3D.Tick;
-using BrilaRo.U3D.Timer;
-using BrilaRo.U3D.Event;
-using BrilaRo.U3D.Event.Interface;
-using BrilaRo.U3D.Group;
-using BrilaRo.U3D.Loader;
-using BrilaRo.U3D.Extend.Timer;
-using BrilaRo.U3D.Tween;
-using BrilaRo.U3D.UI.Button;
-using BrilaRo.U3D.UI.SlideTouch;
-using BrilaRo.U3D.Bundle;
+using NbLab.U3D.Event;
+using LitJson;
 
 /// <summary>
 /// Handler for this channel. Every handler casts the active SDK to miuiCall, so it runs only while

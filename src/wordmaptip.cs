@@ -2,7 +2,6 @@ using UnityEngine;
 using System.Collections.Generic;
 using protoc;
 using System;
-using NetEntity;
 using pEntitys.Config;
 
 
