@@ -31,6 +31,9 @@ namespace protoc.gameproto {
     
     [global::ProtoBuf.ProtoEnum(Name="GetYouVIPGift", Value=7)]
     GetYouVIPGift = 7,
+    
+    [global::ProtoBuf.ProtoEnum(Name="Vip", Value=8)]
+    Vip = 8,
   }
   
   [global::ProtoBuf.ProtoContract(Name="E_FRIEND_ACTION")]
@@ -129,6 +132,9 @@ namespace protoc.gameproto {
     
     [global::ProtoBuf.ProtoEnum(Name="e_zhen_ji_dlg", Value=4)]
     e_zhen_ji_dlg = 4,
+    
+    [global::ProtoBuf.ProtoEnum(Name="e_not_show_dlg", Value=5)]
+    e_not_show_dlg = 5,
   }
   
   [global::ProtoBuf.ProtoContract(Name="INSPIRE_EFFECT")]

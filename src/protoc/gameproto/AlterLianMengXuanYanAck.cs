@@ -1,0 +1,32 @@
+using System;
+using System.ComponentModel;
+using ProtoBuf;
+
+namespace protoc.gameproto
+{
+    [Serializable, ProtoContract(Name = @"AlterLianMengXuanYanAck")]
+    public partial class AlterLianMengXuanYanAck : IExtensible
+    {
+        public AlterLianMengXuanYanAck() { }
+
+        private int _error_no = default(int);
+        [ProtoMember(1, IsRequired = false, Name = @"error_no", DataFormat = DataFormat.TwosComplement)]
+        [DefaultValue(default(int))]
+        public int error_no
+        {
+            get { return _error_no; }
+            set { _error_no = value; }
+        }
+        private string _strxuanyan = "";
+        [ProtoMember(2, IsRequired = false, Name = @"strxuanyan", DataFormat = DataFormat.Default)]
+        [DefaultValue("")]
+        public string strxuanyan
+        {
+            get { return _strxuanyan; }
+            set { _strxuanyan = value; }
+        }
+        private IExtension extensionObject;
+        IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+        { return Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
+    }
+}

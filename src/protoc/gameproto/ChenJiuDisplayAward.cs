@@ -1,0 +1,32 @@
+using System;
+using System.ComponentModel;
+using ProtoBuf;
+
+namespace protoc.gameproto
+{
+    [Serializable, ProtoContract(Name = @"ChenJiuDisplayAward")]
+    public partial class ChenJiuDisplayAward : IExtensible
+    {
+        public ChenJiuDisplayAward() { }
+
+        private uint _id = default(uint);
+        [ProtoMember(1, IsRequired = false, Name = @"id", DataFormat = DataFormat.TwosComplement)]
+        [DefaultValue(default(uint))]
+        public uint id
+        {
+            get { return _id; }
+            set { _id = value; }
+        }
+        private uint _award = default(uint);
+        [ProtoMember(2, IsRequired = false, Name = @"award", DataFormat = DataFormat.TwosComplement)]
+        [DefaultValue(default(uint))]
+        public uint award
+        {
+            get { return _award; }
+            set { _award = value; }
+        }
+        private IExtension extensionObject;
+        IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+        { return Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
+    }
+}

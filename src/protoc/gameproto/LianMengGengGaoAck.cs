@@ -1,0 +1,32 @@
+using System;
+using System.ComponentModel;
+using ProtoBuf;
+
+namespace protoc.gameproto
+{
+    [Serializable, ProtoContract(Name = @"LianMengGengGaoAck")]
+    public partial class LianMengGengGaoAck : IExtensible
+    {
+        public LianMengGengGaoAck() { }
+
+        private int _err_no = default(int);
+        [ProtoMember(1, IsRequired = false, Name = @"err_no", DataFormat = DataFormat.TwosComplement)]
+        [DefaultValue(default(int))]
+        public int err_no
+        {
+            get { return _err_no; }
+            set { _err_no = value; }
+        }
+        private string _str = "";
+        [ProtoMember(2, IsRequired = false, Name = @"str", DataFormat = DataFormat.Default)]
+        [DefaultValue("")]
+        public string str
+        {
+            get { return _str; }
+            set { _str = value; }
+        }
+        private IExtension extensionObject;
+        IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+        { return Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
+    }
+}

@@ -1,0 +1,32 @@
+using System;
+using System.ComponentModel;
+using ProtoBuf;
+
+namespace protoc.gameproto
+{
+    [Serializable, ProtoContract(Name = @"LvlupBuildingReq")]
+    public partial class LvlupBuildingReq : IExtensible
+    {
+        public LvlupBuildingReq() { }
+
+        private BUILDING_KIND _building_kind = default(BUILDING_KIND);
+        [ProtoMember(1, IsRequired = false, Name = @"building_kind", DataFormat = DataFormat.TwosComplement)]
+        [DefaultValue(default(BUILDING_KIND))]
+        public BUILDING_KIND building_kind
+        {
+            get { return _building_kind; }
+            set { _building_kind = value; }
+        }
+        private int _building_pos = default(int);
+        [ProtoMember(2, IsRequired = false, Name = @"building_pos", DataFormat = DataFormat.TwosComplement)]
+        [DefaultValue(default(int))]
+        public int building_pos
+        {
+            get { return _building_pos; }
+            set { _building_pos = value; }
+        }
+        private IExtension extensionObject;
+        IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+        { return Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
+    }
+}

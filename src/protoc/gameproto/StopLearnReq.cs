@@ -1,0 +1,32 @@
+using System;
+using System.ComponentModel;
+using ProtoBuf;
+
+namespace protoc.gameproto
+{
+    [Serializable, ProtoContract(Name = @"StopLearnReq")]
+    public partial class StopLearnReq : IExtensible
+    {
+        public StopLearnReq() { }
+
+        private ulong _arm_id = default(ulong);
+        [ProtoMember(1, IsRequired = false, Name = @"arm_id", DataFormat = DataFormat.TwosComplement)]
+        [DefaultValue(default(ulong))]
+        public ulong arm_id
+        {
+            get { return _arm_id; }
+            set { _arm_id = value; }
+        }
+        private LEARN_KIND _kind = default(LEARN_KIND);
+        [ProtoMember(2, IsRequired = false, Name = @"kind", DataFormat = DataFormat.TwosComplement)]
+        [DefaultValue(default(LEARN_KIND))]
+        public LEARN_KIND kind
+        {
+            get { return _kind; }
+            set { _kind = value; }
+        }
+        private IExtension extensionObject;
+        IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+        { return Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
+    }
+}
