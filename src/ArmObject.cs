@@ -7,6 +7,7 @@ using protoc.tableconfig;
 using pEntitys.Config;
 using UnityEngine;
 using pEntitys.xml;
+using LEARN_KIND = protoc.tableconfig.LEARN_KIND;
 
 public class ArmObject
 {

@@ -1,6 +1,7 @@
 using UnityEngine;
 using System.Collections.Generic;
 using protoc.gameproto;
+using protoc;
 
 public class BossWarPaiMin : BaseView
 {

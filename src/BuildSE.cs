@@ -244,7 +244,7 @@ public class BuildSE : BaseCommand
             SpaceMsgs.Add(response.msg);
             // In the success case BuildChange is dispatched twice: once here and once after the
             // removal.
-            dEvent<DataChangeEvent>(new DataChangeEvent(DataChangeEvent.BuildChange, null, "ChaiChuBuildingAck"));
+            dEvent(new DataChangeEvent(DataChangeEvent.BuildChange, null, "ChaiChuBuildingAck"));
         }
 
         // Only the first building at the position is removed. A missing position leaves the list
@@ -264,7 +264,7 @@ public class BuildSE : BaseCommand
 
             Debug.Log("删除建筑咯咯咯");
         }
-        dEvent<DataChangeEvent>(new DataChangeEvent(DataChangeEvent.BuildChange, null, "DelBuilding"));
+        dEvent(new DataChangeEvent(DataChangeEvent.BuildChange, null, "DelBuilding"));
     }
 
     /// <summary>
@@ -289,7 +289,7 @@ public class BuildSE : BaseCommand
             Debug.Log("移除掉没有");
             buildList.RemoveAt(i);
         }
-        dEvent<DataChangeEvent>(new DataChangeEvent(DataChangeEvent.BuildChange, null, "DelBuilding"));
+        dEvent(new DataChangeEvent(DataChangeEvent.BuildChange, null, "DelBuilding"));
     }
 
     private void onAddBuilding(ReviceEvent eReviceEvent)
@@ -315,7 +315,7 @@ public class BuildSE : BaseCommand
                 SpaceMsgs.RemoveAt(index);
             }
         }
-        dEvent<DataChangeEvent>(new DataChangeEvent(DataChangeEvent.BuildChange, newbd, "AddBuilding"));
+        dEvent(new DataChangeEvent(DataChangeEvent.BuildChange, newbd, "AddBuilding"));
     }
 
     /*获取建筑格位信息*/
@@ -327,7 +327,7 @@ public class BuildSE : BaseCommand
         {
             SpaceMsgs.Add(vue);
         }
-        dEvent<DataChangeEvent>(new DataChangeEvent(DataChangeEvent.BuildInit, null, "AvailableSpaceListAck"));
+        dEvent(new DataChangeEvent(DataChangeEvent.BuildInit, null, "AvailableSpaceListAck"));
     }
 
     /*获取角色建筑信息*/
@@ -372,8 +372,8 @@ public class BuildSE : BaseCommand
                     // the kind. Stop at the first match so the events fire once.
                     item.bd_kind = response.building_kind;
                     item.bd_level = response.building_level;
-                    dEvent<DataChangeEvent>(new DataChangeEvent(DataChangeEvent.BuildUpgradeChange, item, string.Empty));
-                    dEvent<DataChangeEvent>(new DataChangeEvent(DataChangeEvent.BuildChange, null, "LvlupBuildingAck"));
+                    dEvent(new DataChangeEvent(DataChangeEvent.BuildUpgradeChange, item, string.Empty));
+                    dEvent(new DataChangeEvent(DataChangeEvent.BuildChange, null, "LvlupBuildingAck"));
                     break;
                 }
             }

@@ -1,6 +1,7 @@
 using UnityEngine;
 using protoc;
 using System.Collections.Generic;
+using gameproto = protoc.gameproto;
 
 /// <summary>
 /// This command receives the battle-mode notices from the server and re-raises each one as a

@@ -6,6 +6,7 @@ using System.Collections.Generic;
 
 using protoc.gameproto;
 using NbLab.U3D.Event;
+using protoc.tableconfig;
 
 /// <summary>
 /// Market screen for hero listings. Filters live in searchData under keys 1 to 4 (quality, class,

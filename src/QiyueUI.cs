@@ -6,6 +6,7 @@ using NbLab.U3D.Event;
 using protoc;
 using protoc.gameproto;
 using pEntitys.Config;
+using protoc.tableconfig;
 
 /// <summary>
 /// Commission task screen with three task tabs on the left, the selected task's details, the city

@@ -5,6 +5,14 @@ using protoc.gameproto;
 using protoc;
 public class TaskSE : BaseCommand
 {
+	/// <summary>
+	/// A task's state as the server reports it (TaskItem.state): 1 is done, its award not yet taken.
+	/// </summary>
+	public enum TASKSTATE
+	{
+		UNFINISH = 0,
+		FINISH = 1
+	}
 
 
 	public static TaskSE me=new TaskSE();

@@ -1,6 +1,7 @@
 using UnityEngine;
 
 using protoc.gameproto;
+using protoc;
 
 /// <summary>
 /// 红点

@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using UnityEngine;
 
 using protoc.gameproto;
+using protoc;
 
 public class TuJianSE : BaseCommand
 {

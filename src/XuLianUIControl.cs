@@ -6,6 +6,7 @@ using protoc;
 using protoc.gameproto;
 using protoc.tableconfig;
 using pEntitys.xml;
+using LEARN_KIND = protoc.gameproto.LEARN_KIND;
 
 public class XuLianUIControl : BaseView
 {

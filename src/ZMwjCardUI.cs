@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using UnityEngine;
 using protoc;
 using pEntitys.Config;
-using pEntitys.xml.SkillConfig;
+using skillItem = pEntitys.xml.SkillConfig.skillItem;
 
 
 /// <summary>

@@ -6,6 +6,8 @@ using System;
 using System.Linq;
 using pEntitys;
 using pEntitys.Config;
+using gameproto = protoc.gameproto;
+using tableconfig = protoc.tableconfig;
 
 /// <summary>
 /// Screen for appointing generals to official posts. `_list` holds the appointments as currently

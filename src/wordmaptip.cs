@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using protoc;
 using System;
 using pEntitys.Config;
+using protoc.tableconfig;
 
 
 /// <summary>
