@@ -8,7 +8,6 @@ using NbLab.U3D.Utility;
 using protoc.gameproto;
 using protoc;
 using protoc.loginclient;
-using LuaInterface;
 public class DengLuUI:BaseView
 {
 	public int ConnectState = 0;

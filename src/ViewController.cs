@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using UnityEngine;
 using NbLab.U3D.Event;
-using PigeonCoopToolkit.Effects.Trails;
 using Config;
 using Deilt;
 /// <summary>

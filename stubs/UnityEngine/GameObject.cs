@@ -82,6 +82,15 @@ namespace UnityEngine
 			return null;
 		}
 
+		/// <summary>The components of type T already on this object (never adds one).</summary>
+		public T[] GetComponents<T>() where T : Component
+		{
+			List<T> found = new List<T>();
+			foreach (Component c in components)
+				if (c is T typed && !c.destroyed) found.Add(typed);
+			return found.ToArray();
+		}
+
 		public T GetComponentInChildren<T>() where T : Component
 		{
 			T[] all = GetComponentsInChildren<T>();
