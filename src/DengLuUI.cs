@@ -6,7 +6,6 @@ using UnityEngine;
 using protoc.gameproto;
 using protoc;
 using protoc.loginclient;
-using LuaInterface;
 public class DengLuUI:BaseView
 {
 	public int ConnectState = 0;
