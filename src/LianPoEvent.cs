@@ -6,15 +6,15 @@ using NbLab.U3D.Event;
 /// </summary>
 class LianPoEvent : CEvent
 {
-    BrilaRo.U3D.Event.EventDispatcher _dispatcher;
-    public LianPoEvent(string type,BrilaRo.U3D.Event.EventDispatcher dispatcher) : base(type)
+    NbLab.U3D.Event.EventDispatcher _dispatcher;
+    public LianPoEvent(string type,NbLab.U3D.Event.EventDispatcher dispatcher) : base(type)
     {
         _dispatcher = dispatcher;
     }
     public static readonly string Show = "LianPoEvent.Show";
     public static LianPoEvent UIShow()
     {
-        LianPoEvent evt = new LianPoEvent(LianPoEvent.Show, BrilaRo.U3D.Event.EventDispatcher.me);
+        LianPoEvent evt = new LianPoEvent(LianPoEvent.Show, NbLab.U3D.Event.EventDispatcher.me);
         return evt;
     }
     public void dEvent()

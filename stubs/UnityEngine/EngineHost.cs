@@ -67,6 +67,16 @@ namespace UnityEngine
 			FrameCount++;
 		}
 
+		/// <summary>A scene object with blank art, as a placeholder prefab has: children and components
+		/// the code looks for are there.</summary>
+		public static GameObject Blank(string name, Transform parent)
+		{
+			GameObject go = new GameObject(name);
+			go.lenient = true;
+			go.transform.parent = parent;
+			return go;
+		}
+
 		/// <summary>Every object of the scene, depth first from the roots.</summary>
 		public static List<GameObject> AllSceneObjects()
 		{

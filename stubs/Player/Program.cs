@@ -1,0 +1,161 @@
+// Stand-in for the Unity player: builds the scene, runs frames, and takes the user's actions one a
+// line from standard input (or --script FILE): click PATH, press PATH, type PATH TEXT, key KEYCODE,
+// wait SECONDS, dump [PATH], quit. PATH is names from a scene root joined by '/'; a PATH with
+// spaces before TEXT is written in double quotes. The web gate's URL is the --webgate setting.
+using System;
+using System.Collections.Concurrent;
+using System.Diagnostics;
+using System.IO;
+using System.Text;
+using System.Threading;
+using UnityEngine;
+
+public static class Program
+{
+	const float FrameSeconds = 0.02f;
+
+	public static int Main(string[] args)
+	{
+		string webGate = "http://127.0.0.1:8081/";
+		TextReader input = System.Console.In;
+		for (int i = 0; i + 1 < args.Length; i += 2)
+		{
+			switch (args[i])
+			{
+				case "--webgate": webGate = args[i + 1]; break;
+				case "--script": input = new StreamReader(args[i + 1]); break;
+				case "--data": Environment.SetEnvironmentVariable("UNITY_PERSISTENT_DATA", args[i + 1]); break;
+				default: System.Console.Error.WriteLine("unknown option " + args[i]); return 2;
+			}
+		}
+		System.Console.OutputEncoding = new UTF8Encoding(false);
+		Scene.Build();
+		// The first frame runs AppEnter's AppInit, which makes the AppContext that holds the gate's URL.
+		EngineHost.Frame(FrameSeconds);
+		AppContext.me.WebGate = webGate;
+
+		BlockingCollection<string> lines = new BlockingCollection<string>();
+		Thread reader = new Thread(() =>
+		{
+			string line;
+			while ((line = input.ReadLine()) != null) lines.Add(line);
+			lines.CompleteAdding();
+		});
+		reader.IsBackground = true;
+		reader.Start();
+
+		Stopwatch clock = Stopwatch.StartNew();
+		double last = 0, waitUntil = 0;
+		while (!EngineHost.QuitRequested)
+		{
+			double now = clock.Elapsed.TotalSeconds;
+			if (now >= waitUntil)
+			{
+				string line;
+				if (lines.TryTake(out line))
+				{
+					if (!Execute(line.Trim(), ref waitUntil, now)) break;
+				}
+				else if (lines.IsCompleted) break;
+			}
+			Thread.Sleep(10);
+			now = clock.Elapsed.TotalSeconds;
+			EngineHost.Frame((float)(now - last));
+			last = now;
+		}
+		System.Console.Out.Flush();
+		return 0;
+	}
+
+	/// <summary>Runs one command; false on quit.</summary>
+	static bool Execute(string line, ref double waitUntil, double now)
+	{
+		if (line.Length == 0 || line.StartsWith("#")) return true;
+		int space = line.IndexOf(' ');
+		string verb = space < 0 ? line : line.Substring(0, space);
+		string rest = space < 0 ? string.Empty : line.Substring(space + 1).Trim();
+		switch (verb)
+		{
+			case "quit":
+				return false;
+			case "wait":
+				waitUntil = now + double.Parse(rest, System.Globalization.CultureInfo.InvariantCulture);
+				return true;
+			case "key":
+				Input.PressKey((KeyCode)Enum.Parse(typeof(KeyCode), rest));
+				return true;
+			case "dump":
+				Dump(rest);
+				return true;
+			case "click":
+			case "press":
+			case "type":
+				string path = rest, text = string.Empty;
+				if (verb == "type")
+				{
+					int end = rest.StartsWith("\"") ? rest.IndexOf('"', 1) : rest.IndexOf(' ');
+					path = end < 0 ? rest.Trim('"') : rest.Substring(0, end + (rest.StartsWith("\"") ? 1 : 0)).Trim('"');
+					text = end < 0 ? string.Empty : rest.Substring(end + 1).TrimStart();
+				}
+				GameObject go = Find(path);
+				bool done = go != null && (verb == "click" ? UICamera.Click(go)
+					: verb == "press" ? UICamera.Press(go, true) && UICamera.Press(go, false)
+					: UICamera.Type(go, text));
+				if (!done) System.Console.WriteLine((go == null ? "no object " : "not touchable ") + path);
+				return true;
+			default:
+				System.Console.WriteLine("unknown command " + verb);
+				return true;
+		}
+	}
+
+	/// <summary>The active object at PATH, or null.</summary>
+	static GameObject Find(string path)
+	{
+		string[] parts = path.Split('/');
+		foreach (GameObject root in EngineHost.Roots)
+		{
+			if (root.name != parts[0] || !root.activeInHierarchy) continue;
+			Transform t = root.transform;
+			for (int i = 1; i < parts.Length && t != null; i++)
+			{
+				Transform next = null;
+				foreach (Transform child in t)
+					if (child.name == parts[i] && child.gameObject.activeInHierarchy) { next = child; break; }
+				t = next;
+			}
+			if (t != null) return t.gameObject;
+		}
+		return null;
+	}
+
+	/// <summary>Prints the active tree under PATH (all roots when empty) with each label's text,
+	/// input's value and sprite's name.</summary>
+	static void Dump(string path)
+	{
+		if (path.Length == 0)
+		{
+			foreach (GameObject root in EngineHost.Roots)
+				if (root.activeInHierarchy) Dump(root.transform, 0);
+		}
+		else
+		{
+			GameObject go = Find(path);
+			if (go == null) System.Console.WriteLine("no object " + path);
+			else Dump(go.transform, 0);
+		}
+		System.Console.WriteLine("--");
+		System.Console.Out.Flush();
+	}
+
+	static void Dump(Transform t, int depth)
+	{
+		StringBuilder line = new StringBuilder(new string(' ', depth * 2)).Append(t.name);
+		foreach (UILabel label in t.gameObject.GetComponents<UILabel>()) line.Append(" label=\"").Append(label.text).Append('"');
+		foreach (UIInput field in t.gameObject.GetComponents<UIInput>()) line.Append(" input=\"").Append(field.value).Append('"');
+		foreach (UISprite sprite in t.gameObject.GetComponents<UISprite>()) line.Append(" sprite=\"").Append(sprite.spriteName).Append('"');
+		System.Console.WriteLine(line);
+		foreach (Transform child in t)
+			if (child.gameObject.activeSelf) Dump(child, depth + 1);
+	}
+}
