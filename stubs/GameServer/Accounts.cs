@@ -1,0 +1,112 @@
+// Stands in for the game's account and player database: each account's state, in memory only.
+using System.Collections.Generic;
+using protoc.gameproto;
+
+namespace GameServerStandIn
+{
+	/// <summary>One account; its players' state is kept in the game's own message classes, so a push is the state as it is.</summary>
+	public sealed class Account
+	{
+		public string Name;
+		/// <summary>Empty until a login or CreateUser.aspx gives one; then a login must match it.</summary>
+		public string Password = "";
+		public string Phone = "";
+		public readonly List<Player> Players = new List<Player>();
+		/// <summary>The digit id handed out for the player this account has yet to create (0: none).</summary>
+		public ulong NewPlayerId;
+
+		public Player Find(ulong digitId)
+		{
+			return Players.Find(p => p.DigitId == digitId);
+		}
+	}
+
+	public sealed class Player
+	{
+		public ulong DigitId;
+		/// <summary>The choice sent back in CreatePlayerNameReq.select_1.</summary>
+		public uint StartChoice;
+		public PlayerBaseData Base = new PlayerBaseData();
+		public readonly List<CBuildingPro> Buildings = new List<CBuildingPro>();
+		public readonly List<SpaceMsg> Spaces = new List<SpaceMsg>();
+		public readonly List<ArmRecord> Arms = new List<ArmRecord>();
+		public readonly List<CardItem> Cards = new List<CardItem>();
+		public readonly List<NormalItem> Items = new List<NormalItem>();
+		public readonly List<CurAcceptTask> AcceptedTasks = new List<CurAcceptTask>();
+		public readonly List<JinJieTask> JinJieTasks = new List<JinJieTask>();
+		public readonly List<BuildingCDItem> BuildingCds = new List<BuildingCDItem>();
+		/// <summary>Finished guide task ids (XingShouYingDaoFinishNtf).</summary>
+		public readonly List<uint> GuideDone = new List<uint>();
+		public readonly List<uint> BossAwards = new List<uint>();
+		public readonly List<ChenJiuDisplayAward> Achievements = new List<ChenJiuDisplayAward>();
+		public string AllianceNotice = "";
+		public int LabaDays = 1;
+		public int LabaDraws = 1;
+		public int LabaGold;
+		public readonly List<Order> Orders = new List<Order>();
+
+		public string Name
+		{
+			get { return Base.playername; }
+		}
+
+		/// <summary>
+		/// A new player: level-1 buildings on the plots whose number is their kind (main hall 1,
+		/// paddy 2, granary 3, recruiting office 11, barracks 12; the client reads 2 and 11 every
+		/// second and minute), the five extra plots 13-17 locked by the conditions the client
+		/// checks, one general, one advancement task, some gold and food.
+		/// </summary>
+		public static Player New(ulong digitId, string name, uint head, ulong firstArmId)
+		{
+			Player p = new Player();
+			p.DigitId = digitId;
+			p.Base.playername = name;
+			p.Base.head_pic_id = head;
+			p.Base.exp = 0;
+			p.Base.gold = 1000;
+			p.Base.food = 500;
+			p.Base.maxfood = 1000;
+			p.Base.np = 100;
+			p.Base.curcity = 1;
+			p.Base.title_id = 1;
+			p.Base.binglizhi = 100;
+			p.Base.maxbinglizhi = 100;
+			p.Base.quhao = 1;
+			foreach (BUILDING_KIND kind in new[] { BUILDING_KIND.e_building_zhu_dian, BUILDING_KIND.e_building_shui_tian,
+				BUILDING_KIND.e_building_liang_cang, BUILDING_KIND.e_building_mu_bing_suo, BUILDING_KIND.e_building_bing_ying })
+			{
+				p.Buildings.Add(new CBuildingPro { bd_kind = kind, bd_level = 1, bd_pos = (int)kind });
+			}
+			p.Spaces.Add(LockedSpace(13, Cond.Title, 2000));
+			p.Spaces.Add(LockedSpace(14, Cond.Title, 30000));
+			p.Spaces.Add(LockedSpace(15, Cond.Vip, 3));
+			p.Spaces.Add(LockedSpace(16, Cond.Vip, 5));
+			p.Spaces.Add(LockedSpace(17, Cond.Vip, 7));
+			ArmRecord arm = new ArmRecord();
+			arm.qwid = firstArmId;
+			arm.card_id = 1;
+			arm.level = 1;
+			arm.xin = 1;
+			arm.binglizhi = 100;
+			arm.max_binglizhi = 100;
+			p.Arms.Add(arm);
+			p.JinJieTasks.Add(new JinJieTask { id = 1, state = 0, cur_cout = 0, max_cout = 1 });
+			return p;
+		}
+
+		static SpaceMsg LockedSpace(uint pos, Cond condition, uint value)
+		{
+			return new SpaceMsg { pos = pos, status = SpaceStatus.CanNotUsed, condition = condition, conditionValue = value };
+		}
+	}
+
+	/// <summary>An order made by CreateOrder.aspx. Nothing ever pays it.</summary>
+	public sealed class Order
+	{
+		public string Id;
+		public string Account;
+		public int Area;
+		public int YuanBao;
+		public double Money;
+	}
+}

@@ -1,0 +1,204 @@
+// Stands in for the gate and the game server behind it: gate login, player creation, game traffic.
+using System.IO;
+using System.Net.Sockets;
+using protoc;
+using protoc.error_code;
+using protoc.gameproto;
+
+namespace GameServerStandIn
+{
+	sealed class GatePort
+	{
+		readonly GameServer server;
+		/// <summary>Set by a gate login that passed the key check.</summary>
+		Account account;
+		ulong digitId;
+
+		public GatePort(GameServer server)
+		{
+			this.server = server;
+		}
+
+		Player Player
+		{
+			get { return account == null ? null : account.Find(digitId); }
+		}
+
+		public void Serve(TcpClient client)
+		{
+			NetworkStream s = client.GetStream();
+			Wire.SkipPreamble(s);
+			ProtocType pid;
+			byte[] body;
+			while (Wire.ReadFrame(s, out pid, out body))
+			{
+				byte[] reply;
+				lock (server.Sync)
+				{
+					if (pid == ProtocType.PythonMessage)
+					{
+						PythonMessage py = Wire.Read<PythonMessage>(body);
+						PythonMsgType id = (PythonMsgType)py.id;
+						server.Log("gate", id.ToString(), py.msg);
+						reply = Python(id);
+					}
+					else
+					{
+						server.Log("gate", pid.ToString(), body);
+						reply = Game(pid, body);
+					}
+				}
+				if (reply != null)
+				{
+					s.Write(reply, 0, reply.Length);
+				}
+			}
+		}
+
+		/// <summary>The reply to one message, or null. KeepClientAliveAck (the heartbeat) needs none.</summary>
+		byte[] Game(ProtocType pid, byte[] body)
+		{
+			if (pid == ProtocType.ClientLoginGateReq)
+			{
+				return LoginGate(Wire.Read<ClientLoginGateReq>(body));
+			}
+			Player player = Player;
+			if (pid == ProtocType.CreatePlayerNameReq && account != null && player == null)
+			{
+				return CreatePlayer(Wire.Read<CreatePlayerNameReq>(body));
+			}
+			if (player == null)
+			{
+				return null;
+			}
+			switch (pid)
+			{
+				case ProtocType.ShowDongTaiReq:
+					return Wire.Frame(ProtocType.ShowDongTaiAck, new ShowDongTaiAck { strgengao = player.AllianceNotice });
+				case ProtocType.SendChenJiuDisplayAwardReq:
+					SendChenJiuDisplayAwardAck display = new SendChenJiuDisplayAwardAck();
+					display.display.AddRange(player.Achievements);
+					return Wire.Frame(ProtocType.SendChenJiuDisplayAwardAck, display);
+			}
+			return null;
+		}
+
+		byte[] Python(PythonMsgType id)
+		{
+			Player player = Player;
+			if (player == null)
+			{
+				return null;
+			}
+			switch (id)
+			{
+				case PythonMsgType.PyVipActivityInfoReq:
+					// -1: may not claim (no VIP level); 0: today's gift is there to claim.
+					return Wire.PyFrame(PythonMsgType.PyVipActivityInfoAck, new PyVipActivityInfoAck { vipgift = player.Base.vip_level == 0 ? -1 : 0 });
+				case PythonMsgType.PyBossBattleAwardInfoReq:
+					PyBossBattleAwardInfoAck boss = new PyBossBattleAwardInfoAck();
+					boss.gifts.AddRange(player.BossAwards);
+					return Wire.PyFrame(PythonMsgType.PyBossBattleAwardInfoAck, boss);
+				case PythonMsgType.PyLABAInfoReq:
+					return Wire.PyFrame(PythonMsgType.PyLABAInfoAck, new PyLABAInfoAck
+					{
+						continualDay = player.LabaDays,
+						choujiangCountLeft = player.LabaDraws,
+						getGoldCountLeft = player.LabaGold
+					});
+			}
+			return null;
+		}
+
+		/// <summary>The key must be one the login port gave for this digit id and account.</summary>
+		byte[] LoginGate(ClientLoginGateReq req)
+		{
+			Ticket ticket;
+			if (!server.Tickets.TryGetValue(req.gate_key ?? "", out ticket) || ticket.DigitId != req.digit_account
+				|| ticket.Account.Name != req.str_account)
+			{
+				return Wire.Frame(ProtocType.ClientLoginGateAck, new ClientLoginGateAck { error_code = (int)ERROR_CODE.ERR_LOGIN_KEY_ERROR });
+			}
+			account = ticket.Account;
+			digitId = ticket.DigitId;
+			byte[] ack = Wire.Frame(ProtocType.ClientLoginGateAck, new ClientLoginGateAck { error_code = (int)ERROR_CODE.ERR_SUCCESS });
+			Player player = Player;
+			if (player != null)
+			{
+				return Join(ack, Pushes(player));
+			}
+			NeedCreatePlayerName need = new NeedCreatePlayerName();
+			need.select_5.Add(new CreatePlayerSelect { select_1 = 1 });
+			return Join(ack, Wire.Frame(ProtocType.NeedCreatePlayerName, need));
+		}
+
+		/// <summary>The typed name and chosen head; an empty or taken name is refused.</summary>
+		byte[] CreatePlayer(CreatePlayerNameReq req)
+		{
+			string name = (req.newname ?? "").Trim();
+			ERROR_CODE error = ERROR_CODE.ERR_SUCCESS;
+			if (name.Length == 0)
+			{
+				error = ERROR_CODE.ERR_PLAYER_CREATE_NAME_NOT_LAWFUL;
+			}
+			else if (server.NameTaken(name))
+			{
+				error = ERROR_CODE.ERR_PLAYER_CREATE_NAME_REPEAT;
+			}
+			byte[] ack = Wire.Frame(ProtocType.CreatePlayerNameAck, new CreatePlayerNameAck { error_no = (int)error });
+			if (error != ERROR_CODE.ERR_SUCCESS)
+			{
+				return ack;
+			}
+			Player player = server.NewPlayer(digitId, name, req.head_pic_id);
+			player.StartChoice = req.select_1;
+			account.Players.Add(player);
+			account.NewPlayerId = 0;
+			return Join(ack, Pushes(player));
+		}
+
+		/// <summary>The player's state in the order the client needs it; AvailableSpaceListAck opens the city.</summary>
+		static byte[] Pushes(Player p)
+		{
+			BuildingData buildings = new BuildingData();
+			buildings.bds.AddRange(p.Buildings);
+			ArmList arms = new ArmList();
+			arms.talbe.AddRange(p.Arms);
+			PlayerPackage package = new PlayerPackage();
+			package.CardItemPkg.AddRange(p.Cards);
+			package.NormalItemPkg.AddRange(p.Items);
+			AcceptTaskList accepted = new AcceptTaskList();
+			accepted.tasks.AddRange(p.AcceptedTasks);
+			JinJieTaskNtf jinJie = new JinJieTaskNtf();
+			jinJie.tasks.AddRange(p.JinJieTasks);
+			UpdateBuildingCDQueue cds = new UpdateBuildingCDQueue();
+			cds.cd.AddRange(p.BuildingCds);
+			XingShouYingDaoFinishNtf guide = new XingShouYingDaoFinishNtf();
+			guide.id_s.AddRange(p.GuideDone);
+			AvailableSpaceListAck spaces = new AvailableSpaceListAck();
+			spaces.spaceMsg.AddRange(p.Spaces);
+			return Join(
+				Wire.Frame(ProtocType.PlayerBaseData, p.Base),
+				Wire.Frame(ProtocType.BuildingData, buildings),
+				Wire.Frame(ProtocType.ArmList, arms),
+				Wire.Frame(ProtocType.PlayerPackage, package),
+				Wire.Frame(ProtocType.AcceptTaskList, accepted),
+				Wire.Frame(ProtocType.JinJieTaskNtf, jinJie),
+				Wire.Frame(ProtocType.UpdateBuildingCDQueue, cds),
+				Wire.Frame(ProtocType.XingShouYingDaoFinishNtf, guide),
+				Wire.Frame(ProtocType.AvailableSpaceListAck, spaces));
+		}
+
+		static byte[] Join(params byte[][] frames)
+		{
+			using (MemoryStream ms = new MemoryStream())
+			{
+				foreach (byte[] f in frames)
+				{
+					ms.Write(f, 0, f.Length);
+				}
+				return ms.ToArray();
+			}
+		}
+	}
+}

@@ -1,0 +1,58 @@
+// Stands in for starting the game's servers: settings from the command line, runs until stdin closes.
+using System;
+using System.Collections.Generic;
+
+namespace GameServerStandIn
+{
+	static class Program
+	{
+		const string Usage = "usage: GameServer [--web-port N] [--login-port N] [--gate-port N] [--host IPV4] [--is-open N]"
+			+ " [--min-client-ver N] [--client-ver N] [--urls U1|U2] [--account NAME:PLAYER1,PLAYER2]... (port 0: any free port)";
+
+		static int Main(string[] args)
+		{
+			GameServerSettings settings = new GameServerSettings();
+			List<string> accounts = new List<string>();
+			for (int i = 0; i < args.Length; i++)
+			{
+				string value = i + 1 < args.Length ? args[i + 1] : null;
+				if (value == null)
+				{
+					Console.Error.WriteLine(Usage);
+					return 2;
+				}
+				switch (args[i++])
+				{
+					case "--web-port": settings.WebPort = int.Parse(value); break;
+					case "--login-port": settings.LoginPort = int.Parse(value); break;
+					case "--gate-port": settings.GatePort = int.Parse(value); break;
+					case "--host": settings.Host = value; break;
+					case "--is-open": settings.IsOpen = int.Parse(value); break;
+					case "--min-client-ver": settings.MinClientVer = int.Parse(value); break;
+					case "--client-ver": settings.ClientVer = int.Parse(value); break;
+					case "--urls": settings.Urls = value; break;
+					case "--account": accounts.Add(value); break;
+					default:
+						Console.Error.WriteLine(Usage);
+						return 2;
+				}
+			}
+			GameServer server = new GameServer(settings);
+			foreach (string account in accounts)
+			{
+				int colon = account.IndexOf(':');
+				string name = colon < 0 ? account : account.Substring(0, colon);
+				string[] players = colon < 0 ? new string[0] : account.Substring(colon + 1).Split(new[] { ',' }, StringSplitOptions.RemoveEmptyEntries);
+				server.AddAccount(name, "", players);
+			}
+			server.Start();
+			Console.WriteLine("web-port=" + server.WebPort + " login-port=" + server.LoginPort + " gate-port=" + server.GatePort);
+			Console.Out.Flush();
+			while (Console.In.ReadLine() != null)
+			{
+			}
+			server.Stop();
+			return 0;
+		}
+	}
+}
