@@ -1918,7 +1918,7 @@ public class BaseBing : BaseView
     /// </summary>
     /// <param name="actName"></param>
     /// <param name="waitTime"></param>
-    public void WaitChangeAction(BingActions actName, float waitTime)
+    public void WaitChangeAction(BingActions actName, float waitTime = 0f)
     {
         // Marks an attack animation as owing one WaitDec. Update pays it once the animation stops
         // playing. Unlike the other waits, this delay is not scaled by FightSpeed.

@@ -58,8 +58,8 @@ public abstract class BaseView : UnityEngine.MonoBehaviour
         , WuJiangUI.ShowCount onShowCount
         ,List<object> Selected
         ,List<ulong> hides
-        ,BianDuiObj bianduiobj
-        ,BuildingObj buildobj
+        ,BianDuiObj bianduiobj = null
+        ,BuildingObj buildobj = null
         ,params WuJiangTab[] tabs)
     {
         ViewEvent evt = UIShow(UI.WujiangUI).MiniLoader()
@@ -80,8 +80,8 @@ public abstract class BaseView : UnityEngine.MonoBehaviour
         WuJiangUI.ClickCommit SelectCallBack
         , int MaxCount
         , WuJiangUIMode mode
-        , WuJiangUI.ShowCount onShowCount
-        , List<object> Selected
+        , WuJiangUI.ShowCount onShowCount = null
+        , List<object> Selected = null
         , params WuJiangTab[] tabs)
     {
         // Uses empty hides, biandui and build objects. tabs is dropped, and null is passed for the
@@ -305,7 +305,7 @@ public abstract class BaseView : UnityEngine.MonoBehaviour
         dEvent(evt);
     }
 
-    public void Yes(string msg,string YesTitle, TipOption.TipCallback callback, params object[] Params)
+    public void Yes(string msg,string YesTitle, TipOption.TipCallback callback = null, params object[] Params)
     {
         TipEvent evt = new TipEvent(TipEvent.Dialog);
         evt.msg = msg;
@@ -367,10 +367,10 @@ public abstract class BaseView : UnityEngine.MonoBehaviour
     public void YesOrNo2(
        string msg,
        string YesTitle,
-       TipOption.TipCallback callback,
-       List<object> Params,
-       TipOption.TipCallback callback1,
-       List<object> Params1)
+       TipOption.TipCallback callback = null,
+       List<object> Params = null,
+       TipOption.TipCallback callback1 = null,
+       List<object> Params1 = null)
     {
         TipEvent evt = new TipEvent(TipEvent.Dialog);
         evt.msg = msg;
@@ -383,10 +383,10 @@ public abstract class BaseView : UnityEngine.MonoBehaviour
     public void YesOrNo(
         string msg,
         string YesTitle,
-        TipOption.TipCallback callback,
-        List<object> Params,
-        TipOption.TipCallback callback1,
-        List<object> Params1)
+        TipOption.TipCallback callback = null,
+        List<object> Params = null,
+        TipOption.TipCallback callback1 = null,
+        List<object> Params1 = null)
     {
         TipEvent evt = new TipEvent(TipEvent.Dialog);
         evt.msg = msg;

@@ -49,7 +49,7 @@ public class ChatAddFriend : BaseView
                 playerName = playerName.Replace("<font color='#00ff00'>", string.Empty);
                 playerName = playerName.Replace("</font>", string.Empty);
                 playerName = playerName.Trim();
-                GameObject temp = table.TransformOne(UI.ChatUserItemss);
+                GameObject temp = ObjPool.TransformOne(table, UI.ChatUserItemss);
                 temp.transform.FindChild("btnAddFriend").gameObject.SetActive(true);
                 if (temp.GetComponent<ChatFindObj>() == null)
                 {
@@ -100,7 +100,7 @@ public class ChatAddFriend : BaseView
             foreach (var id in FriendSE.me.playerList.Keys)
             {
                 string playerName = FriendSE.me.playerList[id].name;
-                GameObject temp = table.TransformOne(UI.ChatUserItemss);
+                GameObject temp = ObjPool.TransformOne(table, UI.ChatUserItemss);
                 temp.transform.FindChild("btnAddFriend").gameObject.SetActive(false);
                 temp.transform.FindChild("name").GetComponent<UILabel>().text = playerName;
                 if (temp.GetComponent<ChatFindObj>() == null)

@@ -113,7 +113,7 @@ public class ColdArrayUI : BaseView
             // New pooled items are only created for indices the list does not cover yet.
             if (ItemObjects.Count <= i)
             {
-                GameObject temp = ObjPool.TransformOne<GameObject>(ItemList, UI.ColdItem);
+                GameObject temp = ObjPool.TransformOne(ItemList, UI.ColdItem);
                 ItemObjects.Add(temp);
             }
         }

@@ -85,10 +85,9 @@ public class DataChangeEvent : CEvent
 	public object Data;
 	public object ChangeObj;
     /// <summary>
-    /// This is the only constructor, so senders must always pass both payload objects, even when
-    /// null.
+    /// This is the only constructor; a payload a sender leaves out is null.
     /// </summary>
-    public DataChangeEvent(string type, object _data, object _ChangeObj)
+    public DataChangeEvent(string type, object _data = null, object _ChangeObj = null)
         : base(type)
 	{
 		Data = _data;

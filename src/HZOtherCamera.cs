@@ -30,7 +30,7 @@ public class HZOtherCamera : BaseView
     {
         protoc.gameproto.JoinBattleWarStartReq nl = new JoinBattleWarStartReq();
         nl.queueid = _queueid;
-        this.Send<protoc.gameproto.JoinBattleWarStartReq>(protoc.ProtocType.JoinBattleWarStartReq, nl);
+        this.Send(protoc.ProtocType.JoinBattleWarStartReq, nl);
     }
 
     /// <summary>

@@ -24,7 +24,7 @@ public class HuizhanEvent : CEvent
 	public static readonly string onMM = "HuizhanEvent.onBattleStepNtf";
 	public object Data;
 	public object ChangeObj;
-	public HuizhanEvent (string type, object _data, object _ChangeObj) : base(type)
+	public HuizhanEvent (string type, object _data = null, object _ChangeObj = null) : base(type)
 	{
 		Data = _data;
 		ChangeObj = _ChangeObj;

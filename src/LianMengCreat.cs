@@ -125,8 +125,8 @@ public class LianMengCreat : BaseView {
     #endregion
     public override void onRegister() {
         base.onRegister();
-        this.reciveListener(ProtocType.CreateLianMengAck, new ReviceEventCallback(this.onCreateLianMengAck));
-        reciveListener(ProtocType.AlterLianMengXuanYanAck, new ReviceEventCallback(onAlterLianMengXuanYanAck));
+        this.reciveListener(ProtocType.CreateLianMengAck, new BaseCommand.ReviceEventCallback(this.onCreateLianMengAck));
+        reciveListener(ProtocType.AlterLianMengXuanYanAck, new BaseCommand.ReviceEventCallback(onAlterLianMengXuanYanAck));
     }
 
 

@@ -53,7 +53,7 @@ public class LianMengInfo : BaseView
     public override void onRegister()
     {
         base.onRegister();
-        this.reciveListener(ProtocType.JieShanLianMengAck, new ReviceEventCallback(this.onJieShanLianMengAck));
+        this.reciveListener(ProtocType.JieShanLianMengAck, new BaseCommand.ReviceEventCallback(this.onJieShanLianMengAck));
         reciveListener(ProtocType.ManagerLianMengMemberAck, onManagerLianMengMemberAck);
         // Rank 1 is the leader: only the leader sees disband, and everyone else sees leave.
         if (PlayerSE.me.LianMengData.zhiwei == 1)

@@ -26,7 +26,7 @@ public class LiangMenEvent : CEvent
 
 	public object Data;
 	public object ChangeObj;
-	public LiangMenEvent(string type, object _data, object _ChangeObj) : base(type)
+	public LiangMenEvent(string type, object _data = null, object _ChangeObj = null) : base(type)
 	{
 		Data = _data;
 		ChangeObj = _ChangeObj;

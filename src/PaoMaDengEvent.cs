@@ -14,7 +14,7 @@ public class PaoMaDengEvent : CEvent
 
 	public object Data;
 	public object ChangeObj;
-	public PaoMaDengEvent(string type, Object _data, Object _ChangeObj)
+	public PaoMaDengEvent(string type, Object _data = null, Object _ChangeObj = null)
 		: base(type)
 	{
 		Data = _data;

@@ -381,11 +381,11 @@ public class ShopUI3 : BaseView
         {
             // A component is added on each fill, so a pooled card that is filled again gets one
             // more TimeItem.
-            TimeItem item = pageitem.AddComponent<TimeItem>();
-            item.label = pageitem.transform.FindChild("Labels").FindChild("Labe7").GetComponent<UILabel>();
-            item.leftTimes = info.end_time;
-            item.dTimeToString += ondTimeToLabel;
-            item.Start();
+            TimeItem timeItem = pageitem.AddComponent<TimeItem>();
+            timeItem.label = pageitem.transform.FindChild("Labels").FindChild("Labe7").GetComponent<UILabel>();
+            timeItem.leftTimes = info.end_time;
+            timeItem.dTimeToString += ondTimeToLabel;
+            timeItem.Start();
         }
         else if (goodsNumber > 0)
         {

@@ -31,7 +31,7 @@ public class TipEvent : CEvent
         // Redundant with the field initializer; either way a new event has an empty list.
         options = new List<TipOption>();
     }
-    public TipEvent(string type, string _msg, List<TipOption> _options)
+    public TipEvent(string type, string _msg, List<TipOption> _options = null)
 		:base(type)
 	{
 		msg = _msg;

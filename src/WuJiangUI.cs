@@ -1858,7 +1858,7 @@ public class WuJiangUI : BaseView
                 {
                     // Only the highlights on the current page are cleared. Items on other pages
                     // redraw from SelectList when they are filled.
-                    using (List<UnityEngine.GameObject>.Enumerator enumerator2 = this.CurrentPageHelper.Items().GetEnumerator())
+                    using (IEnumerator<UnityEngine.GameObject> enumerator2 = this.CurrentPageHelper.Items().GetEnumerator())
                     {
                         while (enumerator2.MoveNext())
                         {

@@ -148,7 +148,7 @@ namespace GameServerStandIn
 			{
 				if (running && !(e is IOException) && !(e is SocketException) && !(e is ObjectDisposedException))
 				{
-					Console.Error.WriteLine("GameServer: " + e);
+					System.Console.Error.WriteLine("GameServer: " + e);
 				}
 			}
 			finally

@@ -18,7 +18,7 @@ namespace GameServerStandIn
 				string value = i + 1 < args.Length ? args[i + 1] : null;
 				if (value == null)
 				{
-					Console.Error.WriteLine(Usage);
+					System.Console.Error.WriteLine(Usage);
 					return 2;
 				}
 				switch (args[i++])
@@ -33,7 +33,7 @@ namespace GameServerStandIn
 					case "--urls": settings.Urls = value; break;
 					case "--account": accounts.Add(value); break;
 					default:
-						Console.Error.WriteLine(Usage);
+						System.Console.Error.WriteLine(Usage);
 						return 2;
 				}
 			}
@@ -46,9 +46,9 @@ namespace GameServerStandIn
 				server.AddAccount(name, "", players);
 			}
 			server.Start();
-			Console.WriteLine("web-port=" + server.WebPort + " login-port=" + server.LoginPort + " gate-port=" + server.GatePort);
-			Console.Out.Flush();
-			while (Console.In.ReadLine() != null)
+			System.Console.WriteLine("web-port=" + server.WebPort + " login-port=" + server.LoginPort + " gate-port=" + server.GatePort);
+			System.Console.Out.Flush();
+			while (System.Console.In.ReadLine() != null)
 			{
 			}
 			server.Stop();
