@@ -35,6 +35,7 @@ public class AppEnter: BaseView
 		Screen.sleepTimeout = SleepTimeout.NeverSleep;
 		Application.targetFrameRate = 25;
 		Context= AppContext.me;
+		Context.onRegister();
 		GuidSetConfig gcs = GuidSetConfig.me; 
 		_ConfigController = ConfigController.me;
 		_LoadM = LoadM.me;
@@ -301,7 +302,10 @@ public class AppEnter: BaseView
 
     private void onAppExit(List<object> Params)
     {
-        AppContext.me.Sdk.exitSDK();
+        if (AppContext.me.Sdk != null)
+        {
+            AppContext.me.Sdk.exitSDK();
+        }
         Application.Quit();
     }
 

@@ -101,10 +101,10 @@ public class TopUI : BaseView {
         Yes("提醒", "已经断线，请重新链接", onExit);
     }
     /// <summary>
-    /// Every connection-failure dialog ends here: the SDK shuts down, then the app quits.
+    /// Every connection-failure dialog ends here: the SDK, if any, shuts down, then the app quits.
     /// </summary>
     void onExit(List<System.Object> Params) {
-        AppContext.me.Sdk.exitSDK();
+        if (AppContext.me.Sdk != null) AppContext.me.Sdk.exitSDK();
         Application.Quit();
     }
     void onError(Event e) {
