@@ -113,6 +113,9 @@ public class LoggerController : BaseView
 		{
 			fileInfo.Delete();
 		}
+		if (!fileInfo.Directory.Exists) {
+			fileInfo.Directory.Create();
+		}
 		swError = new StreamWriter(AppContext.me._FileLocation + "/error.txt", true, Encoding.UTF8);
 		packSw = new StreamWriter(AppContext.me._FileLocation + "/pack.txt", true, Encoding.UTF8);
 		// AutoFlush keeps what is already written on disk if the process dies before

@@ -350,7 +350,7 @@ public class LoginUI:BaseView
 	}
 	public bool IsNatural_Number(string str)
    {
-      System.Text.RegularExpressions.Regex reg1= new System.Text.RegularExpressions.Regex(@"^[A-Za-z0-9\_]+$");
+      System.Text.RegularExpressions.Regex reg1= new System.Text.RegularExpressions.Regex(@"^[A-Za-z0-9_]+$");
       return reg1.IsMatch(str);
    }
 }

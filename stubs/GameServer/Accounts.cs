@@ -35,6 +35,8 @@ namespace GameServerStandIn
 		public readonly List<CurAcceptTask> AcceptedTasks = new List<CurAcceptTask>();
 		public readonly List<JinJieTask> JinJieTasks = new List<JinJieTask>();
 		public readonly List<BuildingCDItem> BuildingCds = new List<BuildingCDItem>();
+		/// <summary>The formations: 0 for campaigns (征讨), 1 for the arena (竞技).</summary>
+		public readonly List<GetCurBianDuiAck> Formations = new List<GetCurBianDuiAck>();
 		/// <summary>Finished guide task ids (XingShouYingDaoFinishNtf).</summary>
 		public readonly List<uint> GuideDone = new List<uint>();
 		public readonly List<uint> BossAwards = new List<uint>();
@@ -54,7 +56,7 @@ namespace GameServerStandIn
 		/// A new player: level-1 buildings on the plots whose number is their kind (main hall 1,
 		/// paddy 2, granary 3, recruiting office 11, barracks 12; the client reads 2 and 11 every
 		/// second and minute), the five extra plots 13-17 locked by the conditions the client
-		/// checks, one general, one advancement task, some gold and food.
+		/// checks, one general leading both formations, one advancement task, some gold and food.
 		/// </summary>
 		public static Player New(ulong digitId, string name, uint head, ulong firstArmId)
 		{
@@ -90,7 +92,13 @@ namespace GameServerStandIn
 			arm.binglizhi = 100;
 			arm.max_binglizhi = 100;
 			p.Arms.Add(arm);
-			p.JinJieTasks.Add(new JinJieTask { id = 1, state = 0, cur_cout = 0, max_cout = 1 });
+			for (uint index = 0; index < 2; index++)
+			{
+				GetCurBianDuiAck formation = new GetCurBianDuiAck { index = index, zhenxing_id = 1, admin_arm_id = arm.qwid };
+				formation.arm.Add(new ArmInBianDui { arm_id = arm.qwid, idx = 0 });
+				p.Formations.Add(formation);
+			}
+			p.JinJieTasks.Add(new JinJieTask { id = 101, state = 0, cur_cout = 0, max_cout = 1 });
 			return p;
 		}
 

@@ -1,4 +1,5 @@
 // Stands in for the gate and the game server behind it: gate login, player creation, game traffic.
+using System.Collections.Generic;
 using System.IO;
 using System.Net.Sockets;
 using protoc;
@@ -79,6 +80,8 @@ namespace GameServerStandIn
 					SendChenJiuDisplayAwardAck display = new SendChenJiuDisplayAwardAck();
 					display.display.AddRange(player.Achievements);
 					return Wire.Frame(ProtocType.SendChenJiuDisplayAwardAck, display);
+				case ProtocType.ViewPlayerPersonInfoReq:
+					return Profile(Wire.Read<ViewPlayerPersonInfoReq>(body).playerid);
 			}
 			return null;
 		}
@@ -108,6 +111,32 @@ namespace GameServerStandIn
 					});
 			}
 			return null;
+		}
+
+		/// <summary>A player's profile (the head on the main screen, rankings, chat).</summary>
+		byte[] Profile(ulong playerId)
+		{
+			Player shown = server.FindPlayer(playerId);
+			ViewPlayerPersonInfoAck ack = new ViewPlayerPersonInfoAck();
+			if (shown == null)
+			{
+				ack.err_no = (int)ERROR_CODE.ERR_CAN_NOT_FIND_THE_PLAYER;
+				return Wire.Frame(ProtocType.ViewPlayerPersonInfoAck, ack);
+			}
+			PlayerBaseData b = shown.Base;
+			ack.info = new PlayerPersonInfo
+			{
+				playerid = shown.DigitId,
+				name = b.playername,
+				head_pic_id = b.head_pic_id,
+				exp = (uint)b.exp,
+				titleid = (uint)b.title_id,
+				viplevel = (uint)b.vip_level,
+				chenjiudian = (uint)b.chenjiudiansum,
+				lianmengname = ""
+			};
+			ack.arm.AddRange(shown.Arms);
+			return Wire.Frame(ProtocType.ViewPlayerPersonInfoAck, ack);
 		}
 
 		/// <summary>The key must be one the login port gave for this digit id and account.</summary>
@@ -177,16 +206,21 @@ namespace GameServerStandIn
 			guide.id_s.AddRange(p.GuideDone);
 			AvailableSpaceListAck spaces = new AvailableSpaceListAck();
 			spaces.spaceMsg.AddRange(p.Spaces);
-			return Join(
+			List<byte[]> frames = new List<byte[]> {
 				Wire.Frame(ProtocType.PlayerBaseData, p.Base),
 				Wire.Frame(ProtocType.BuildingData, buildings),
 				Wire.Frame(ProtocType.ArmList, arms),
-				Wire.Frame(ProtocType.PlayerPackage, package),
-				Wire.Frame(ProtocType.AcceptTaskList, accepted),
-				Wire.Frame(ProtocType.JinJieTaskNtf, jinJie),
-				Wire.Frame(ProtocType.UpdateBuildingCDQueue, cds),
-				Wire.Frame(ProtocType.XingShouYingDaoFinishNtf, guide),
-				Wire.Frame(ProtocType.AvailableSpaceListAck, spaces));
+				Wire.Frame(ProtocType.PlayerPackage, package) };
+			foreach (GetCurBianDuiAck formation in p.Formations)
+			{
+				frames.Add(Wire.Frame(ProtocType.GetCurBianDuiAck, formation));
+			}
+			frames.Add(Wire.Frame(ProtocType.AcceptTaskList, accepted));
+			frames.Add(Wire.Frame(ProtocType.JinJieTaskNtf, jinJie));
+			frames.Add(Wire.Frame(ProtocType.UpdateBuildingCDQueue, cds));
+			frames.Add(Wire.Frame(ProtocType.XingShouYingDaoFinishNtf, guide));
+			frames.Add(Wire.Frame(ProtocType.AvailableSpaceListAck, spaces));
+			return Join(frames.ToArray());
 		}
 
 		static byte[] Join(params byte[][] frames)

@@ -4,6 +4,7 @@
 // spaces before TEXT is written in double quotes. The web gate's URL is the --webgate setting.
 using System;
 using System.Collections.Concurrent;
+using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
 using System.Text;
@@ -63,6 +64,7 @@ public static class Program
 			EngineHost.Frame((float)(now - last));
 			last = now;
 		}
+		if (EngineHost.QuitRequested) System.Console.WriteLine("application quit");
 		System.Console.Out.Flush();
 		return 0;
 	}
@@ -97,7 +99,9 @@ public static class Program
 					path = end < 0 ? rest.Trim('"') : rest.Substring(0, end + (rest.StartsWith("\"") ? 1 : 0)).Trim('"');
 					text = end < 0 ? string.Empty : rest.Substring(end + 1).TrimStart();
 				}
-				GameObject go = Find(path);
+				GameObject go = Find(path, true);
+				// Below a placeholder the field typed into is there.
+				if (go != null && verb == "type") go.GetComponent<UIInput>();
 				bool done = go != null && (verb == "click" ? UICamera.Click(go)
 					: verb == "press" ? UICamera.Press(go, true) && UICamera.Press(go, false)
 					: UICamera.Type(go, text));
@@ -109,11 +113,12 @@ public static class Program
 		}
 	}
 
-	/// <summary>The active object at PATH, or null.</summary>
-	static GameObject Find(string path)
+	/// <summary>The active object at PATH, or null. A user acting on a screen (create) finds every
+	/// child its blank art has: a missing one below a view is made blank.</summary>
+	static GameObject Find(string path, bool create)
 	{
 		string[] parts = path.Split('/');
-		foreach (GameObject root in EngineHost.Roots)
+		foreach (GameObject root in new List<GameObject>(EngineHost.Roots))
 		{
 			if (root.name != parts[0] || !root.activeInHierarchy) continue;
 			Transform t = root.transform;
@@ -121,12 +126,24 @@ public static class Program
 			{
 				Transform next = null;
 				foreach (Transform child in t)
-					if (child.name == parts[i] && child.gameObject.activeInHierarchy) { next = child; break; }
+					if (child.name == parts[i]) { next = child; break; }
+				if (next == null && create && InView(t))
+				{
+					t = t.FindChild(string.Join("/", parts, i, parts.Length - i));
+					break;
+				}
 				t = next;
 			}
-			if (t != null) return t.gameObject;
+			if (t != null && t.gameObject.activeInHierarchy) return t.gameObject;
 		}
 		return null;
+	}
+
+	static bool InView(Transform t)
+	{
+		for (; t != null; t = t.parent)
+			if (t.gameObject.GetComponents<BaseView>().Length > 0) return true;
+		return false;
 	}
 
 	/// <summary>Prints the active tree under PATH (all roots when empty) with each label's text,
@@ -140,7 +157,7 @@ public static class Program
 		}
 		else
 		{
-			GameObject go = Find(path);
+			GameObject go = Find(path, false);
 			if (go == null) System.Console.WriteLine("no object " + path);
 			else Dump(go.transform, 0);
 		}

@@ -61,10 +61,13 @@ namespace UnityEngine
 
 		public T AddComponent<T>() where T : Component { return (T)AddComponent(typeof(T)); }
 
-		public Component AddComponent(Type type)
+		public Component AddComponent(Type type) { return AddComponent(type, null); }
+
+		internal Component AddComponent(Type type, Action<Component> inspect)
 		{
 			Component c = (Component)Activator.CreateInstance(type, true);
 			c.gameObject = this;
+			if (inspect != null) inspect(c);
 			components.Add(c);
 			if (activeInHierarchy) EngineHost.Awaken(c);
 			return c;
@@ -78,7 +81,7 @@ namespace UnityEngine
 				if (type.IsInstanceOfType(c) && !c.destroyed) return c;
 			// A placeholder view has every concrete component the code asks for.
 			if (lenient && !type.IsAbstract && !type.IsInterface && typeof(Component).IsAssignableFrom(type))
-				return AddComponent(type);
+				return AddComponent(type, Resources.Blank);
 			return null;
 		}
 

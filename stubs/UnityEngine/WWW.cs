@@ -1,8 +1,8 @@
 // Stand-ins for WWW, WWWForm, AssetBundle and Resources. WWW does real HTTP (GET, or POST of a
 // WWWForm) on a thread and is polled through isDone; a file:// URL or a plain path is read at once.
-// Views are blank placeholder prefabs (src/Resources/prefabs.txt: one line a prefab name and the
-// component on its root, or `child/Component`); an asset bundle is a placeholder file whose
-// Load gives the same placeholders.
+// Views are blank placeholder prefabs (src/Resources/prefabs.txt: a line a prefab name and a
+// component on its root, or `child/path/Component` on a child); an asset bundle is a placeholder
+// file whose Load gives the same placeholders.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -105,7 +105,7 @@ namespace UnityEngine
 
 	public sealed class Resources
 	{
-		static Dictionary<string, string> map;
+		static Dictionary<string, List<string[]>> map;
 		static readonly Dictionary<string, GameObject> prefabs = new Dictionary<string, GameObject>();
 
 		public static Object Load(string path)
@@ -117,35 +117,75 @@ namespace UnityEngine
 
 		public static AsyncOperation UnloadUnusedAssets() { return new AsyncOperation(); }
 
-		/// <summary>The blank prefab of that name, with the component the map names for it.</summary>
+		/// <summary>The blank prefab of that name, with the components the map names for it.</summary>
 		internal static GameObject Placeholder(string name)
 		{
 			GameObject prefab;
 			if (prefabs.TryGetValue(name, out prefab)) return prefab;
 			prefab = new GameObject(name, true);
 			prefab.lenient = true;
-			string component;
-			if (Map().TryGetValue(name, out component))
-			{
-				GameObject holder = prefab;
-				int slash = component.LastIndexOf('/');
-				if (slash >= 0)
+			List<string[]> components;
+			if (Map().TryGetValue(name, out components))
+				foreach (string[] spec in components)
 				{
-					holder = prefab.transform.FindChild(component.Substring(0, slash)).gameObject;
-					component = component.Substring(slash + 1);
+					GameObject holder = prefab;
+					string component = spec[1];
+					int slash = component.LastIndexOf('/');
+					if (slash >= 0)
+					{
+						holder = prefab.transform.FindChild(component.Substring(0, slash)).gameObject;
+						component = component.Substring(slash + 1);
+					}
+					Type type = FindType(component);
+					if (type == null) { Debug.LogWarning("prefabs.txt: no class " + component); continue; }
+					Component added = holder.AddComponent(type);
+					for (int i = 2; i < spec.Length; i++) Inspect(added, spec[i]);
 				}
-				Type type = FindType(component);
-				if (type == null) Debug.LogWarning("prefabs.txt: no class " + component);
-				else holder.AddComponent(type);
-			}
 			prefabs[name] = prefab;
 			return prefab;
 		}
 
-		static Dictionary<string, string> Map()
+		/// <summary>The inspector values prefabs.txt gives a class wherever blank art has it (`* Class
+		/// field=value`).</summary>
+		internal static void Blank(Component c)
+		{
+			List<string[]> defaults;
+			if (!Map().TryGetValue("*", out defaults)) return;
+			foreach (string[] spec in defaults)
+				if (spec[1] == c.GetType().Name)
+					for (int i = 2; i < spec.Length; i++) Inspect(c, spec[i]);
+		}
+
+		/// <summary>An inspector value, `field=text` or `field=@child/path` (`@.`: the component's own
+		/// object) for a reference to the component or object there; `activeSelf=false` for an object
+		/// that starts hidden.</summary>
+		static void Inspect(Component c, string assignment)
+		{
+			int eq = assignment.IndexOf('=');
+			string value = assignment.Substring(eq + 1);
+			if (assignment.StartsWith("activeSelf="))
+			{
+				c.gameObject.SetActive(bool.Parse(value));
+				return;
+			}
+			System.Reflection.FieldInfo f = c.GetType().GetField(assignment.Substring(0, eq));
+			object v = value;
+			if (value.StartsWith("@"))
+			{
+				Transform t = value == "@." ? c.transform : c.transform.FindChild(value.Substring(1));
+				v = f.FieldType == typeof(GameObject) ? (object)t.gameObject : t.gameObject.GetComponent(f.FieldType);
+			}
+			else if (f.FieldType.IsEnum) v = Enum.Parse(f.FieldType, value);
+			else if (f.FieldType != typeof(string)) v = Convert.ChangeType(value, f.FieldType, System.Globalization.CultureInfo.InvariantCulture);
+			f.SetValue(c, v);
+		}
+
+		/// <summary>prefabs.txt: a line a component, `name Component` on the root or `name child/path/Component`
+		/// on a child, then its inspector values.</summary>
+		static Dictionary<string, List<string[]>> Map()
 		{
 			if (map != null) return map;
-			map = new Dictionary<string, string>();
+			map = new Dictionary<string, List<string[]>>();
 			string file = Path.Combine(Environment.GetEnvironmentVariable("UNITY_RESOURCES") ?? Application.Checkout("src/Resources"), "prefabs.txt");
 			if (File.Exists(file))
 				foreach (string raw in File.ReadAllLines(file))
@@ -153,7 +193,9 @@ namespace UnityEngine
 					string line = raw.Trim();
 					if (line.Length == 0 || line.StartsWith("#")) continue;
 					string[] parts = line.Split(new[] { ' ', '\t' }, StringSplitOptions.RemoveEmptyEntries);
-					if (parts.Length > 1) map[parts[0]] = parts[1];
+					if (parts.Length < 2) continue;
+					if (!map.ContainsKey(parts[0])) map[parts[0]] = new List<string[]>();
+					map[parts[0]].Add(parts);
 				}
 			return map;
 		}
