@@ -63,13 +63,10 @@ namespace UnityEngine
 		static void Write(object message, LogType type)
 		{
 			string text = message == null ? "Null" : message.ToString();
-			if (!Quiet) System.Console.Error.WriteLine(type == LogType.Log ? text : type + ": " + text);
+			System.Console.Error.WriteLine(type == LogType.Log ? text : type + ": " + text);
 			Application.LogCallback callback = Application.logCallback;
 			if (callback != null) callback(text, type >= LogType.Exception || type == LogType.Error ? Environment.StackTrace : string.Empty, type);
 		}
-
-		/// <summary>Host setting: keep the game's log off the console.</summary>
-		public static bool Quiet { get; set; }
 	}
 
 	public sealed class Time
@@ -163,8 +160,5 @@ namespace UnityEngine
 			string v; int i;
 			return Values.TryGetValue(key, out v) && v.StartsWith("i:") && int.TryParse(v.Substring(2), out i) ? i : 0;
 		}
-
-		/// <summary>Host: forget the prefs read so far (another persistentDataPath or a new run).</summary>
-		internal static void Reload() { values = null; }
 	}
 }

@@ -23,10 +23,7 @@ namespace UnityEngine
 		public Component GetComponent(Type type) { return gameObjectRef.GetComponent(type); }
 		public T GetComponentInChildren<T>() where T : Component { return gameObjectRef.GetComponentInChildren<T>(); }
 		public T[] GetComponentsInChildren<T>() where T : Component { return gameObjectRef.GetComponentsInChildren<T>(); }
-		public void SendMessage(string methodName, object value) { gameObjectRef.SendMessage(methodName, value); }
-		public void SendMessage(string methodName) { gameObjectRef.SendMessage(methodName, null); }
 
-		internal virtual Component CloneInstance() { return (Component)MemberwiseClone(); }
 	}
 
 	public class Behaviour : Component

@@ -14,9 +14,6 @@ namespace UnityEngine
 
 		class Invocation { public MonoBehaviour target; public string method; public float at; }
 
-		/// <summary>Frames run so far.</summary>
-		public static int FrameCount { get; private set; }
-
 		/// <summary>Set by Application.Quit.</summary>
 		public static bool QuitRequested { get; internal set; }
 
@@ -27,7 +24,7 @@ namespace UnityEngine
 		public static void Reset()
 		{
 			roots.Clear(); destroys.Clear(); invokes.Clear(); Coroutine.running.Clear();
-			Time.Reset(); Input.Reset(); QuitRequested = false; FrameCount = 0;
+			Time.Reset(); Input.Reset(); QuitRequested = false;
 		}
 
 		/// <summary>Runs one frame of deltaTime seconds (scaled by Time.timeScale).</summary>
@@ -64,7 +61,6 @@ namespace UnityEngine
 				destroys.Remove(d);
 				DestroyNow(d.Value);
 			}
-			FrameCount++;
 		}
 
 		/// <summary>A scene object with blank art, as a placeholder prefab has: children and components

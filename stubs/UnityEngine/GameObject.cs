@@ -116,8 +116,6 @@ namespace UnityEngine
 		}
 
 		/// <summary>Calls every method of that name on this object's components (iTween, NGUI, the device's messages).</summary>
-		public void SendMessage(string methodName) { SendMessage(methodName, null); }
-
 		public void SendMessage(string methodName, object value)
 		{
 			foreach (Component c in components.ToArray())
