@@ -95,9 +95,10 @@ public static class Program
 				string path = rest, text = string.Empty;
 				if (verb == "type")
 				{
-					int end = rest.StartsWith("\"") ? rest.IndexOf('"', 1) : rest.IndexOf(' ');
-					path = end < 0 ? rest.Trim('"') : rest.Substring(0, end + (rest.StartsWith("\"") ? 1 : 0)).Trim('"');
-					text = end < 0 ? string.Empty : rest.Substring(end + 1).TrimStart();
+					int end = rest.StartsWith("\"") ? rest.IndexOf('"', 1) + 1 : rest.IndexOf(' ');
+					if (end <= 0) end = rest.Length;
+					path = rest.Substring(0, end).Trim('"');
+					text = rest.Substring(end).TrimStart();
 				}
 				GameObject go = Find(path, true);
 				// Below a placeholder the field typed into is there.

@@ -9,18 +9,11 @@ using Xunit;
 
 public class TableTests
 {
-	static string StreamingAssets()
-	{
-		DirectoryInfo dir = new DirectoryInfo(System.AppDomain.CurrentDomain.BaseDirectory);
-		while (!Directory.Exists(Path.Combine(dir.FullName, "src/StreamingAssets"))) dir = dir.Parent;
-		return Path.Combine(dir.FullName, "src/StreamingAssets");
-	}
-
 	[Fact]
 	public void DirtywordTableLoadsFromItsFileWithoutCommentsOrRepeats()
 	{
 		// ConfigController strips comments before handing the text to LoadXml.
-		string text = File.ReadAllText(Path.Combine(StreamingAssets(), "gs_dirtywords.xml"));
+		string text = File.ReadAllText(Path.Combine(UnityEngine.Application.streamingAssetsPath, "gs_dirtywords.xml"));
 		text = Regex.Replace(text, @"(?s)<!--.*?-->", string.Empty);
 		DirtywordConfig config = new DirtywordConfig();
 		config.LoadXml(new List<string> { text });
