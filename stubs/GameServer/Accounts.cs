@@ -21,7 +21,7 @@ namespace GameServerStandIn
 		}
 	}
 
-	public sealed class Player
+	public sealed partial class Player
 	{
 		public ulong DigitId;
 		/// <summary>The choice sent back in CreatePlayerNameReq.select_1.</summary>

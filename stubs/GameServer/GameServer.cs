@@ -161,7 +161,8 @@ namespace GameServerStandIn
 			}
 		}
 
-		/// <summary>Creates an account, with these players if any (e.g. an account with two players).</summary>
+		/// <summary>Creates an account, with these players if any (e.g. an account with two players);
+		/// "NAME@EXP" gives the player that exp (声望), which opens the features gated by it.</summary>
 		public Account AddAccount(string name, string password, params string[] players)
 		{
 			lock (Sync)
@@ -170,7 +171,10 @@ namespace GameServerStandIn
 				account.Password = password ?? "";
 				foreach (string player in players)
 				{
-					account.Players.Add(NewPlayer(NewId(), player, 1));
+					string[] nameAndExp = player.Split('@');
+					Player p = NewPlayer(NewId(), nameAndExp[0], 1);
+					p.Base.exp = nameAndExp.Length > 1 ? uint.Parse(nameAndExp[1]) : 0;
+					account.Players.Add(p);
 				}
 				return account;
 			}

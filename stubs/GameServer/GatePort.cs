@@ -8,7 +8,7 @@ using protoc.gameproto;
 
 namespace GameServerStandIn
 {
-	sealed class GatePort
+	sealed partial class GatePort
 	{
 		readonly GameServer server;
 		/// <summary>Set by a gate login that passed the key check.</summary>
@@ -83,7 +83,8 @@ namespace GameServerStandIn
 				case ProtocType.ViewPlayerPersonInfoReq:
 					return Profile(Wire.Read<ViewPlayerPersonInfoReq>(body).playerid);
 			}
-			return null;
+			// The handlers of each area, in their own files.
+			return Buildings(pid, body, player) ?? Officials(pid, body, player) ?? Items(pid, body, player) ?? Training(pid, body, player) ?? Levy(pid, body, player);
 		}
 
 		byte[] Python(PythonMsgType id)
