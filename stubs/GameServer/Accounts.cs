@@ -54,9 +54,10 @@ namespace GameServerStandIn
 
 		/// <summary>
 		/// A new player: level-1 buildings on the plots whose number is their kind (main hall 1,
-		/// paddy 2, granary 3, recruiting office 11, barracks 12; the client reads 2 and 11 every
-		/// second and minute), the five extra plots 13-17 locked by the conditions the client
-		/// checks, one general leading both formations, one advancement task, some gold and food.
+		/// paddy 2, granary 3, item shop 4, training hall of 武 5, recruiting office 11, barracks 12;
+		/// the client reads 2 and 11 every second and minute), free plots 6-10 to build on, the
+		/// five extra plots 13-17 locked by the conditions the client checks, one general leading
+		/// both formations, one advancement task, some gold and food.
 		/// </summary>
 		public static Player New(ulong digitId, string name, uint head, ulong firstArmId)
 		{
@@ -75,9 +76,14 @@ namespace GameServerStandIn
 			p.Base.maxbinglizhi = 100;
 			p.Base.quhao = 1;
 			foreach (BUILDING_KIND kind in new[] { BUILDING_KIND.e_building_zhu_dian, BUILDING_KIND.e_building_shui_tian,
-				BUILDING_KIND.e_building_liang_cang, BUILDING_KIND.e_building_mu_bing_suo, BUILDING_KIND.e_building_bing_ying })
+				BUILDING_KIND.e_building_liang_cang, BUILDING_KIND.e_building_dao_ju_dian, BUILDING_KIND.e_building_xiuliansuo_wu,
+				BUILDING_KIND.e_building_mu_bing_suo, BUILDING_KIND.e_building_bing_ying })
 			{
 				p.Buildings.Add(new CBuildingPro { bd_kind = kind, bd_level = 1, bd_pos = (int)kind });
+			}
+			for (uint pos = 6; pos <= 10; pos++)
+			{
+				p.Spaces.Add(new SpaceMsg { pos = pos, status = SpaceStatus.NotUsed });
 			}
 			p.Spaces.Add(LockedSpace(13, Cond.Title, 2000));
 			p.Spaces.Add(LockedSpace(14, Cond.Title, 30000));
