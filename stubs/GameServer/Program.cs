@@ -7,7 +7,7 @@ namespace GameServerStandIn
 	static class Program
 	{
 		const string Usage = "usage: GameServer [--web-port N] [--login-port N] [--gate-port N] [--host IPV4] [--is-open N]"
-			+ " [--min-client-ver N] [--client-ver N] [--urls U1|U2] [--account NAME:PLAYER1[@EXP],PLAYER2]... (port 0: any free port)";
+			+ " [--min-client-ver N] [--client-ver N] [--urls U1|U2] [--account NAME:PLAYER1[@EXP[@GOLD]],PLAYER2]... (port 0: any free port)";
 
 		static int Main(string[] args)
 		{
