@@ -43,6 +43,7 @@ namespace GameServerStandIn
 			return (uint)TimeSpan.Parse(row.GetAttribute("costtime")).TotalSeconds;
 		}
 
+		/// <summary>The reply to one request of this area, or null when it is not one.</summary>
 		byte[] Buildings(ProtocType pid, byte[] body, Player player)
 		{
 			switch (pid)
@@ -57,8 +58,6 @@ namespace GameServerStandIn
 					return Demolish(Wire.Read<ChaiChuBuildingReq>(body).position, player);
 				case ProtocType.UseYuanBaoClearBuildingCD:
 					return ClearBuildingCdWithYuanBao(Wire.Read<UseYuanBaoClearBuildingCD>(body), player);
-				case ProtocType.UseItemClearBuildingCD:
-					return ClearBuildingCdWithItem(Wire.Read<UseItemClearBuildingCD>(body), player);
 			}
 			return null;
 		}
@@ -86,8 +85,8 @@ namespace GameServerStandIn
 			SpaceMsg space = player.Spaces.Find(s => s.pos == req.position);
 			XmlElement row = Array.IndexOf(FreePlotKinds, kind) < 0 || player.Buildings.Exists(b => b.bd_kind == kind) ? null : NewBuildingRow(kind);
 			ERROR_CODE error = ERROR_CODE.ERR_SUCCESS;
-			if (space == null || row == null || space.status == SpaceStatus.CanNotUsed
-				&& (space.condition == Cond.Title ? player.Base.exp : player.Base.vip_level) < space.conditionValue)
+			if (space == null || row == null || (space.status == SpaceStatus.CanNotUsed
+				&& (space.condition == Cond.Title ? player.Base.exp : player.Base.vip_level) < space.conditionValue))
 			{
 				error = ERROR_CODE.ERR_MOVE_INTO_BUILDING_FAIL;
 			}
@@ -197,22 +196,6 @@ namespace GameServerStandIn
 			player.BuildingCds.Remove(cd);
 			return Join(Wire.Frame(ProtocType.UpdateYuanBao, new UpdateYuanBao { yuan_bao = player.Base.yuan_bao }),
 				Wire.Frame(ProtocType.UseYuanBaoClearBuildingCD, req), BuildingCdQueue(player));
-		}
-
-		/// <summary>Uses up one of the items named; refused without one.</summary>
-		static byte[] ClearBuildingCdWithItem(UseItemClearBuildingCD req, Player player)
-		{
-			BuildingCDItem cd = player.CurrentBuildingCds().Find(c => c.building_pos == req.pos);
-			NormalItem item = player.Items.Find(i => i.@base.goods_id == req.item_id && i.@base.number > 0);
-			req.error_no = (int)(cd == null ? ERROR_CODE.ERR_NO_BUILDING_CD_QUEUE : item == null ? ERROR_CODE.ERR_TOTE_ITEM_NUMBER_NOT_ENOUGH : ERROR_CODE.ERR_SUCCESS);
-			if (req.error_no != 0)
-			{
-				return Wire.Frame(ProtocType.UseItemClearBuildingCD, req);
-			}
-			item.@base.number--;
-			player.BuildingCds.Remove(cd);
-			return Join(Wire.Frame(ProtocType.UpdateNormalItemNumber, new UpdateNormalItemNumber { item_id = item.@base.qwID, item_number = item.@base.number }),
-				Wire.Frame(ProtocType.UseItemClearBuildingCD, req), BuildingCdQueue(player));
 		}
 
 		static byte[] BuildingCdQueue(Player player)
