@@ -56,8 +56,8 @@ namespace GameServerStandIn
 		/// A new player: level-1 buildings on the plots whose number is their kind (main hall 1,
 		/// paddy 2, granary 3, item shop 4, training hall of 武 5, recruiting office 11, barracks 12;
 		/// the client reads 2 and 11 every second and minute), free plots 6-10 to build on, the
-		/// five extra plots 13-17 locked by the conditions the client checks, one general leading
-		/// both formations, one advancement task, some gold and food.
+		/// five extra plots 13-17 locked by the conditions the client checks, two generals (card 1 leading
+		/// both formations, card 2), each with exploit for a first office, one advancement task, some gold and food.
 		/// </summary>
 		public static Player New(ulong digitId, string name, uint head, ulong firstArmId)
 		{
@@ -90,14 +90,11 @@ namespace GameServerStandIn
 			p.Spaces.Add(LockedSpace(15, Cond.Vip, 3));
 			p.Spaces.Add(LockedSpace(16, Cond.Vip, 5));
 			p.Spaces.Add(LockedSpace(17, Cond.Vip, 7));
-			ArmRecord arm = new ArmRecord();
-			arm.qwid = firstArmId;
-			arm.card_id = 1;
-			arm.level = 1;
-			arm.xin = 1;
-			arm.binglizhi = 100;
-			arm.max_binglizhi = 100;
-			p.Arms.Add(arm);
+			foreach (uint card in new uint[] { 1, 2 })
+			{
+				p.Arms.Add(new ArmRecord { qwid = firstArmId + card - 1, card_id = card, level = 1, xin = 1, binglizhi = 100, max_binglizhi = 100, exploit = 100 });
+			}
+			ArmRecord arm = p.Arms[0];
 			for (uint index = 0; index < 2; index++)
 			{
 				GetCurBianDuiAck formation = new GetCurBianDuiAck { index = index, zhenxing_id = 1, admin_arm_id = arm.qwid };

@@ -247,7 +247,9 @@ namespace GameServerStandIn
 
 		internal Player NewPlayer(ulong digitId, string name, uint head)
 		{
-			return Player.New(digitId, name, head, NewId());
+			ulong armIds = NewId();
+			nextId++;
+			return Player.New(digitId, name, head, armIds);
 		}
 
 		internal string NewOrderId()

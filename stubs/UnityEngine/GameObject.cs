@@ -80,7 +80,7 @@ namespace UnityEngine
 			foreach (Component c in components)
 				if (type.IsInstanceOfType(c) && !c.destroyed) return c;
 			// A placeholder view has every concrete component the code asks for.
-			if (lenient && !type.IsAbstract && !type.IsInterface && typeof(Component).IsAssignableFrom(type))
+			if (lenient && !type.IsAbstract && !type.IsInterface && typeof(Component).IsAssignableFrom(type) && !Resources.Absent(type))
 				return AddComponent(type, Resources.Blank);
 			return null;
 		}

@@ -156,6 +156,13 @@ namespace UnityEngine
 					for (int i = 2; i < spec.Length; i++) Inspect(c, spec[i]);
 		}
 
+		/// <summary>A class the blank art never has (`- Class`): the code adds it itself once GetComponent finds none.</summary>
+		internal static bool Absent(Type type)
+		{
+			List<string[]> absent;
+			return Map().TryGetValue("-", out absent) && absent.Exists(spec => spec[1] == type.Name);
+		}
+
 		/// <summary>An inspector value, `field=text` or `field=@child/path` (`@.`: the component's own
 		/// object) for a reference to the component or object there; `activeSelf=false` for an object
 		/// that starts hidden.</summary>
