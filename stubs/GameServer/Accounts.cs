@@ -56,8 +56,9 @@ namespace GameServerStandIn
 		/// A new player: level-1 buildings on the plots whose number is their kind (main hall 1,
 		/// paddy 2, granary 3, item shop 4, training hall of 武 5, recruiting office 11, barracks 12;
 		/// the client reads 2 and 11 every second and minute), free plots 6-10 to build on, the
-		/// five extra plots 13-17 locked by the conditions the client checks, two generals (card 1 leading
-		/// both formations, card 2), each with exploit for a first office, one advancement task, some gold and food.
+		/// five extra plots 13-17 locked by the conditions the client checks, two generals (card 1
+		/// leading both formations, and card 2) with the exploit a first office needs, one
+		/// advancement task, some gold and food.
 		/// </summary>
 		public static Player New(ulong digitId, string name, uint head, ulong firstArmId)
 		{
