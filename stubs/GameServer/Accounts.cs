@@ -57,9 +57,10 @@ namespace GameServerStandIn
 		/// paddy 2, granary 3, item shop 4, training hall of 武 5, recruiting office 11, barracks 12;
 		/// the client reads 2 and 11 every second and minute), free plots 6-10 to build on, the
 		/// five extra plots 13-17 locked by the conditions the client checks, one general leading
-		/// both formations, one advancement task, some gold and food.
+		/// both formations and a second one (关羽, 武 trained to level 10), one advancement task,
+		/// some gold and food.
 		/// </summary>
-		public static Player New(ulong digitId, string name, uint head, ulong firstArmId)
+		public static Player New(ulong digitId, string name, uint head, ulong firstArmId, ulong secondArmId)
 		{
 			Player p = new Player();
 			p.DigitId = digitId;
@@ -98,6 +99,7 @@ namespace GameServerStandIn
 			arm.binglizhi = 100;
 			arm.max_binglizhi = 100;
 			p.Arms.Add(arm);
+			p.Arms.Add(new ArmRecord { qwid = secondArmId, card_id = 2, level = 1, xin = 1, binglizhi = 100, max_binglizhi = 100, wu_level = 10, wu = 50 });
 			for (uint index = 0; index < 2; index++)
 			{
 				GetCurBianDuiAck formation = new GetCurBianDuiAck { index = index, zhenxing_id = 1, admin_arm_id = arm.qwid };

@@ -247,7 +247,7 @@ namespace GameServerStandIn
 
 		internal Player NewPlayer(ulong digitId, string name, uint head)
 		{
-			return Player.New(digitId, name, head, NewId());
+			return Player.New(digitId, name, head, NewId(), NewId());
 		}
 
 		internal string NewOrderId()

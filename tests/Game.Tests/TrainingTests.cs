@@ -1,0 +1,82 @@
+using GameServerStandIn;
+using Xunit;
+
+public class TrainingTests
+{
+	const string Hall = "click LingDiLayer/lingdi/Bg_lingdi/Building/Pos5/b5\nwait 1\nclick 20Middle/Mid_JiangZhu/Buttons/BtEnter\nwait 2\n";
+	const string Screen = "20Middle/XLBuildCommon/InfoGroup";
+	const string Train = "click " + Screen + "/XiuLianGroup/BtnXiuLian\nwait 2\n";
+	const string ClearCd = "click " + Screen + "/TotalTime/BtnClearTime\nwait 1\ndump Top0/TipMsgUI\n";
+
+	/// <summary>Picks the general in that row of the hall's list (0: 刘备, 1: 关羽).</summary>
+	static string Pick(int row)
+	{
+		return "click 20Middle/XLBuildCommon/SelectWJBtn\nwait 2\nclick Top/WuJiangPreb/WujiangList2/WuJiangGrid/0/" + row
+			+ "_ArmHeadIitem1\nclick Top/WuJiangPreb/UIGroup/BtnCommit\nwait 1\n";
+	}
+
+	const string Look = "dump " + Screen + "\ndump 30Bg/zhujiemian/Top/GoldGroup\n";
+
+	[Fact]
+	public void TrainingAGeneralPaysGoldStopsWithTheGoldBackAndTheNextNeedsJingPo()
+	{
+		GameServer server = PlayerRun.Server();
+		try
+		{
+			server.AddAccount("trainer", "", "Hero#0#@5000");
+			string screen = LoginTests.Play(server, LoginTests.Login("trainer", "") + Hall + Pick(0) + Train + Look
+				+ ClearCd + "click Top0/TipMsgUI/btnYes0\nwait 1\n"
+				+ Train + "dump Top0/TipMsgUI\nclick Top0/TipMsgUI/btnYes0\nwait 2\n" + Look
+				+ Pick(1) + "click " + Screen + "/XiuLianGroup/BtnXiuLian\ndump Top0/HUDText\n" + Look).Replace("\r", "");
+			// The screen and the gold after starting, after stopping, and with the second general.
+			string[] looks = ("\n" + screen).Split(new[] { "\nInfoGroup\n" }, System.StringSplitOptions.None);
+			Assert.Equal(4, looks.Length);
+			string started = looks[1];
+			Assert.Contains("Level label=\"Lv0 -> Lv1\"", started);
+			Assert.Contains("TiSheng label=\"0 -> 3\"", started);
+			Assert.Contains("Label label=\"停止修炼\"", started);
+			Assert.Contains("Number label=\"[fffec7]500[-]\"", started);
+			Assert.Contains("礼券和元宝不足,请充值", screen);
+			Assert.Contains("确定停止修炼吗", screen);
+			string stopped = looks[2];
+			Assert.Contains("Label label=\"开始修炼\"", stopped);
+			Assert.Contains("Number label=\"[fffec7]1000[-]\"", stopped);
+			string second = looks[2] + looks[3];
+			Assert.Contains("Level label=\"Lv10 -> Lv11\"", second);
+			Assert.Contains("RequreJinPo label=\"110\"", second);
+			Assert.Contains("精魄值不足", second);
+			Player hero = server.FindAccount("trainer").Players[0];
+			Assert.Equal(0u, hero.Arms[0].wu_level);
+			Assert.Equal(1000u, hero.Base.gold);
+		}
+		finally
+		{
+			server.Stop();
+		}
+	}
+
+	[Fact]
+	public void ClearingTheTrainingCdWithYuanBaoRaisesTheGeneralsWu()
+	{
+		GameServer server = PlayerRun.Server();
+		try
+		{
+			server.AddAccount("trainer", "", "Hero#0#@5000").Players[0].Base.yuan_bao = 40;
+			string screen = LoginTests.Play(server, LoginTests.Login("trainer", "") + Hall + Pick(0) + Train
+				+ ClearCd + "click Top0/TipMsgUI/btnYes0\nwait 0.5\ndump Top0/HUDText\nwait 1\n" + Look).Replace("\r", "");
+			Assert.Contains("使用40礼券或元宝清除CD", screen);
+			Assert.Contains("清除修炼CD成功", screen);
+			Assert.Contains("Level label=\"Lv1 -> Lv2\"", screen);
+			Assert.Contains("TiSheng label=\"3 -> 6\"", screen);
+			Player hero = server.FindAccount("trainer").Players[0];
+			Assert.Equal(1u, hero.Arms[0].wu_level);
+			Assert.Equal(3u, hero.Arms[0].wu);
+			Assert.Equal(30u, hero.Base.yuan_bao);
+			Assert.Equal(500u, hero.Base.gold);
+		}
+		finally
+		{
+			server.Stop();
+		}
+	}
+}
