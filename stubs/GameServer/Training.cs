@@ -68,9 +68,10 @@ namespace GameServerStandIn
 		{
 			ArmRecord arm = player.Arms.Find(a => a.qwid == req.arm_id);
 			CBuildingPro hall = player.Buildings.Find(b => b.bd_pos == req.position);
+			LEARN_KIND kind = hall == null ? LEARN_KIND.e_no_pro : (LEARN_KIND)(hall.bd_kind - BUILDING_KIND.e_building_xiuliansuo_wu + 1);
+			uint level = arm == null ? 0 : Level(arm, kind);
 			ERROR_CODE error = ERROR_CODE.ERR_SUCCESS;
 			BuildConfig.learnCost cost = null;
-			LEARN_KIND kind = hall == null ? LEARN_KIND.e_no_pro : (LEARN_KIND)(hall.bd_kind - BUILDING_KIND.e_building_xiuliansuo_wu + 1);
 			if (arm == null)
 			{
 				error = ERROR_CODE.ERR_SELECT_ARM_NOT_EXIST;
@@ -83,20 +84,20 @@ namespace GameServerStandIn
 			{
 				error = ERROR_CODE.ERR_ARM_IN_QUEUE;
 			}
-			else if (!Costs.learnDict.TryGetValue((int)Level(arm, kind) + 1, out cost))
+			else if (!Costs.learnDict.TryGetValue((int)level + 1, out cost))
 			{
 				error = ERROR_CODE.ERR_LEARN_LEVEL_IS_UPPER;
 			}
-			else if (Level(arm, kind) >= 10 ? player.Base.jingPo < cost.jingpo : player.Base.gold < cost.gold)
+			else if (level >= 10 ? player.Base.jingPo < cost.jingpo : player.Base.gold < cost.gold)
 			{
-				error = Level(arm, kind) >= 10 ? ERROR_CODE.ERR_NOT_ENOUGH_JINGPO : ERROR_CODE.ERR_NOT_ENOUGH_GOLD;
+				error = level >= 10 ? ERROR_CODE.ERR_NOT_ENOUGH_JINGPO : ERROR_CODE.ERR_NOT_ENOUGH_GOLD;
 			}
 			byte[] ack = Wire.Frame(ProtocType.LearnAck, new LearnAck { error_no = (int)error });
 			if (error != ERROR_CODE.ERR_SUCCESS)
 			{
 				return ack;
 			}
-			Course course = Level(arm, kind) >= 10 ? new Course { JingPo = cost.jingpo } : new Course { Gold = (uint)cost.gold };
+			Course course = level >= 10 ? new Course { JingPo = cost.jingpo } : new Course { Gold = (uint)cost.gold };
 			return Join(Begin(player, course, arm, (uint)kind, req.position, cost.costtime), ack);
 		}
 

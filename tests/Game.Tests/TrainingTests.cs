@@ -1,4 +1,5 @@
 using GameServerStandIn;
+using protoc.gameproto;
 using Xunit;
 
 public class TrainingTests
@@ -73,6 +74,41 @@ public class TrainingTests
 			Assert.Equal(3u, hero.Arms[0].wu);
 			Assert.Equal(30u, hero.Base.yuan_bao);
 			Assert.Equal(500u, hero.Base.gold);
+		}
+		finally
+		{
+			server.Stop();
+		}
+	}
+
+	[Fact]
+	public void HealingAHurtGeneralInTheHospitalPaysGoldAndStopsWithTheGoldBack()
+	{
+		GameServer server = PlayerRun.Server();
+		try
+		{
+			// A hospital built on plot 6 (job 8) and 关羽 hurt in a battle.
+			Player hero = server.AddAccount("healer", "", "Hero#0#@5000").Players[0];
+			hero.Buildings.Add(new CBuildingPro { bd_kind = BUILDING_KIND.e_building_yi_guan, bd_level = 1, bd_pos = 6 });
+			hero.Spaces.RemoveAll(s => s.pos == 6);
+			hero.Arms[1].is_in_hurt = 1;
+			hero.Arms[1].binglizhi = 40;
+			string heal = "click 20Middle/XLBuildCommon/InfoGroup/YiGuanGroup/BtnZhiLiao\nwait 2\n";
+			string screen = LoginTests.Play(server, LoginTests.Login("healer", "")
+				+ "click LingDiLayer/lingdi/Bg_lingdi/Building/Pos6/b10\nwait 1\nclick 20Middle/Mid_JiangZhu/Buttons/BtEnter\nwait 2\n"
+				+ "click 20Middle/XLBuildCommon/SelectWJBtn\nwait 2\ndump Top/WuJiangPreb/WujiangList2\n"
+				+ "click Top/WuJiangPreb/WujiangList2/WuJiangGrid/0/0_ArmHeadIitem1\nclick Top/WuJiangPreb/UIGroup/BtnCommit\nwait 1\n"
+				+ heal + Look + heal + "click Top0/TipMsgUI/btnYes0\nwait 2\n" + Look).Replace("\r", "");
+			string[] looks = ("\n" + screen).Split(new[] { "\nInfoGroup\n" }, System.StringSplitOptions.None);
+			Assert.Equal(3, looks.Length);
+			Assert.Contains("Name label=\"关羽\"", looks[0]);
+			Assert.DoesNotContain("刘备", looks[0]);
+			Assert.Contains("Money label=\"300\"", looks[1]);
+			Assert.Contains("Label label=\"停止治疗\"", looks[1]);
+			Assert.Contains("Number label=\"[fffec7]700[-]\"", looks[1]);
+			Assert.Contains("Label label=\"开始治疗\"", looks[2]);
+			Assert.Contains("Number label=\"[fffec7]1000[-]\"", looks[2]);
+			Assert.Equal(1, hero.Arms[1].is_in_hurt);
 		}
 		finally
 		{
