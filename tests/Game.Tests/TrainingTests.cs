@@ -8,6 +8,7 @@ public class TrainingTests
 	const string Screen = "20Middle/XLBuildCommon/InfoGroup";
 	const string Train = "click " + Screen + "/XiuLianGroup/BtnXiuLian\nwait 2\n";
 	const string ClearCd = "click " + Screen + "/TotalTime/BtnClearTime\nwait 1\ndump Top0/TipMsgUI\n";
+	const string Look = "dump " + Screen + "\ndump 30Bg/zhujiemian/Top/GoldGroup\n";
 
 	/// <summary>Picks the general in that row of the hall's list (0: 刘备, 1: 关羽).</summary>
 	static string Pick(int row)
@@ -15,8 +16,6 @@ public class TrainingTests
 		return "click 20Middle/XLBuildCommon/SelectWJBtn\nwait 2\nclick Top/WuJiangPreb/WujiangList2/WuJiangGrid/0/" + row
 			+ "_ArmHeadIitem1\nclick Top/WuJiangPreb/UIGroup/BtnCommit\nwait 1\n";
 	}
-
-	const string Look = "dump " + Screen + "\ndump 30Bg/zhujiemian/Top/GoldGroup\n";
 
 	[Fact]
 	public void TrainingAGeneralPaysGoldStopsWithTheGoldBackAndTheNextNeedsJingPo()
