@@ -57,10 +57,10 @@ namespace GameServerStandIn
 		/// paddy 2, granary 3, item shop 4, training hall of 武 5, recruiting office 11, barracks 12;
 		/// the client reads 2 and 11 every second and minute), free plots 6-10 to build on, the
 		/// five extra plots 13-17 locked by the conditions the client checks, two generals (card 1
-		/// leading both formations, and card 2) with the exploit a first office needs, one
-		/// advancement task, some gold and food.
+		/// leading both formations, and 关羽 with 武 trained to level 10) with the exploit a first
+		/// office needs, one advancement task, some gold and food.
 		/// </summary>
-		public static Player New(ulong digitId, string name, uint head, ulong firstArmId)
+		public static Player New(ulong digitId, string name, uint head, ulong firstArmId, ulong secondArmId)
 		{
 			Player p = new Player();
 			p.DigitId = digitId;
@@ -91,11 +91,16 @@ namespace GameServerStandIn
 			p.Spaces.Add(LockedSpace(15, Cond.Vip, 3));
 			p.Spaces.Add(LockedSpace(16, Cond.Vip, 5));
 			p.Spaces.Add(LockedSpace(17, Cond.Vip, 7));
-			foreach (uint card in new uint[] { 1, 2 })
-			{
-				p.Arms.Add(new ArmRecord { qwid = firstArmId + card - 1, card_id = card, level = 1, xin = 1, binglizhi = 100, max_binglizhi = 100, exploit = 100 });
-			}
-			ArmRecord arm = p.Arms[0];
+			ArmRecord arm = new ArmRecord();
+			arm.qwid = firstArmId;
+			arm.card_id = 1;
+			arm.level = 1;
+			arm.xin = 1;
+			arm.binglizhi = 100;
+			arm.max_binglizhi = 100;
+			arm.exploit = 100;
+			p.Arms.Add(arm);
+			p.Arms.Add(new ArmRecord { qwid = secondArmId, card_id = 2, level = 1, xin = 1, binglizhi = 100, max_binglizhi = 100, exploit = 100, wu_level = 10, wu = 50 });
 			for (uint index = 0; index < 2; index++)
 			{
 				GetCurBianDuiAck formation = new GetCurBianDuiAck { index = index, zhenxing_id = 1, admin_arm_id = arm.qwid };

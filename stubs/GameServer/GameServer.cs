@@ -249,9 +249,7 @@ namespace GameServerStandIn
 
 		internal Player NewPlayer(ulong digitId, string name, uint head)
 		{
-			ulong armIds = NewId();
-			nextId++;
-			return Player.New(digitId, name, head, armIds);
+			return Player.New(digitId, name, head, NewId(), NewId());
 		}
 
 		internal string NewOrderId()
