@@ -84,7 +84,8 @@ namespace GameServerStandIn
 					return Profile(Wire.Read<ViewPlayerPersonInfoReq>(body).playerid);
 			}
 			// The handlers of each area, in their own files.
-			return Buildings(pid, body, player) ?? Officials(pid, body, player) ?? Items(pid, body, player) ?? Training(pid, body, player) ?? Levy(pid, body, player);
+			return Buildings(pid, body, player) ?? Officials(pid, body, player) ?? Items(pid, body, player) ?? Training(pid, body, player) ?? Levy(pid, body, player)
+				?? Generals(pid, body, player) ?? Formations(pid, body, player) ?? Stars(pid, body, player) ?? Skills(pid, body, player);
 		}
 
 		byte[] Python(PythonMsgType id)
