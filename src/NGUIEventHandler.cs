@@ -4,8 +4,8 @@ using UnityEngine;
 
 /// <summary>
 /// Receives NGUI's events as UICamera.genericEventHandler and hands each to the BaseView that owns
-/// the touched object (the nearest one above it) as UI_On*, and to the BaseHelpers on the way up to
-/// that view as Helper_On*, with Targert = the touched object.
+/// the touched object (the nearest one above it; one that lacks that UI_On*, as a slot's BianduiCollider,
+/// passes it to the next) as UI_On*, and to the BaseHelpers on the way up to the nearest view as Helper_On*, with Targert = the touched object.
 /// </summary>
 public class NGUIEventHandler : MonoBehaviour
 {
@@ -19,7 +19,7 @@ public class NGUIEventHandler : MonoBehaviour
 	void OnClick()
 	{
 		GameObject target = Touched();
-		foreach (BaseHelper helper in Forward(target, (v, e) => v.UI_OnClick(e), null))
+		foreach (BaseHelper helper in Forward(target, (v, e) => v.UI_OnClick(e), "UI_OnClick", null))
 		{
 			helper.Helper_OnClick(new NGUIEvent { Targert = target });
 		}
@@ -27,8 +27,9 @@ public class NGUIEventHandler : MonoBehaviour
 
 	void OnPress(bool pressed)
 	{
-		GameObject target = Touched();
-		foreach (BaseHelper helper in Forward(target, (v, e) => v.UI_OnPress(e), pressed))
+		// A drag's release goes to the object pressed, not to the one under the finger.
+		GameObject target = UICamera.currentTouch != null ? UICamera.currentTouch.pressed : Touched();
+		foreach (BaseHelper helper in Forward(target, (v, e) => v.UI_OnPress(e), "UI_OnPress", pressed))
 		{
 			helper.Helper_OnPress(new NGUIEvent { Targert = target, Data = pressed });
 		}
@@ -36,13 +37,13 @@ public class NGUIEventHandler : MonoBehaviour
 
 	void OnDrag(Vector2 delta)
 	{
-		Forward(Touched(), (v, e) => v.UI_OnDrag(e), delta);
+		Forward(Touched(), (v, e) => v.UI_OnDrag(e), "UI_OnDrag", delta);
 	}
 
 	void OnDrop(GameObject dragged)
 	{
 		GameObject target = Touched();
-		foreach (BaseHelper helper in Forward(target, (v, e) => v.UI_OnDrop(e), dragged))
+		foreach (BaseHelper helper in Forward(target, (v, e) => v.UI_OnDrop(e), "UI_OnDrop", dragged))
 		{
 			helper.Helper_OnDrop(new NGUIEvent { Targert = target, Data = dragged });
 		}
@@ -53,12 +54,12 @@ public class NGUIEventHandler : MonoBehaviour
 		// NGUI names the newly selected object; the one losing the selection is the one selected before.
 		GameObject target = isSelected ? UICamera.selectedObject : selected;
 		selected = isSelected ? target : null;
-		Forward(target, (v, e) => v.UI_onSelect(e), isSelected);
+		Forward(target, (v, e) => v.UI_onSelect(e), "UI_onSelect", isSelected);
 	}
 
 	void OnSubmit()
 	{
-		Forward(Touched(), (v, e) => v.UI_onSubmit(e), null);
+		Forward(Touched(), (v, e) => v.UI_onSubmit(e), "UI_onSubmit", null);
 	}
 
 	private static GameObject Touched()
@@ -69,18 +70,20 @@ public class NGUIEventHandler : MonoBehaviour
 	/// <summary>
 	/// Calls the view's hook and returns the helpers met on the way up to it.
 	/// </summary>
-	private static List<BaseHelper> Forward(GameObject target, Action<BaseView, NGUIEvent> hook, object data)
+	private static List<BaseHelper> Forward(GameObject target, Action<BaseView, NGUIEvent> hook, string hookName, object data)
 	{
 		List<BaseHelper> helpers = new List<BaseHelper>();
 		if (target == null)
 		{
 			return helpers;
 		}
+		bool owned = false;
 		for (Transform t = target.transform; t != null; t = t.parent)
 		{
-			helpers.AddRange(t.gameObject.GetComponents<BaseHelper>());
+			if (!owned) helpers.AddRange(t.gameObject.GetComponents<BaseHelper>());
 			BaseView view = t.gameObject.GetComponent<BaseView>();
-			if (view != null)
+			owned |= view != null;
+			if (view != null && view.GetType().GetMethod(hookName).DeclaringType != typeof(BaseView))
 			{
 				hook(view, new NGUIEvent { Targert = target, Data = data });
 				break;

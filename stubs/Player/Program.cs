@@ -1,6 +1,6 @@
 // Stand-in for the Unity player: builds the scene, runs frames, and takes the user's actions one a
-// line from standard input (or --script FILE): click PATH, press PATH, type PATH TEXT, key KEYCODE,
-// wait SECONDS, dump [PATH], quit. PATH is names from a scene root joined by '/'; a PATH with
+// line from standard input (or --script FILE): click PATH, press PATH, drag PATH TARGET, type PATH TEXT,
+// key KEYCODE, wait SECONDS, dump [PATH], quit. PATH is names from a scene root joined by '/'; a PATH with
 // spaces before TEXT is written in double quotes. The web gate's URL is the --webgate setting.
 using System;
 using System.Collections.Concurrent;
@@ -88,6 +88,19 @@ public static class Program
 				return true;
 			case "dump":
 				Dump(rest);
+				return true;
+			case "drag":
+				// Press on PATH, move it over TARGET and let go; as it is let go, the physics tells
+				// TARGET that the colliders under PATH left it (OnTriggerExit).
+				int cut = rest.LastIndexOf(' ');
+				GameObject dragged = cut < 0 ? null : Find(rest.Substring(0, cut), true);
+				GameObject onto = cut < 0 ? null : Find(rest.Substring(cut + 1), true);
+				if (dragged == null || onto == null || !UICamera.Drag(dragged, Vector2.zero, onto))
+				{
+					System.Console.WriteLine("not draggable " + rest);
+					return true;
+				}
+				foreach (Collider c in dragged.GetComponentsInChildren<Collider>()) onto.SendMessage("OnTriggerExit", c);
 				return true;
 			case "click":
 			case "press":
