@@ -58,7 +58,7 @@ namespace GameServerStandIn
 		/// the client reads 2 and 11 every second and minute), free plots 6-10 to build on, the
 		/// five extra plots 13-17 locked by the conditions the client checks, two generals (card 1
 		/// leading both formations, and 关羽 with 武 trained to level 10) with the exploit a first
-		/// office needs, one advancement task, some gold and food.
+		/// office needs, one advancement task, two pieces of equipment, some gold and food.
 		/// </summary>
 		public static Player New(ulong digitId, string name, uint head, ulong firstArmId, ulong secondArmId)
 		{
@@ -107,6 +107,9 @@ namespace GameServerStandIn
 				formation.arm.Add(new ArmInBianDui { arm_id = arm.qwid, idx = 0 });
 				p.Formations.Add(formation);
 			}
+			// Two pieces of equipment (青铜剑, 皮甲); the generals' ids are never another item's.
+			p.Items.Add(new NormalItem { @base = new goods_base { qwID = firstArmId, goods_kind = 2, goods_id = 1001, number = 1 } });
+			p.Items.Add(new NormalItem { @base = new goods_base { qwID = secondArmId, goods_kind = 2, goods_id = 1002, number = 1 } });
 			p.JinJieTasks.Add(new JinJieTask { id = 101, state = 0, cur_cout = 0, max_cout = 1 });
 			return p;
 		}
