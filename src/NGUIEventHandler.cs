@@ -4,8 +4,9 @@ using UnityEngine;
 
 /// <summary>
 /// Receives NGUI's events as UICamera.genericEventHandler and hands each to the BaseView that owns
-/// the touched object (the nearest one above it; one that lacks that UI_On*, as a slot's BianduiCollider,
-/// passes it to the next) as UI_On*, and to the BaseHelpers on the way up to the nearest view as Helper_On*, with Targert = the touched object.
+/// the touched object (the nearest one above it; one without that UI_On*, as a slot's
+/// BianduiCollider, passes it on to the next) as UI_On*, and to the BaseHelpers on the way up to
+/// the nearest view as Helper_On*, with Targert = the touched object.
 /// </summary>
 public class NGUIEventHandler : MonoBehaviour
 {
