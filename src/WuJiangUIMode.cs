@@ -4,7 +4,7 @@
 public enum WuJiangUIMode
 {
 	Default,
-	Normal,
+	Normal = Default,
 	Empty,
 	EmptyAndGuan,
 	DangGuan,

@@ -58,7 +58,7 @@ namespace GameServerStandIn
 		/// the client reads 2 and 11 every second and minute), free plots 6-10 to build on, the
 		/// five extra plots 13-17 locked by the conditions the client checks, two generals (card 1
 		/// leading both formations, and 关羽 with 武 trained to level 10) with the exploit a first
-		/// office needs, one advancement task, some gold and food.
+		/// office needs, one advancement task, card items (a 刘备 and two 张飞), some gold and food.
 		/// </summary>
 		public static Player New(ulong digitId, string name, uint head, ulong firstArmId, ulong secondArmId)
 		{
@@ -108,6 +108,8 @@ namespace GameServerStandIn
 				p.Formations.Add(formation);
 			}
 			p.JinJieTasks.Add(new JinJieTask { id = 101, state = 0, cur_cout = 0, max_cout = 1 });
+			p.Cards.Add(new CardItem { @base = new goods_base { qwID = 1, goods_kind = 1, goods_id = 1, number = 1 }, card_star = 1, card_level = 1 });
+			p.Cards.Add(new CardItem { @base = new goods_base { qwID = 2, goods_kind = 1, goods_id = 3, number = 2 }, card_star = 1, card_level = 1 });
 			return p;
 		}
 
