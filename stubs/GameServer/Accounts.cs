@@ -1,4 +1,5 @@
 // Stands in for the game's account and player database: each account's state, in memory only.
+using System;
 using System.Collections.Generic;
 using protoc.gameproto;
 
@@ -58,9 +59,10 @@ namespace GameServerStandIn
 		/// the client reads 2 and 11 every second and minute), free plots 6-10 to build on, the
 		/// five extra plots 13-17 locked by the conditions the client checks, two generals (card 1
 		/// leading both formations, and 关羽 with 武 trained to level 10) with the exploit a first
-		/// office needs, one advancement task, two pieces of equipment, some gold and food.
+		/// office needs, one advancement task, two pieces of equipment, card items (a 刘备 and two
+		/// 张飞), some gold and food; newId gives the ids of its generals and items.
 		/// </summary>
-		public static Player New(ulong digitId, string name, uint head, ulong firstArmId, ulong secondArmId)
+		public static Player New(ulong digitId, string name, uint head, Func<ulong> newId)
 		{
 			Player p = new Player();
 			p.DigitId = digitId;
@@ -92,7 +94,7 @@ namespace GameServerStandIn
 			p.Spaces.Add(LockedSpace(16, Cond.Vip, 5));
 			p.Spaces.Add(LockedSpace(17, Cond.Vip, 7));
 			ArmRecord arm = new ArmRecord();
-			arm.qwid = firstArmId;
+			arm.qwid = newId();
 			arm.card_id = 1;
 			arm.level = 1;
 			arm.xin = 1;
@@ -100,17 +102,19 @@ namespace GameServerStandIn
 			arm.max_binglizhi = 100;
 			arm.exploit = 100;
 			p.Arms.Add(arm);
-			p.Arms.Add(new ArmRecord { qwid = secondArmId, card_id = 2, level = 1, xin = 1, binglizhi = 100, max_binglizhi = 100, exploit = 100, wu_level = 10, wu = 50 });
+			p.Arms.Add(new ArmRecord { qwid = newId(), card_id = 2, level = 1, xin = 1, binglizhi = 100, max_binglizhi = 100, exploit = 100, wu_level = 10, wu = 50 });
 			for (uint index = 0; index < 2; index++)
 			{
 				GetCurBianDuiAck formation = new GetCurBianDuiAck { index = index, zhenxing_id = 1, admin_arm_id = arm.qwid };
 				formation.arm.Add(new ArmInBianDui { arm_id = arm.qwid, idx = 0 });
 				p.Formations.Add(formation);
 			}
-			// Two pieces of equipment (青铜剑, 皮甲); the generals' ids are never another item's.
-			p.Items.Add(new NormalItem { @base = new goods_base { qwID = firstArmId, goods_kind = 2, goods_id = 1001, number = 1 } });
-			p.Items.Add(new NormalItem { @base = new goods_base { qwID = secondArmId, goods_kind = 2, goods_id = 1002, number = 1 } });
+			// Two pieces of equipment (青铜剑, 皮甲).
+			p.Items.Add(new NormalItem { @base = new goods_base { qwID = newId(), goods_kind = 2, goods_id = 1001, number = 1 } });
+			p.Items.Add(new NormalItem { @base = new goods_base { qwID = newId(), goods_kind = 2, goods_id = 1002, number = 1 } });
 			p.JinJieTasks.Add(new JinJieTask { id = 101, state = 0, cur_cout = 0, max_cout = 1 });
+			p.Cards.Add(new CardItem { @base = new goods_base { qwID = newId(), goods_kind = 1, goods_id = 1, number = 1 }, card_star = 1, card_level = 1 });
+			p.Cards.Add(new CardItem { @base = new goods_base { qwID = newId(), goods_kind = 1, goods_id = 3, number = 2 }, card_star = 1, card_level = 1 });
 			return p;
 		}
 

@@ -249,7 +249,7 @@ namespace GameServerStandIn
 
 		internal Player NewPlayer(ulong digitId, string name, uint head)
 		{
-			return Player.New(digitId, name, head, NewId(), NewId());
+			return Player.New(digitId, name, head, NewId);
 		}
 
 		internal string NewOrderId()
