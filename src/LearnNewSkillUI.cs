@@ -397,6 +397,7 @@ public class LearnNewSkillUI : BaseView
                     print("当前武将:" + pageHepler.GetData<WaitLearnSkill>(mCurrentPageIndex).armObject.Card.name + "即将要学习的技能" + armWaitLearnSkills[mCurrentPageIndex].skillItem.name);
                     int learnid = armWaitLearnSkills[mCurrentPageIndex].skillItem.id;
                     int forgetid = 0;
+                    mTipStr = "学习技能成功";
                     SendLearnSkillReq(armid, learnid, forgetid);
                 }
                 else

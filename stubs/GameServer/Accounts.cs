@@ -58,7 +58,7 @@ namespace GameServerStandIn
 		/// the client reads 2 and 11 every second and minute), free plots 6-10 to build on, the
 		/// five extra plots 13-17 locked by the conditions the client checks, two generals (card 1
 		/// leading both formations, and 关羽 with 武 trained to level 10) with the exploit a first
-		/// office needs, one advancement task, some gold and food.
+		/// office needs and their cards' first skills, one advancement task, some gold and food.
 		/// </summary>
 		public static Player New(ulong digitId, string name, uint head, ulong firstArmId, ulong secondArmId)
 		{
@@ -99,8 +99,9 @@ namespace GameServerStandIn
 			arm.binglizhi = 100;
 			arm.max_binglizhi = 100;
 			arm.exploit = 100;
+			arm.skills.Add(78);
 			p.Arms.Add(arm);
-			p.Arms.Add(new ArmRecord { qwid = secondArmId, card_id = 2, level = 1, xin = 1, binglizhi = 100, max_binglizhi = 100, exploit = 100, wu_level = 10, wu = 50 });
+			p.Arms.Add(new ArmRecord { qwid = secondArmId, card_id = 2, level = 1, xin = 1, binglizhi = 100, max_binglizhi = 100, exploit = 100, wu_level = 10, wu = 50, skills = { 1 } });
 			for (uint index = 0; index < 2; index++)
 			{
 				GetCurBianDuiAck formation = new GetCurBianDuiAck { index = index, zhenxing_id = 1, admin_arm_id = arm.qwid };

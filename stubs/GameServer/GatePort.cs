@@ -217,6 +217,7 @@ namespace GameServerStandIn
 			{
 				frames.Add(Wire.Frame(ProtocType.GetCurBianDuiAck, formation));
 			}
+			frames.AddRange(NewSkills(p));
 			frames.Add(Wire.Frame(ProtocType.AcceptTaskList, accepted));
 			frames.Add(Wire.Frame(ProtocType.JinJieTaskNtf, jinJie));
 			frames.Add(Wire.Frame(ProtocType.UpdateBuildingCDQueue, cds));
