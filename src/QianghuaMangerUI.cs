@@ -103,8 +103,8 @@ public class QianghuaMangerUI : BaseView
         mObjZDSkills[2] = transform.FindChild("SkillGroup").FindChild("RightList").FindChild("RItem3").gameObject;
 
         mCategroyItems[0] = transform.FindChild("LeiBieGroup").FindChild("btnChuanShou").gameObject;
-        mCategroyItems[1] = transform.FindChild("LeiBieGroup").FindChild("btnShengji").gameObject;
-        mCategroyItems[2] = transform.FindChild("LeiBieGroup").FindChild("btnLianHun").gameObject;
+        mCategroyItems[1] = transform.FindChild("LeiBieGroup").FindChild("btnLianHun").gameObject;
+        mCategroyItems[2] = transform.FindChild("LeiBieGroup").FindChild("btnShengji").gameObject;
 
         mLabQH = transform.FindChild("ButtonGroup").FindChild("BtnSelectQH").FindChild("Label").gameObject;
         mLabZD = transform.FindChild("ButtonGroup").FindChild("BtnSelectZD").FindChild("Label").gameObject;

@@ -142,9 +142,9 @@ public class SkillTests
 			hero.Arms.Add(General(901, 4, 102));
 			hero.Arms.Add(General(902, 14, 2));
 			hero.Base.np = 150;
-			string screen = LoginTests.Play(server, LoginTests.Login("upgrader", "") + QiangHua + "click " + Dia + "/LeiBieGroup/btnShengji\nwait 1\n"
+			string screen = LoginTests.Play(server, LoginTests.Login("upgrader", "") + QiangHua + "click " + Dia + "/LeiBieGroup/btnLianHun\nwait 1\n"
 				+ Pick("BtnSelectQH", 0) + Pick("BtnSelectZD", 0) + "click " + Dia + "/SkillGroup/LeftList/LItem2\nwait 1\ndump " + Dia + "/ButtomTips\n"
-				+ "dump " + Dia + "/Percentage\n" + Commit + "click " + Dia + "/LeiBieGroup/btnLianHun\nwait 1\n" + Pick("BtnSelectQH", 0) + Pick("BtnSelectZD", 0)
+				+ "dump " + Dia + "/Percentage\n" + Commit + "click " + Dia + "/LeiBieGroup/btnShengji\nwait 1\n" + Pick("BtnSelectQH", 0) + Pick("BtnSelectZD", 0)
 				+ "dump " + Dia + "/ButtomTips\n" + Commit).Replace("\r", "");
 			string[] results = screen.Split(new[] { "QiangHuaResult\n" }, System.StringSplitOptions.None);
 			Assert.Equal(3, results.Length);
