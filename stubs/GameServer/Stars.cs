@@ -32,23 +32,31 @@ namespace GameServerStandIn
 		byte[] Upgrade(ArmUpgradeReq req, Player player)
 		{
 			ArmRecord arm = player.Arms.Find(a => a.qwid == req.arm_id);
-			List<ArmRecord> eaten = player.Arms.FindAll(a => req.tunshi_arm.Contains(a.qwid) && a != arm);
+			List<ArmRecord> eaten = player.Arms.FindAll(a => req.tunshi_arm.Contains(a.qwid));
 			List<CardItem> cards = player.Cards.FindAll(c => req.tunshi_card.Contains(c.@base.qwID));
 			int fed = req.tunshi_arm.Count + req.tunshi_card.Count;
 			ERROR_CODE error = ERROR_CODE.ERR_SUCCESS;
-			if (arm == null || fed == 0 || eaten.Count != req.tunshi_arm.Count
-				|| cards.Count != new HashSet<ulong>(req.tunshi_card).Count
-				|| cards.Exists(c => c.@base.number < req.tunshi_card.FindAll(id => id == c.@base.qwID).Count))
+			if (arm == null)
 			{
 				error = ERROR_CODE.ERR_SELECT_ARM_NOT_EXIST;
 			}
-			else if (eaten.Exists(a => a.official_id != 0 || player.Formations.Exists(f => f.arm.Exists(x => x.arm_id == a.qwid))))
+			else if (eaten.Contains(arm))
 			{
-				error = ERROR_CODE.ERR_ARM_IN_QUEUE;
+				error = ERROR_CODE.ERR_CAN_NOT_TONSHI_SELF;
+			}
+			else if (fed == 0 || eaten.Count != req.tunshi_arm.Count || eaten.Exists(a => a.official_id != 0
+				|| player.Courses.Exists(c => c.Arm == a) || player.Formations.Exists(f => f.arm.Exists(x => x.arm_id == a.qwid))))
+			{
+				error = ERROR_CODE.ERR_TUNSHI_ARM_IS_WRONG;
+			}
+			else if (cards.Count != new HashSet<ulong>(req.tunshi_card).Count
+				|| cards.Exists(c => c.@base.number < req.tunshi_card.FindAll(id => id == c.@base.qwID).Count))
+			{
+				error = ERROR_CODE.ERR_CAN_NOT_FIND_THE_CARD;
 			}
 			else if (arm.level >= TopLevel(arm.xin))
 			{
-				error = ERROR_CODE.ERR_LEARN_LEVEL_IS_UPPER;
+				error = ERROR_CODE.ERR_SHENGXIN_EXP_IS_FULL;
 			}
 			else if (player.Base.gold < Shengxing.uplevelGoldDict[(int)arm.level].gold * fed)
 			{
@@ -65,14 +73,15 @@ namespace GameServerStandIn
 			long exp = arm.exp;
 			foreach (ArmRecord a in eaten)
 			{
-				exp += FeedExp(a.card_id, a.level, a.xin);
+				exp += TunShiExp(Cards.Find(c => c.id == a.card_id), a.level, a.xin);
 				player.Arms.Remove(a);
 				frames.Add(Wire.Frame(ProtocType.DelArm, new DelArm { id = a.qwid }));
 			}
 			foreach (ulong id in req.tunshi_card)
 			{
 				CardItem card = cards.Find(c => c.@base.qwID == id);
-				exp += FeedExp(card.@base.goods_id, (uint)card.card_level, (uint)card.card_star);
+				protoc.tableconfig.CardRecord record = Cards.Find(c => c.id == card.@base.goods_id);
+				exp += TunShiExp(record, record.level, record.xin) * card.card_level * (card.card_star < 1 ? 0 : 1L << (card.card_star - 1));
 				card.@base.number--;
 			}
 			foreach (CardItem card in cards)
@@ -97,13 +106,13 @@ namespace GameServerStandIn
 			return Join(frames.ToArray());
 		}
 
-		/// <summary>One star more for the star's gold and goods: items of the bag, and for two stars on a
-		/// copy of the general one star lower that leads no formation; the level must be the star's top.</summary>
+		/// <summary>One star more, at the star's top level, for the star's gold and goods: items of the bag
+		/// and, from two stars on, a copy of the general one star lower that is in no formation.</summary>
 		byte[] ShengXing(ulong armId, Player player)
 		{
 			ArmRecord arm = player.Arms.Find(a => a.qwid == armId);
 			ERROR_CODE error = ERROR_CODE.ERR_SUCCESS;
-			List<NormalItem> used = new List<NormalItem>();
+			List<KeyValuePair<NormalItem, uint>> used = new List<KeyValuePair<NormalItem, uint>>();
 			List<ArmRecord> copies = new List<ArmRecord>();
 			if (arm == null)
 			{
@@ -111,10 +120,13 @@ namespace GameServerStandIn
 			}
 			protoc.tableconfig.CardRecord card = Cards.Find(c => c.id == arm.card_id);
 			ShengxingConfig.UpxinggoodsItem goods = null;
-			if (!Shengxing.upxinGoldDict.ContainsKey((int)arm.xin) || arm.level < TopLevel(arm.xin)
-				|| !Shengxing.upxingGoodsDict.TryGetValue(arm.xin + "," + card.zhi_ye, out goods))
+			if (!Shengxing.upxinGoldDict.ContainsKey((int)arm.xin) || !Shengxing.upxingGoodsDict.TryGetValue(arm.xin + "," + card.zhi_ye, out goods))
 			{
-				error = ERROR_CODE.ERR_LEARN_LEVEL_IS_UPPER;
+				error = ERROR_CODE.ERR_SHENGXIN_LEVEL_IS_HIGHEST;
+			}
+			else if (arm.level < TopLevel(arm.xin))
+			{
+				error = ERROR_CODE.ERR_SHENXIN_LEVEL_IS_TOO_LOW;
 			}
 			else if (player.Base.gold < Shengxing.upxinGoldDict[(int)arm.xin].gold)
 			{
@@ -132,9 +144,9 @@ namespace GameServerStandIn
 						NormalItem item = player.Items.Find(i => i.@base.goods_id == id);
 						if (item == null || item.@base.number < count)
 						{
-							error = ERROR_CODE.ERR_TOTE_ITEM_NUMBER_NOT_ENOUGH;
+							error = ERROR_CODE.ERR_SHENGXIN_ITEM_NUMBER_IS_NOT_ENOUGH;
 						}
-						used.Add(item);
+						used.Add(new KeyValuePair<NormalItem, uint>(item, count));
 					}
 					else
 					{
@@ -142,7 +154,7 @@ namespace GameServerStandIn
 							&& !player.Formations.Exists(f => f.arm.Exists(x => x.arm_id == a.qwid)));
 						if (found.Count < count)
 						{
-							error = ERROR_CODE.ERR_TOTE_ITEM_NUMBER_NOT_ENOUGH;
+							error = ERROR_CODE.ERR_SHENGXIN_ARM_NUMBER_IS_NOT_ENOUGH;
 						}
 						copies.AddRange(found.GetRange(0, Math.Min(found.Count, (int)count)));
 					}
@@ -156,11 +168,10 @@ namespace GameServerStandIn
 			List<byte[]> frames = new List<byte[]>();
 			player.Base.gold -= (uint)Shengxing.upxinGoldDict[(int)arm.xin].gold;
 			frames.Add(Wire.Frame(ProtocType.UpdateGold, new UpdateGold { gold = player.Base.gold }));
-			string[] entries = goods.goods.Split(',');
-			for (int i = 0; i < used.Count; i++)
+			foreach (KeyValuePair<NormalItem, uint> use in used)
 			{
-				NormalItem item = used[i];
-				item.@base.number -= uint.Parse(entries[i].Split(':')[2]);
+				NormalItem item = use.Key;
+				item.@base.number -= use.Value;
 				if (item.@base.number == 0)
 				{
 					player.Items.Remove(item);
@@ -185,13 +196,16 @@ namespace GameServerStandIn
 			return Shengxing.xingLevelDict.TryGetValue((int)xin, out top) ? (uint)top.level : 0;
 		}
 
-		/// <summary>The exp a devoured general or card gives, as the client shows it: the card's
-		/// tongshi_exp, else 200 × the quality's rank (普 1 … 极 4, 无双 5); times level × 2^(star-1).</summary>
-		static long FeedExp(uint cardId, uint level, uint xin)
+		/// <summary>The exp a devoured general gives, as the client shows it: its card's tongshi_exp, else
+		/// 200 × the quality's rank (普 1 … 极 4, 无双 5) × level × 2^(star-1); a card item is worth that of
+		/// its card's own level and star, times the item's level and 2^(its star-1).</summary>
+		static long TunShiExp(protoc.tableconfig.CardRecord card, uint level, uint xin)
 		{
-			protoc.tableconfig.CardRecord card = Cards.Find(c => c.id == cardId);
-			long each = card.tongshi_exp > 0 ? card.tongshi_exp : 200 * new[] { 0, 4, 3, 2, 1, 5 }[card.pin_zhi];
-			return xin == 0 ? 0 : each * level * (1L << (int)(xin - 1));
+			if (card.tongshi_exp > 0)
+			{
+				return card.tongshi_exp;
+			}
+			return xin < 1 ? 0 : 200L * new[] { 0, 4, 3, 2, 1, 5 }[card.pin_zhi] * level << (int)(xin - 1);
 		}
 
 		/// <summary>The level and what it adds: each attribute the points of its growth class
