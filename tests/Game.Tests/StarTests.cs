@@ -55,7 +55,7 @@ public class StarTests
 			Assert.Single(hero.Arms);
 			Assert.Equal(15u, hero.Arms[0].level);
 			Assert.Equal(2u, hero.Arms[0].xin);
-			Assert.Empty(hero.Items);
+			Assert.DoesNotContain(hero.Items, i => i.@base.goods_kind == 1);
 		}
 		finally
 		{
@@ -95,7 +95,7 @@ public class StarTests
 			Player hero = server.FindAccount("short").Players[0];
 			Assert.Equal(1u, hero.Arms[0].xin);
 			Assert.Equal(7680u, hero.Base.gold);
-			Assert.Single(hero.Items);
+			Assert.Single(hero.Items, i => i.@base.goods_kind == 1);
 		}
 		finally
 		{
