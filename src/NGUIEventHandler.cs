@@ -76,15 +76,24 @@ public class NGUIEventHandler : MonoBehaviour
 		{
 			return helpers;
 		}
+		BaseView view = null;
 		for (Transform t = target.transform; t != null; t = t.parent)
 		{
 			helpers.AddRange(t.gameObject.GetComponents<BaseHelper>());
-			BaseView view = t.gameObject.GetComponent<BaseView>();
-			if (view != null)
+			BaseView found = t.gameObject.GetComponent<BaseView>();
+			if (found != null)
 			{
-				hook(view, new NGUIEvent { Targert = target, Data = data });
-				break;
+				view = found;
+				// A view's own root is a widget of the view it sits in (MainUI's ColdPanel carries ColdArrayUI).
+				if (t != target.transform)
+				{
+					break;
+				}
 			}
+		}
+		if (view != null)
+		{
+			hook(view, new NGUIEvent { Targert = target, Data = data });
 		}
 		return helpers;
 	}

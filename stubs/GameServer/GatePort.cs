@@ -219,6 +219,7 @@ namespace GameServerStandIn
 			frames.Add(Wire.Frame(ProtocType.AcceptTaskList, accepted));
 			frames.Add(Wire.Frame(ProtocType.JinJieTaskNtf, jinJie));
 			frames.Add(Wire.Frame(ProtocType.UpdateBuildingCDQueue, cds));
+			frames.Add(CdPushes(p));
 			frames.Add(Wire.Frame(ProtocType.XingShouYingDaoFinishNtf, guide));
 			frames.Add(Wire.Frame(ProtocType.AvailableSpaceListAck, spaces));
 			return Join(frames.ToArray());

@@ -4,13 +4,13 @@ using Xunit;
 
 public class LoginTests
 {
-	static string Login(string name, string password)
+	internal static string Login(string name, string password)
 	{
 		return "wait 4\ntype Top0/LoginUI/iptUserName " + name + "\ntype Top0/LoginUI/iptPwd " + password
 			+ "\ntype Top0/LoginUI/iptFreeSer 127.0.0.1\ntype Top0/LoginUI/iptFreePort {port}\nclick Top0/LoginUI/btnLogin\nwait 3\n";
 	}
 
-	static string Play(GameServer server, string actions)
+	internal static string Play(GameServer server, string actions)
 	{
 		return PlayerRun.Play(server, actions.Replace("{port}", server.LoginPort.ToString()));
 	}
