@@ -5,8 +5,9 @@ using UnityEngine;
 /// <summary>
 /// Receives NGUI's events as UICamera.genericEventHandler and hands each to the BaseView that owns
 /// the touched object (the nearest one above it; one without that UI_On*, as a slot's
-/// BianduiCollider, passes it on to the next) as UI_On*, and to the BaseHelpers on the way up to
-/// the nearest view as Helper_On*, with Targert = the touched object.
+/// BianduiCollider, passes it on to the next, and a view's own root goes to the view it sits in)
+/// as UI_On*, and to the BaseHelpers on the way up to the nearest view as Helper_On*, with
+/// Targert = the touched object.
 /// </summary>
 public class NGUIEventHandler : MonoBehaviour
 {
@@ -78,17 +79,26 @@ public class NGUIEventHandler : MonoBehaviour
 		{
 			return helpers;
 		}
+		BaseView view = null;
 		bool owned = false;
 		for (Transform t = target.transform; t != null; t = t.parent)
 		{
 			if (!owned) helpers.AddRange(t.gameObject.GetComponents<BaseHelper>());
-			BaseView view = t.gameObject.GetComponent<BaseView>();
-			owned |= view != null;
-			if (view != null && view.GetType().GetMethod(hookName).DeclaringType != typeof(BaseView))
+			BaseView found = t.gameObject.GetComponent<BaseView>();
+			owned |= found != null;
+			if (found != null && found.GetType().GetMethod(hookName).DeclaringType != typeof(BaseView))
 			{
-				hook(view, new NGUIEvent { Targert = target, Data = data });
-				break;
+				view = found;
+				// A view's own root is a widget of the view it sits in (MainUI's ColdPanel carries ColdArrayUI).
+				if (t != target.transform)
+				{
+					break;
+				}
 			}
+		}
+		if (view != null)
+		{
+			hook(view, new NGUIEvent { Targert = target, Data = data });
 		}
 		return helpers;
 	}
