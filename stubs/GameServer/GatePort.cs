@@ -41,7 +41,7 @@ namespace GameServerStandIn
 						PythonMessage py = Wire.Read<PythonMessage>(body);
 						PythonMsgType id = (PythonMsgType)py.id;
 						server.Log("gate", id.ToString(), py.msg);
-						reply = Python(id);
+						reply = Python(id, py.msg);
 					}
 					else
 					{
@@ -85,10 +85,11 @@ namespace GameServerStandIn
 			}
 			// The handlers of each area, in their own files.
 			return Buildings(pid, body, player) ?? Officials(pid, body, player) ?? Items(pid, body, player) ?? Training(pid, body, player) ?? Levy(pid, body, player)
-				?? Generals(pid, body, player) ?? Formations(pid, body, player) ?? Stars(pid, body, player) ?? Skills(pid, body, player);
+				?? Generals(pid, body, player) ?? Formations(pid, body, player) ?? Stars(pid, body, player) ?? Skills(pid, body, player)
+				?? Bag(pid, body, player) ?? Shop(pid, body, player);
 		}
 
-		byte[] Python(PythonMsgType id)
+		byte[] Python(PythonMsgType id, byte[] body)
 		{
 			Player player = Player;
 			if (player == null)
@@ -112,7 +113,7 @@ namespace GameServerStandIn
 						getGoldCountLeft = player.LabaGold
 					});
 			}
-			return null;
+			return Draws(id, body, player) ?? Vip(id, body, player);
 		}
 
 		/// <summary>A player's profile (the head on the main screen, rankings, chat).</summary>
