@@ -86,7 +86,7 @@ namespace GameServerStandIn
 			// The handlers of each area, in their own files.
 			return Buildings(pid, body, player) ?? Officials(pid, body, player) ?? Items(pid, body, player) ?? Training(pid, body, player) ?? Levy(pid, body, player)
 				?? Generals(pid, body, player) ?? Formations(pid, body, player) ?? Stars(pid, body, player) ?? Skills(pid, body, player)
-				?? Bag(pid, body, player) ?? Shop(pid, body, player);
+				?? Bag(pid, body, player) ?? Mall(pid, body, player);
 		}
 
 		byte[] Python(PythonMsgType id, byte[] body)

@@ -7,7 +7,7 @@ namespace GameServerStandIn
 	sealed partial class GatePort
 	{
 		/// <summary>The reply to one request of this area, or null when it is not one.</summary>
-		byte[] Shop(ProtocType pid, byte[] body, Player player)
+		byte[] Mall(ProtocType pid, byte[] body, Player player)
 		{
 			switch (pid)
 			{
