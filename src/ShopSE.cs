@@ -8,7 +8,7 @@ using protoc;
 public class ShopSE : BaseCommand {
     public static readonly ShopSE me = new ShopSE();
 
-    public Dictionary<uint, int> shopLimitDic;
+    public Dictionary<uint, int> shopLimitDic = new Dictionary<uint, int>();
     public override void onRegister()
     {
         base.onRegister();
@@ -21,8 +21,7 @@ public class ShopSE : BaseCommand {
     {
         Debug.Log("收到商品限购数量数据包+++++++++++++++++++++");
         TodayBuyItemLimitNtf MianNtf = evt.GetMsg<TodayBuyItemLimitNtf>();
-        // Each entry overwrites its item id, so a later duplicate wins; shopLimitDic has to be
-        // created before the first notice arrives, since this file never creates it.
+        // Each entry overwrites its item id, so a later duplicate wins.
         for (int i = 0; i < MianNtf.limit_buy.Count; i++)
         {
             LimitBuyItem item = MianNtf.limit_buy[i];
