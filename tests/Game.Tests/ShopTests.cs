@@ -56,7 +56,7 @@ public class ShopTests
 			string screen = LoginTests.Play(server, LoginTests.Login("giver", "") + Open + Three("Panel1/Tabel/0/0_GoodsItemShop")
 				+ "click " + Buy + "Buttons/BtZenSong\nwait 2\nclick Top0/Mid_ShopZenSongUI/BtZenSong\n" + FloatText
 				+ "click Top0/Mid_ShopZenSongUI/BtFriend\ndump Top0/Mid_ShopZenSongUI/Panel\n"
-				+ "click Top0/Mid_ShopZenSongUI/Panel/table/FriendItemMM\nclick Top0/Mid_ShopZenSongUI/BtZenSong\n" + FloatText).Replace("\r", "");
+				+ "click Top0/Mid_ShopZenSongUI/Panel/table/FriendItemMM(Clone)\nclick Top0/Mid_ShopZenSongUI/BtZenSong\n" + FloatText).Replace("\r", "");
 			Assert.Contains("输入格式出错", screen);
 			Assert.Contains("Label label=\"Zhang\"", screen);
 			Assert.Contains("赠送好友成功", screen);
