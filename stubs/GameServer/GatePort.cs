@@ -99,8 +99,8 @@ namespace GameServerStandIn
 			switch (id)
 			{
 				case PythonMsgType.PyVipActivityInfoReq:
-					// -1: may not claim (no VIP level); 0: today's gift is there to claim.
-					return Wire.PyFrame(PythonMsgType.PyVipActivityInfoAck, new PyVipActivityInfoAck { vipgift = player.Base.vip_level == 0 ? -1 : 0 });
+					// -1: may not claim (no VIP level); 0: today's gift is there to claim; 1-10: the level taken today.
+					return Wire.PyFrame(PythonMsgType.PyVipActivityInfoAck, new PyVipActivityInfoAck { vipgift = player.Base.vip_level == 0 ? -1 : player.VipGiftTaken });
 				case PythonMsgType.PyBossBattleAwardInfoReq:
 					PyBossBattleAwardInfoAck boss = new PyBossBattleAwardInfoAck();
 					boss.gifts.AddRange(player.BossAwards);

@@ -157,13 +157,13 @@ namespace UnityEngine
 		public Color textColor;
 	}
 
-	/// <summary>The device's Java side: calls do nothing and return defaults.</summary>
+	/// <summary>The device's Java side: calls do nothing and return defaults (a Java object field gives an object whose calls do nothing).</summary>
 	public class AndroidJavaObject : IDisposable
 	{
 		public void Call(string methodName, params object[] args) { }
 		public void CallStatic(string methodName, params object[] args) { }
 		public ReturnType CallStatic<ReturnType>(string methodName, params object[] args) { return default(ReturnType); }
-		public FieldType GetStatic<FieldType>(string fieldName) { return default(FieldType); }
+		public FieldType GetStatic<FieldType>(string fieldName) { return typeof(FieldType) == typeof(AndroidJavaObject) ? (FieldType)(object)new AndroidJavaObject() : default(FieldType); }
 		public void Dispose() { }
 	}
 
