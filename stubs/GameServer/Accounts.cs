@@ -60,7 +60,7 @@ namespace GameServerStandIn
 		/// five extra plots 13-17 locked by the conditions the client checks, two generals (card 1
 		/// leading both formations, and 关羽 with 武 trained to level 10) with the exploit a first
 		/// office needs and their cards' first skills, one advancement task, two pieces of equipment,
-		/// card items (a 刘备 and two 张飞), some gold and food; newId gives the ids of its generals and items.
+		/// card items (a 刘备 and two 张飞), some gold, food and 妖魂; newId gives the ids of its generals and items.
 		/// </summary>
 		public static Player New(ulong digitId, string name, uint head, Func<ulong> newId)
 		{
@@ -73,6 +73,7 @@ namespace GameServerStandIn
 			p.Base.food = 500;
 			p.Base.maxfood = 1000;
 			p.Base.np = 100;
+			p.Base.yaoHun = 100;
 			p.Base.curcity = 1;
 			p.Base.title_id = 1;
 			p.Base.binglizhi = 100;
