@@ -17,7 +17,7 @@ namespace GameServerStandIn
 			{
 				case ProtocType.UseGoodsReq:
 					UseGoodsReq use = Wire.Read<UseGoodsReq>(body);
-					return use.kind == 1 ? UseCard(use.id, player) : null;
+					return player.Cards.Exists(c => c.@base.qwID == use.id) ? UseCard(use.id, player) : null;
 				case ProtocType.SellArmReq:
 					return SellArm(Wire.Read<SellArmReq>(body).id, player);
 				case ProtocType.SellGoodsReq:
