@@ -678,6 +678,10 @@ public class RenwuUI : BaseView
                     Close();
                     break;
                 }
+            // The task panel sits on this object beside this view; its clicks (btnGetaward) go on to it.
+            default:
+                jiejieP.UI_OnClick(evt);
+                break;
         }
     }
 

@@ -48,6 +48,8 @@ namespace GameServerStandIn
 						server.Log("gate", pid.ToString(), body);
 						reply = Game(pid, body);
 					}
+					// What the request did may have moved an advancement task on (Tasks.cs).
+					reply = reply == null || Player == null ? reply : Join(reply, TaskUpdates(Player));
 				}
 				if (reply != null)
 				{
@@ -80,13 +82,11 @@ namespace GameServerStandIn
 					SendChenJiuDisplayAwardAck display = new SendChenJiuDisplayAwardAck();
 					display.display.AddRange(player.Achievements);
 					return Wire.Frame(ProtocType.SendChenJiuDisplayAwardAck, display);
-				case ProtocType.ViewPlayerPersonInfoReq:
-					return Profile(Wire.Read<ViewPlayerPersonInfoReq>(body).playerid);
 			}
 			// The handlers of each area, in their own files.
 			return Buildings(pid, body, player) ?? Officials(pid, body, player) ?? Items(pid, body, player) ?? Training(pid, body, player) ?? Levy(pid, body, player)
 				?? Generals(pid, body, player) ?? Formations(pid, body, player) ?? Stars(pid, body, player) ?? Skills(pid, body, player)
-				?? Bag(pid, body, player) ?? Mall(pid, body, player);
+				?? Bag(pid, body, player) ?? Mall(pid, body, player) ?? Tasks(pid, body, player) ?? Ranks(pid, body, player);
 		}
 
 		byte[] Python(PythonMsgType id, byte[] body)
@@ -114,32 +114,6 @@ namespace GameServerStandIn
 					});
 			}
 			return Draws(id, body, player) ?? Vip(id, body, player);
-		}
-
-		/// <summary>A player's profile (the head on the main screen, rankings, chat).</summary>
-		byte[] Profile(ulong playerId)
-		{
-			Player shown = server.FindPlayer(playerId);
-			ViewPlayerPersonInfoAck ack = new ViewPlayerPersonInfoAck();
-			if (shown == null)
-			{
-				ack.err_no = (int)ERROR_CODE.ERR_CAN_NOT_FIND_THE_PLAYER;
-				return Wire.Frame(ProtocType.ViewPlayerPersonInfoAck, ack);
-			}
-			PlayerBaseData b = shown.Base;
-			ack.info = new PlayerPersonInfo
-			{
-				playerid = shown.DigitId,
-				name = b.playername,
-				head_pic_id = b.head_pic_id,
-				exp = (uint)b.exp,
-				titleid = (uint)b.title_id,
-				viplevel = (uint)b.vip_level,
-				chenjiudian = (uint)b.chenjiudiansum,
-				lianmengname = ""
-			};
-			ack.arm.AddRange(shown.Arms);
-			return Wire.Frame(ProtocType.ViewPlayerPersonInfoAck, ack);
 		}
 
 		/// <summary>The key must be one the login port gave for this digit id and account.</summary>
@@ -192,6 +166,7 @@ namespace GameServerStandIn
 		/// <summary>The player's state in the order the client needs it; AvailableSpaceListAck opens the city.</summary>
 		static byte[] Pushes(Player p)
 		{
+			TaskUpdates(p);
 			BuildingData buildings = new BuildingData();
 			buildings.bds.AddRange(p.Buildings);
 			ArmList arms = new ArmList();
