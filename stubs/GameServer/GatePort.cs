@@ -163,7 +163,7 @@ namespace GameServerStandIn
 			return Join(ack, Pushes(player));
 		}
 
-		/// <summary>The player's state in the order the client needs it; AvailableSpaceListAck opens the city.</summary>
+		/// <summary>The player's state in the order the client needs it (the tasks brought up to date first); AvailableSpaceListAck opens the city.</summary>
 		static byte[] Pushes(Player p)
 		{
 			TaskUpdates(p);
