@@ -111,8 +111,8 @@ public class FightUI : BaseView
 
         Status.Visable = false;
         Result.Visable = false;
-        // Handles the view's own load. If a log was already set before that load, the pack loading
-        // starts from there.
+        // The view's own Loaded is already being dispatched when this runs, so it does not reach
+        // this listener; InitData, which sets the log, starts the pack loading through it.
         addEventListener(LoadEvent.Loaded, onUILoaded);
     }
 
@@ -638,6 +638,7 @@ public class FightUI : BaseView
 
         //类型1.训练场 2back背景 3异族
         ObjPool.TransformOne(BgTf, "fmap" + mapdict[Log.scene]);
+        onUILoaded(null);
     }
 
     public Dictionary<int, BaseBing> AllBing = new Dictionary<int, BaseBing>();

@@ -69,6 +69,7 @@ public class TueiSaoDangPanel : BaseView
         addEventListener(DataChangeEvent.SaoDangChange, this.onSaoDangChange);
         addEventListener(DataChangeEvent.SaoDangStop, this.onSaoDangStop);
         reciveListener(ProtocType.AskHasEnouhtResourceForSaoDangAck, onAskHasEnouhtResourceForSaoDangAck);
+        addEventListener(DataChangeEvent.ZhenZhanChange, this.onCleanOutProgressNtf);
         // Builds the number list here so a count can be picked before InitData runs.
         InitNumber();
     }

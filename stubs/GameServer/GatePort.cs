@@ -14,6 +14,7 @@ namespace GameServerStandIn
 		/// <summary>Set by a gate login that passed the key check.</summary>
 		Account account;
 		ulong digitId;
+		NetworkStream stream;
 
 		public GatePort(GameServer server)
 		{
@@ -27,7 +28,7 @@ namespace GameServerStandIn
 
 		public void Serve(TcpClient client)
 		{
-			NetworkStream s = client.GetStream();
+			NetworkStream s = stream = client.GetStream();
 			Wire.SkipPreamble(s);
 			ProtocType pid;
 			byte[] body;
@@ -48,11 +49,26 @@ namespace GameServerStandIn
 						server.Log("gate", pid.ToString(), body);
 						reply = Game(pid, body);
 					}
+					if (reply != null)
+					{
+						s.Write(reply, 0, reply.Length);
+					}
 				}
-				if (reply != null)
-				{
-					s.Write(reply, 0, reply.Length);
-				}
+			}
+		}
+
+		/// <summary>Frames the server sends by itself (under server.Sync, as replies are); none once the client has gone.</summary>
+		void Push(byte[] frames)
+		{
+			try
+			{
+				stream.Write(frames, 0, frames.Length);
+			}
+			catch (IOException)
+			{
+			}
+			catch (System.ObjectDisposedException)
+			{
 			}
 		}
 
@@ -86,7 +102,7 @@ namespace GameServerStandIn
 			// The handlers of each area, in their own files.
 			return Buildings(pid, body, player) ?? Officials(pid, body, player) ?? Items(pid, body, player) ?? Training(pid, body, player) ?? Levy(pid, body, player)
 				?? Generals(pid, body, player) ?? Formations(pid, body, player) ?? Stars(pid, body, player) ?? Skills(pid, body, player)
-				?? Bag(pid, body, player) ?? Mall(pid, body, player);
+				?? Bag(pid, body, player) ?? Mall(pid, body, player) ?? Campaign(pid, body, player);
 		}
 
 		byte[] Python(PythonMsgType id, byte[] body)
