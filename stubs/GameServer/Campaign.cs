@@ -278,10 +278,10 @@ namespace GameServerStandIn
 			return log;
 		}
 
-		/// <summary>A sweep round costs 10 兵力 and 20 food (ERR_BING_LI_ZHI_IS_NOT_ENOUTH, ERR_NOT_ENOUGH_FOOD when short).</summary>
+		/// <summary>A sweep round costs 40 兵力 and 20 food (ERR_BING_LI_ZHI_IS_NOT_ENOUTH, ERR_NOT_ENOUGH_FOOD when short).</summary>
 		static AskHasEnouhtResourceForSaoDangAck SweepCost(Player p, int count)
 		{
-			AskHasEnouhtResourceForSaoDangAck ack = new AskHasEnouhtResourceForSaoDangAck { needBingLi = 10 * count, needFood = 20 * count };
+			AskHasEnouhtResourceForSaoDangAck ack = new AskHasEnouhtResourceForSaoDangAck { needBingLi = 40 * count, needFood = 20 * count };
 			if (p.Base.binglizhi < ack.needBingLi)
 			{
 				ack.errorCode = (int)ERROR_CODE.ERR_BING_LI_ZHI_IS_NOT_ENOUTH;
@@ -327,7 +327,7 @@ namespace GameServerStandIn
 					return;
 				}
 				p.SweepDone++;
-				p.Base.binglizhi -= 10;
+				p.Base.binglizhi -= 40;
 				p.Base.food -= 20;
 				List<TeXiaoItem> items = Award(p, FindStep((int)p.Sweep.city, (int)p.Sweep.step));
 				p.Sweep.item.AddRange(items);

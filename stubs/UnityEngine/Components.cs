@@ -66,7 +66,9 @@ namespace UnityEngine
 	/// <summary>Clips have no length here: Play starts and ends at once.</summary>
 	public sealed class Animation : Behaviour, IEnumerable
 	{
-		readonly List<AnimationState> states = new List<AnimationState>();
+		List<AnimationState> states;
+		/// <summary>The clips' names, comma-separated (prefabs.txt `clips=`): a state each.</summary>
+		public string clips = string.Empty;
 		public WrapMode wrapMode;
 		public AnimationClip clip = new AnimationClip();
 		public bool isPlaying { get { return false; } }
@@ -74,7 +76,15 @@ namespace UnityEngine
 		public bool Play(string animation) { return true; }
 		public void CrossFade(string animation) { }
 		public void Stop() { }
-		public IEnumerator GetEnumerator() { return states.GetEnumerator(); }
+		public IEnumerator GetEnumerator()
+		{
+			if (states == null)
+			{
+				states = new List<AnimationState>();
+				foreach (string n in clips.Split(new[] { ',' }, StringSplitOptions.RemoveEmptyEntries)) states.Add(new AnimationState { name = n });
+			}
+			return states.GetEnumerator();
+		}
 	}
 
 	public sealed class ParticleSystem : Component

@@ -175,7 +175,7 @@ namespace UnityEngine
 				c.gameObject.SetActive(bool.Parse(value));
 				return;
 			}
-			System.Reflection.FieldInfo f = c.GetType().GetField(assignment.Substring(0, eq));
+			System.Reflection.FieldInfo f = c.GetType().GetField(assignment.Substring(0, eq), System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic);
 			object v = value;
 			if (value.StartsWith("@"))
 			{
