@@ -211,10 +211,11 @@ namespace GameServerStandIn
 		/// <summary>
 		/// The war of the campaign formation (0) against the stage's enemy (its head's card at the
 		/// queue's level): turn by turn each living general hits the first living one of the other
-		/// side, ours first; a general's first hit is its first skill, for half as much again. Hits
-		/// are (武 of card and training) × level / 2 for ours, 武 × level / 4 for the enemy, whose
-		/// troops are 20 × level. The war ends when a side has none left, or after 10 turns (a draw
-		/// counts for the enemy). With apply, our generals keep the troops they lost.
+		/// side, ours first; a general's first hit is its first attacking skill (the enemy's from its
+		/// card), for half as much again. Hits are (武 of card and training) × level / 2 for ours,
+		/// 武 × level / 20 for the enemy, whose troops are 20 × level². The war ends when a side has
+		/// none left, or after 10 turns (a draw counts for the enemy). With apply, our generals keep
+		/// the troops they lost.
 		/// </summary>
 		static ReoprtWarLog War(Player p, TuituConfig.StepItem item, bool apply)
 		{
@@ -232,17 +233,17 @@ namespace GameServerStandIn
 				log.our.arm_queue.Add(w);
 				hp[w.obj_id] = (int)a.binglizhi;
 				hit[w.obj_id] = (int)(w.wu * a.level / 2);
-				skill[w.obj_id] = a.skills.Count > 0 ? (int)a.skills[0] : 0;
+				skill[w.obj_id] = AttackSkill(a.skills.Select(k => (int)k));
 			}
 			log.our.main_arm = 1;
 			protoc.tableconfig.CardRecord enemyCard = Cards.Find(c => c.id == uint.Parse(item.headPic));
 			int level = item.queue[1];
-			WarArm e = new WarArm { obj_id = 101, card_id = (uint)enemyCard.id, wu = (uint)enemyCard.wu, binglizhi = (uint)(20 * level), max_binglizhi = (uint)(20 * level), x = 2, y = 4, level = (uint)level };
+			WarArm e = new WarArm { obj_id = 101, card_id = (uint)enemyCard.id, wu = (uint)enemyCard.wu, binglizhi = (uint)(20 * level * level), max_binglizhi = (uint)(20 * level * level), x = 2, y = 4, level = (uint)level };
 			log.enemy.arm_queue.Add(e);
 			log.enemy.main_arm = e.obj_id;
 			hp[e.obj_id] = (int)e.binglizhi;
-			hit[e.obj_id] = (int)(enemyCard.wu * level / 4);
-			skill[e.obj_id] = 0;
+			hit[e.obj_id] = (int)(enemyCard.wu * level / 20);
+			skill[e.obj_id] = AttackSkill(enemyCard.skills.Select(k => (int)k.skill_id));
 			Func<List<WarArm>, bool> alive = side => side.Any(a => hp[a.obj_id] > 0);
 			for (int turn = 0; turn < 10 && alive(log.our.arm_queue) && alive(log.enemy.arm_queue); turn++)
 			{
@@ -276,6 +277,12 @@ namespace GameServerStandIn
 				}
 			}
 			return log;
+		}
+
+		/// <summary>The first skill that hurts the other side (gs_skill.xml kind 1 攻击, 2 计谋, 6 专属), or 0.</summary>
+		static int AttackSkill(IEnumerable<int> skills)
+		{
+			return skills.FirstOrDefault(k => SkillTable.ContainsKey(k) && new[] { 1, 2, 6 }.Contains(SkillTable[k].kind));
 		}
 
 		/// <summary>A sweep round costs 40 兵力 and 20 food (ERR_BING_LI_ZHI_IS_NOT_ENOUTH, ERR_NOT_ENOUGH_FOOD when short).</summary>

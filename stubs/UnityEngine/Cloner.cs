@@ -1,7 +1,7 @@
 // Engine-internal: Object.Instantiate. Clones the whole tree of a GameObject (or of a component's
 // GameObject) into the scene, named "<name>(Clone)". Each component is a new instance whose
 // serialized state is copied as Unity copies it: public fields (and the stand-ins' own fields) of
-// plain value types, strings and engine objects, references into the cloned tree pointing at the
+// plain value types, strings, engine objects and arrays of them, references into the cloned tree pointing at the
 // clones. Awake and OnEnable then run on the active clone.
 using System;
 using System.Collections.Generic;
@@ -72,6 +72,14 @@ namespace UnityEngine
 					}
 					else if (ft.IsPrimitive || ft.IsEnum || ft == typeof(string) || (ft.IsValueType && ft.Namespace == "UnityEngine"))
 						f.SetValue(to, value);
+					else if (ft.IsArray && value != null)
+					{
+						Array copy = (Array)((Array)value).Clone();
+						Object mapped;
+						for (int i = 0; i < copy.Length; i++)
+							if (copy.GetValue(i) is Object o && map.TryGetValue(o, out mapped)) copy.SetValue(mapped, i);
+						f.SetValue(to, copy);
+					}
 				}
 			}
 		}

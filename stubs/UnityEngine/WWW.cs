@@ -164,8 +164,8 @@ namespace UnityEngine
 		}
 
 		/// <summary>An inspector value, `field=text` or `field=@child/path` (`@.`: the component's own
-		/// object) for a reference to the component or object there; `activeSelf=false` for an object
-		/// that starts hidden.</summary>
+		/// object) for a reference to the component or object there, `field=` for an empty array;
+		/// `activeSelf=false` for an object that starts hidden.</summary>
 		static void Inspect(Component c, string assignment)
 		{
 			int eq = assignment.IndexOf('=');
@@ -182,6 +182,7 @@ namespace UnityEngine
 				Transform t = value == "@." ? c.transform : c.transform.FindChild(value.Substring(1));
 				v = f.FieldType == typeof(GameObject) ? (object)t.gameObject : t.gameObject.GetComponent(f.FieldType);
 			}
+			else if (f.FieldType.IsArray) v = Array.CreateInstance(f.FieldType.GetElementType(), 0);
 			else if (f.FieldType.IsEnum) v = Enum.Parse(f.FieldType, value);
 			else if (f.FieldType != typeof(string)) v = Convert.ChangeType(value, f.FieldType, System.Globalization.CultureInfo.InvariantCulture);
 			f.SetValue(c, v);
