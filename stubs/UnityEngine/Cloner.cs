@@ -1,8 +1,8 @@
 // Engine-internal: Object.Instantiate. Clones the whole tree of a GameObject (or of a component's
 // GameObject) into the scene, named "<name>(Clone)". Each component is a new instance whose
 // serialized state is copied as Unity copies it: public fields (and the stand-ins' own fields) of
-// plain value types, strings, engine objects and arrays of them, references into the cloned tree pointing at the
-// clones. Awake and OnEnable then run on the active clone.
+// plain value types, strings, engine objects and arrays of them, references into the cloned tree
+// pointing at the clones. Awake and OnEnable then run on the active clone.
 using System;
 using System.Collections.Generic;
 using System.Reflection;
