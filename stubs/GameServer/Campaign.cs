@@ -189,9 +189,9 @@ namespace GameServerStandIn
 			return items;
 		}
 
-		static List<ArmRecord> FormationArms(Player p)
+		static List<ArmRecord> FormationArms(Player p, uint index = 0)
 		{
-			GetCurBianDuiAck formation = p.Formations.Find(f => f.index == 0);
+			GetCurBianDuiAck formation = p.Formations.Find(f => f.index == index);
 			return formation.arm.Select(a => p.Arms.Find(r => r.qwid == a.arm_id)).Where(a => a != null).ToList();
 		}
 
@@ -208,41 +208,68 @@ namespace GameServerStandIn
 			return 1 + (hp - lost >= max / 2 ? 1 : 0) + (lost == 0 ? 1 : 0);
 		}
 
-		/// <summary>
-		/// The war of the campaign formation (0) against the stage's enemy (its head's card at the
-		/// queue's level): turn by turn each living general hits the first living one of the other
-		/// side, ours first; a general's first hit is its first skill, for half as much again. Hits
-		/// are (武 of card and training) × level / 2 for ours, 武 × level / 4 for the enemy, whose
-		/// troops are 20 × level. The war ends when a side has none left, or after 10 turns (a draw
-		/// counts for the enemy). With apply, our generals keep the troops they lost.
-		/// </summary>
+		/// <summary>The war of the campaign formation (0) against the stage's enemy (its head's card at the queue's level).</summary>
 		static ReoprtWarLog War(Player p, TuituConfig.StepItem item, bool apply)
 		{
-			ReoprtWarLog log = new ReoprtWarLog { scene = 1, war_kind = E_WAR_TYPE.e_WarDareTuiTu };
-			log.our = new WarArmQueue { owner_name = p.Name, owner_id = p.DigitId, head_id = p.Base.head_pic_id };
-			log.enemy = new WarArmQueue { owner_name = item.name, head_id = uint.Parse(item.headPic) };
-			List<ArmRecord> arms = FormationArms(p);
-			Dictionary<uint, int> hp = new Dictionary<uint, int>(), hit = new Dictionary<uint, int>();
-			Dictionary<uint, int> skill = new Dictionary<uint, int>();
-			for (int i = 0; i < arms.Count; i++)
+			return War(PlayerSide(p, 0, 1, 5), EnemySide(item.name, uint.Parse(item.headPic), item.queue[1]), E_WAR_TYPE.e_WarDareTuiTu, apply);
+		}
+
+		/// <summary>One side of a war: its queue, each general's hit and first skill, and the player's generals behind it (none for an enemy).</summary>
+		sealed class Side
+		{
+			public WarArmQueue Queue;
+			public readonly Dictionary<uint, int> Hit = new Dictionary<uint, int>(), Skill = new Dictionary<uint, int>();
+			public List<ArmRecord> Arms = new List<ArmRecord>();
+		}
+
+		/// <summary>A player's formation; hits are (武 of card and training) × level / 2; ids from firstId, on row y.</summary>
+		static Side PlayerSide(Player p, uint formation, uint firstId, int y)
+		{
+			Side s = new Side { Queue = new WarArmQueue { owner_name = p.Name, owner_id = p.DigitId, head_id = p.Base.head_pic_id, main_arm = firstId } };
+			s.Arms = FormationArms(p, formation);
+			for (int i = 0; i < s.Arms.Count; i++)
 			{
-				ArmRecord a = arms[i];
+				ArmRecord a = s.Arms[i];
 				protoc.tableconfig.CardRecord card = Cards.Find(c => c.id == a.card_id);
-				WarArm w = new WarArm { obj_id = (uint)(i + 1), card_id = a.card_id, wu = card.wu + a.wu, binglizhi = a.binglizhi, max_binglizhi = a.max_binglizhi, x = 2 + i, y = 5, level = a.level, xin = a.xin };
-				log.our.arm_queue.Add(w);
-				hp[w.obj_id] = (int)a.binglizhi;
-				hit[w.obj_id] = (int)(w.wu * a.level / 2);
-				skill[w.obj_id] = a.skills.Count > 0 ? (int)a.skills[0] : 0;
+				WarArm w = new WarArm { obj_id = firstId + (uint)i, card_id = a.card_id, wu = card.wu + a.wu, binglizhi = a.binglizhi, max_binglizhi = a.max_binglizhi, x = 2 + i, y = y, level = a.level, xin = a.xin };
+				s.Queue.arm_queue.Add(w);
+				s.Hit[w.obj_id] = (int)(w.wu * a.level / 2);
+				s.Skill[w.obj_id] = a.skills.Count > 0 ? (int)a.skills[0] : 0;
 			}
-			log.our.main_arm = 1;
-			protoc.tableconfig.CardRecord enemyCard = Cards.Find(c => c.id == uint.Parse(item.headPic));
-			int level = item.queue[1];
-			WarArm e = new WarArm { obj_id = 101, card_id = (uint)enemyCard.id, wu = (uint)enemyCard.wu, binglizhi = (uint)(20 * level), max_binglizhi = (uint)(20 * level), x = 2, y = 4, level = (uint)level };
-			log.enemy.arm_queue.Add(e);
-			log.enemy.main_arm = e.obj_id;
-			hp[e.obj_id] = (int)e.binglizhi;
-			hit[e.obj_id] = (int)(enemyCard.wu * level / 4);
-			skill[e.obj_id] = 0;
+			return s;
+		}
+
+		/// <summary>An enemy general: the card at that level, troops 20 × level, hits 武 × level / 4.</summary>
+		static Side EnemySide(string name, uint cardId, int level)
+		{
+			protoc.tableconfig.CardRecord card = Cards.Find(c => c.id == cardId);
+			WarArm e = new WarArm { obj_id = 101, card_id = (uint)card.id, wu = (uint)card.wu, binglizhi = (uint)(20 * level), max_binglizhi = (uint)(20 * level), x = 2, y = 4, level = (uint)level };
+			Side s = new Side { Queue = new WarArmQueue { owner_name = name, head_id = cardId, main_arm = e.obj_id } };
+			s.Queue.arm_queue.Add(e);
+			s.Hit[e.obj_id] = (int)(card.wu * level / 4);
+			s.Skill[e.obj_id] = 0;
+			return s;
+		}
+
+		/// <summary>
+		/// A war: turn by turn each living general hits the first living one of the other side,
+		/// ours first; a general's first hit is its first skill, for half as much again. The war
+		/// ends when a side has none left, or after 10 turns (a draw counts for the enemy). With
+		/// apply, our generals keep the troops they lost.
+		/// </summary>
+		static ReoprtWarLog War(Side our, Side enemy, E_WAR_TYPE kind, bool apply)
+		{
+			ReoprtWarLog log = new ReoprtWarLog { scene = 1, war_kind = kind, our = our.Queue, enemy = enemy.Queue };
+			Dictionary<uint, int> hp = new Dictionary<uint, int>(), hit = new Dictionary<uint, int>(), skill = new Dictionary<uint, int>();
+			foreach (Side side in new[] { our, enemy })
+			{
+				foreach (WarArm a in side.Queue.arm_queue)
+				{
+					hp[a.obj_id] = (int)a.binglizhi;
+					hit[a.obj_id] = side.Hit[a.obj_id];
+					skill[a.obj_id] = side.Skill[a.obj_id];
+				}
+			}
 			Func<List<WarArm>, bool> alive = side => side.Any(a => hp[a.obj_id] > 0);
 			for (int turn = 0; turn < 10 && alive(log.our.arm_queue) && alive(log.enemy.arm_queue); turn++)
 			{
@@ -267,12 +294,13 @@ namespace GameServerStandIn
 				log.turns.Add(t);
 			}
 			bool won = !alive(log.enemy.arm_queue);
-			log.result = new WarResult { result = won ? WAR_RESULT_REASON.e_ji_tui_zhu_shuai : WAR_RESULT_REASON.e_zhu_shuai_bei_ji_tui, winner = won ? p.Name : item.name, winner_id = won ? p.DigitId : 0 };
+			WarArmQueue winner = won ? log.our : log.enemy;
+			log.result = new WarResult { result = won ? WAR_RESULT_REASON.e_ji_tui_zhu_shuai : WAR_RESULT_REASON.e_zhu_shuai_bei_ji_tui, winner = winner.owner_name, winner_id = winner.owner_id };
 			if (apply)
 			{
-				for (int i = 0; i < arms.Count; i++)
+				for (int i = 0; i < our.Arms.Count; i++)
 				{
-					arms[i].binglizhi = (uint)Math.Max(0, hp[(uint)(i + 1)]);
+					our.Arms[i].binglizhi = (uint)Math.Max(0, hp[log.our.arm_queue[i].obj_id]);
 				}
 			}
 			return log;
