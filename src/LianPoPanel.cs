@@ -192,7 +192,7 @@ public class LianPoPanel : BaseView {
 			bossSp.name = "bossSp";
 			bossGrid = bossSp.AddComponent<UIGrid>();
 		}else{
-			bossSp = base.transform.FindChild("bossSp").gameObject;
+			bossSp = topGrid.transform.FindChild("bossSp").gameObject;
 		}
 
 		for(int i=0;i<stepCount; i++){
@@ -293,6 +293,7 @@ public class LianPoPanel : BaseView {
 			wuJiangGrid = grid.AddComponent<UIGrid>();
 		}else{
 			grid = base.transform.FindChild("wuJiangSp").gameObject;
+			wuJiangGrid = grid.GetComponent<UIGrid>();
 		}
 		GameObject addItem;
 		int count = arms.Count;
