@@ -1417,7 +1417,7 @@ public class HZMainUI : BaseView
     {
             if (_gbpa.person != null)
             {
-                _myMasterId = _person.masterid;
+                _myMasterId = _gbpa.person.masterid;
                 UseRightGroup.transform.FindChild("LiangCao").GetComponent<UILabel>().text = StrHelper.ToNumber(PlayerSE.me.Data.food);
                 UseRightGroup.transform.FindChild("BingLi").GetComponent<UILabel>().text = StrHelper.ToNumber(PlayerSE.me.binglizhi);
                 UseRightGroup.transform.FindChild("JiFen").GetComponent<UILabel>().text = _gbpa.person.total_score.ToString();
@@ -1906,12 +1906,12 @@ public class HZMainUI : BaseView
     }
 
     /// <summary>
-    /// The step notification carries a BattleStateChangeNtf. It is only logged and does not change
+    /// The step notification carries the battle's state. It is only logged and does not change
     /// the cached state.
     /// </summary>
     private void onBattleStepNtf(CEvent evt)
     { 
-        BattleStateChangeNtf body = (BattleStateChangeNtf)(evt.toEvent<HuizhanEvent>().Data);
+        BattleStepNtf body = (BattleStepNtf)(evt.toEvent<HuizhanEvent>().Data);
         if(body!= null)
         {
             Debug.Log("会战阶段改变第"+ body.battle_state+"阶段");

@@ -218,9 +218,18 @@ namespace GameServerStandIn
 		/// </summary>
 		static ReoprtWarLog War(Player p, TuituConfig.StepItem item, bool apply)
 		{
-			ReoprtWarLog log = new ReoprtWarLog { scene = 1, war_kind = E_WAR_TYPE.e_WarDareTuiTu };
+			protoc.tableconfig.CardRecord enemyCard = Cards.Find(c => c.id == uint.Parse(item.headPic));
+			int level = item.queue[1];
+			return War(p, item.name, enemyCard, level, 20 * level, 20 * level, 100, E_WAR_TYPE.e_WarDareTuiTu, apply);
+		}
+
+		/// <summary>The war of the campaign formation against one enemy general (its card at that level,
+		/// troops of maxTroops); ours hit for percent of their hits (a buff raises it).</summary>
+		static ReoprtWarLog War(Player p, string name, protoc.tableconfig.CardRecord enemyCard, int level, int troops, int maxTroops, int percent, E_WAR_TYPE kind, bool apply)
+		{
+			ReoprtWarLog log = new ReoprtWarLog { scene = 1, war_kind = kind };
 			log.our = new WarArmQueue { owner_name = p.Name, owner_id = p.DigitId, head_id = p.Base.head_pic_id };
-			log.enemy = new WarArmQueue { owner_name = item.name, head_id = uint.Parse(item.headPic) };
+			log.enemy = new WarArmQueue { owner_name = name, head_id = (uint)enemyCard.id };
 			List<ArmRecord> arms = FormationArms(p);
 			Dictionary<uint, int> hp = new Dictionary<uint, int>(), hit = new Dictionary<uint, int>();
 			Dictionary<uint, int> skill = new Dictionary<uint, int>();
@@ -231,13 +240,11 @@ namespace GameServerStandIn
 				WarArm w = new WarArm { obj_id = (uint)(i + 1), card_id = a.card_id, wu = card.wu + a.wu, binglizhi = a.binglizhi, max_binglizhi = a.max_binglizhi, x = 2 + i, y = 5, level = a.level, xin = a.xin };
 				log.our.arm_queue.Add(w);
 				hp[w.obj_id] = (int)a.binglizhi;
-				hit[w.obj_id] = (int)(w.wu * a.level / 2);
+				hit[w.obj_id] = (int)(w.wu * a.level / 2) * percent / 100;
 				skill[w.obj_id] = a.skills.Count > 0 ? (int)a.skills[0] : 0;
 			}
 			log.our.main_arm = 1;
-			protoc.tableconfig.CardRecord enemyCard = Cards.Find(c => c.id == uint.Parse(item.headPic));
-			int level = item.queue[1];
-			WarArm e = new WarArm { obj_id = 101, card_id = (uint)enemyCard.id, wu = (uint)enemyCard.wu, binglizhi = (uint)(20 * level), max_binglizhi = (uint)(20 * level), x = 2, y = 4, level = (uint)level };
+			WarArm e = new WarArm { obj_id = 101, card_id = (uint)enemyCard.id, wu = (uint)enemyCard.wu, binglizhi = (uint)troops, max_binglizhi = (uint)maxTroops, x = 2, y = 4, level = (uint)level };
 			log.enemy.arm_queue.Add(e);
 			log.enemy.main_arm = e.obj_id;
 			hp[e.obj_id] = (int)e.binglizhi;
@@ -267,7 +274,7 @@ namespace GameServerStandIn
 				log.turns.Add(t);
 			}
 			bool won = !alive(log.enemy.arm_queue);
-			log.result = new WarResult { result = won ? WAR_RESULT_REASON.e_ji_tui_zhu_shuai : WAR_RESULT_REASON.e_zhu_shuai_bei_ji_tui, winner = won ? p.Name : item.name, winner_id = won ? p.DigitId : 0 };
+			log.result = new WarResult { result = won ? WAR_RESULT_REASON.e_ji_tui_zhu_shuai : WAR_RESULT_REASON.e_zhu_shuai_bei_ji_tui, winner = won ? p.Name : name, winner_id = won ? p.DigitId : 0 };
 			if (apply)
 			{
 				for (int i = 0; i < arms.Count; i++)

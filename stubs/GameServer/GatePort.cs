@@ -102,7 +102,8 @@ namespace GameServerStandIn
 			// The handlers of each area, in their own files.
 			return Buildings(pid, body, player) ?? Officials(pid, body, player) ?? Items(pid, body, player) ?? Training(pid, body, player) ?? Levy(pid, body, player)
 				?? Generals(pid, body, player) ?? Formations(pid, body, player) ?? Stars(pid, body, player) ?? Skills(pid, body, player)
-				?? Bag(pid, body, player) ?? Mall(pid, body, player) ?? Campaign(pid, body, player);
+				?? Bag(pid, body, player) ?? Mall(pid, body, player) ?? Campaign(pid, body, player)
+				?? HuiZhan(pid, body, player) ?? BossWar(pid, body, player);
 		}
 
 		byte[] Python(PythonMsgType id, byte[] body)
@@ -117,10 +118,6 @@ namespace GameServerStandIn
 				case PythonMsgType.PyVipActivityInfoReq:
 					// -1: may not claim (no VIP level); 0: today's gift is there to claim; 1-10: the level taken today.
 					return Wire.PyFrame(PythonMsgType.PyVipActivityInfoAck, new PyVipActivityInfoAck { vipgift = player.Base.vip_level == 0 ? -1 : player.VipGiftTaken });
-				case PythonMsgType.PyBossBattleAwardInfoReq:
-					PyBossBattleAwardInfoAck boss = new PyBossBattleAwardInfoAck();
-					boss.gifts.AddRange(player.BossAwards);
-					return Wire.PyFrame(PythonMsgType.PyBossBattleAwardInfoAck, boss);
 				case PythonMsgType.PyLABAInfoReq:
 					return Wire.PyFrame(PythonMsgType.PyLABAInfoAck, new PyLABAInfoAck
 					{
@@ -129,7 +126,7 @@ namespace GameServerStandIn
 						getGoldCountLeft = player.LabaGold
 					});
 			}
-			return Draws(id, body, player) ?? Vip(id, body, player);
+			return Draws(id, body, player) ?? Vip(id, body, player) ?? BossWar(id, player);
 		}
 
 		/// <summary>A player's profile (the head on the main screen, rankings, chat).</summary>

@@ -9,6 +9,15 @@ namespace protoc.gameproto
     {
         public BattleStepNtf() { }
 
+        private int _battle_state;
+        [ProtoMember(1, IsRequired = false, Name = @"battle_state", DataFormat = DataFormat.TwosComplement)]
+        [DefaultValue(0)]
+        public int battle_state
+        {
+            get { return _battle_state; }
+            set { _battle_state = value; }
+        }
+
         private IExtension extensionObject;
         IExtension IExtensible.GetExtensionObject(bool createIfMissing)
         { return Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
