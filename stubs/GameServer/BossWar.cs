@@ -23,9 +23,9 @@ namespace GameServerStandIn
 		/// <summary>How long the boss war lasts from the first player who joins it.</summary>
 		public int BossWarSeconds = 3600;
 		/// <summary>The boss (张角, 150 troops), made when first joined; null before.</summary>
-		internal GetBossBattleNPCACK Boss;
+		public GetBossBattleNPCACK Boss;
 		internal DateTime BossEnd;
-		internal bool BossOver;
+		public bool BossOver;
 		/// <summary>The damage of each player who joined, in joining order.</summary>
 		internal readonly Dictionary<Player, int> BossDamage = new Dictionary<Player, int>();
 	}

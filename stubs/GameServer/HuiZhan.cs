@@ -25,7 +25,7 @@ namespace GameServerStandIn
 		/// <summary>How long a faction battle lasts from the first look at its panel.</summary>
 		public int HuiZhanSeconds = 1800;
 		/// <summary>The battle: red camp (刘备, color -1) against blue (董卓, color 1); null until first asked for.</summary>
-		internal GetBattlePanelAck HuiZhan;
+		public GetBattlePanelAck HuiZhan;
 		internal DateTime HuiZhanEnd;
 		internal readonly List<Player> HuiZhanMembers = new List<Player>();
 	}
