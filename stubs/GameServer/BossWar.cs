@@ -46,7 +46,7 @@ namespace GameServerStandIn
 				case ProtocType.JoinInBossBattleReq:
 					return JoinBoss(player);
 				case ProtocType.GetBossBattleNPCReq:
-					return Wire.Frame(ProtocType.GetBossBattleNPCACK, server.Boss);
+					return server.Boss == null ? null : Wire.Frame(ProtocType.GetBossBattleNPCACK, server.Boss);
 				case ProtocType.GetPlayerMsgReq:
 					return Wire.Frame(ProtocType.GetPlayerMsgAck, BossPlayers());
 				case ProtocType.GetCurBossBattleCDReq:
