@@ -214,6 +214,20 @@ namespace GameServerStandIn
 			return War(PlayerSide(p, 0, 1, 5), EnemySide(item.name, uint.Parse(item.headPic), item.queue[1]), E_WAR_TYPE.e_WarDareTuiTu, apply);
 		}
 
+		/// <summary>The campaign formation against one enemy general (its card at that level, troops of
+		/// maxTroops); ours hit for percent of their hits (a buff raises it).</summary>
+		static ReoprtWarLog War(Player p, string name, protoc.tableconfig.CardRecord enemyCard, int level, int troops, int maxTroops, int percent, E_WAR_TYPE kind, bool apply)
+		{
+			Side our = PlayerSide(p, 0, 1, 5), enemy = EnemySide(name, (uint)enemyCard.id, level);
+			foreach (uint id in our.Hit.Keys.ToList())
+			{
+				our.Hit[id] = our.Hit[id] * percent / 100;
+			}
+			enemy.Queue.arm_queue[0].binglizhi = (uint)troops;
+			enemy.Queue.arm_queue[0].max_binglizhi = (uint)maxTroops;
+			return War(our, enemy, kind, apply);
+		}
+
 		/// <summary>One side of a war: its queue, each general's hit and first skill, and the player's generals behind it (none for an enemy).</summary>
 		sealed class Side
 		{
