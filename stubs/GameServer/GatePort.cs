@@ -102,7 +102,8 @@ namespace GameServerStandIn
 			// The handlers of each area, in their own files.
 			return Buildings(pid, body, player) ?? Officials(pid, body, player) ?? Items(pid, body, player) ?? Training(pid, body, player) ?? Levy(pid, body, player)
 				?? Generals(pid, body, player) ?? Formations(pid, body, player) ?? Stars(pid, body, player) ?? Skills(pid, body, player)
-				?? Bag(pid, body, player) ?? Mall(pid, body, player) ?? Campaign(pid, body, player) ?? Tasks(pid, body, player) ?? Ranks(pid, body, player);
+				?? Bag(pid, body, player) ?? Mall(pid, body, player) ?? Campaign(pid, body, player) ?? Tasks(pid, body, player) ?? Ranks(pid, body, player)
+				?? Trials(pid, body, player) ?? HuangJinChain(pid, body, player) ?? HuiZhan(pid, body, player) ?? BossWar(pid, body, player);
 		}
 
 		byte[] Python(PythonMsgType id, byte[] body)
@@ -117,10 +118,6 @@ namespace GameServerStandIn
 				case PythonMsgType.PyVipActivityInfoReq:
 					// -1: may not claim (no VIP level); 0: today's gift is there to claim; 1-10: the level taken today.
 					return Wire.PyFrame(PythonMsgType.PyVipActivityInfoAck, new PyVipActivityInfoAck { vipgift = player.Base.vip_level == 0 ? -1 : player.VipGiftTaken });
-				case PythonMsgType.PyBossBattleAwardInfoReq:
-					PyBossBattleAwardInfoAck boss = new PyBossBattleAwardInfoAck();
-					boss.gifts.AddRange(player.BossAwards);
-					return Wire.PyFrame(PythonMsgType.PyBossBattleAwardInfoAck, boss);
 				case PythonMsgType.PyLABAInfoReq:
 					return Wire.PyFrame(PythonMsgType.PyLABAInfoAck, new PyLABAInfoAck
 					{
@@ -129,7 +126,7 @@ namespace GameServerStandIn
 						getGoldCountLeft = player.LabaGold
 					});
 			}
-			return Draws(id, body, player) ?? Vip(id, body, player);
+			return Draws(id, body, player) ?? Vip(id, body, player) ?? BossWar(id, player);
 		}
 
 		/// <summary>The key must be one the login port gave for this digit id and account.</summary>
@@ -214,6 +211,7 @@ namespace GameServerStandIn
 			frames.Add(Wire.Frame(ProtocType.JinJieTaskNtf, jinJie));
 			frames.Add(Wire.Frame(ProtocType.UpdateBuildingCDQueue, cds));
 			frames.Add(CdPushes(p));
+			frames.Add(TrialPushes(p));
 			frames.Add(Wire.Frame(ProtocType.XingShouYingDaoFinishNtf, guide));
 			frames.Add(Wire.Frame(ProtocType.AvailableSpaceListAck, spaces));
 			return Join(frames.ToArray());
