@@ -185,6 +185,8 @@ public class AppContext : BaseView
         #region 战斗相关
         //战斗发起回复
         reciveListener(ProtocType.StartWarAck, onStartWarAck);
+        //战前布阵：NPC 的战斗选择以 ShowWarArmQueue 打开战前界面
+        reciveListener(ProtocType.ShowWarArmQueue, e => UIShow(UI.BattleReadyUI).MiniLoader().Params("queue", e).dEvent());
         #endregion
 
         #region 好友相关

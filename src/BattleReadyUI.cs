@@ -62,6 +62,14 @@ public class BattleReadyUI:BaseView {
         reciveListener(ProtocType.StartWarAck, onStartWarAck);
     }
 
+    /// <summary>
+    /// Opened by AppContext with the ShowWarArmQueue that asked for it.
+    /// </summary>
+    public override void InitData(Dictionary<string, object> objects) {
+        base.InitData(objects);
+        onShowWarArmQueue((ReviceEvent)objects["queue"]);
+    }
+
     void onShowWarArmQueue(ReviceEvent evt) {
         // Both sides are read without null checks, so the message must carry enemy and our.
         protoc.gameproto.ShowWarArmQueue msg= evt.GetMsg<protoc.gameproto.ShowWarArmQueue>();

@@ -513,6 +513,10 @@ public class QiyueUI : BaseView
                     }
                 }
                 break;
+            case "btnFresh":
+                PlaySoundEff(MusicManagerUI.me.MusicButton);
+                sendFreshWeiTuoReq();
+                break;
             case "btnZenJia":
                 PlaySoundEff(MusicManagerUI.me.MusicButton);
                 YesOrNo("委托", "增加委托次数，需要拥有虎符 ", this.onYes,

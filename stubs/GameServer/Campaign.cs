@@ -71,6 +71,7 @@ namespace GameServerStandIn
 			switch (pid)
 			{
 				case ProtocType.ReadCurrentOpenCityReq:
+					// The open chapters are the world map's open cities (WordMapUI reads the same list).
 					ReadCurrentOpenCityAck open = new ReadCurrentOpenCityAck();
 					open.city_id.AddRange(player.OpenCities);
 					return Wire.Frame(ProtocType.ReadCurrentOpenCityAck, open);

@@ -102,7 +102,8 @@ namespace GameServerStandIn
 			// The handlers of each area, in their own files.
 			return Buildings(pid, body, player) ?? Officials(pid, body, player) ?? Items(pid, body, player) ?? Training(pid, body, player) ?? Levy(pid, body, player)
 				?? Generals(pid, body, player) ?? Formations(pid, body, player) ?? Stars(pid, body, player) ?? Skills(pid, body, player)
-				?? Bag(pid, body, player) ?? Mall(pid, body, player) ?? Campaign(pid, body, player) ?? Trials(pid, body, player) ?? HuangJinChain(pid, body, player);
+				?? Bag(pid, body, player) ?? Mall(pid, body, player) ?? Campaign(pid, body, player) ?? Trials(pid, body, player) ?? HuangJinChain(pid, body, player)
+				?? WorldMap(pid, body, player);
 		}
 
 		byte[] Python(PythonMsgType id, byte[] body)
@@ -240,6 +241,7 @@ namespace GameServerStandIn
 			frames.Add(Wire.Frame(ProtocType.UpdateBuildingCDQueue, cds));
 			frames.Add(CdPushes(p));
 			frames.Add(TrialPushes(p));
+			frames.Add(MapPushes(p));
 			frames.Add(Wire.Frame(ProtocType.XingShouYingDaoFinishNtf, guide));
 			frames.Add(Wire.Frame(ProtocType.AvailableSpaceListAck, spaces));
 			return Join(frames.ToArray());

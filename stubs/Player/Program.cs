@@ -139,8 +139,12 @@ public static class Program
 			for (int i = 1; i < parts.Length && t != null; i++)
 			{
 				Transform next = null;
+				// A view named by its folder (ZY/Mid_BattleReadyUI) takes as many parts as its name has.
 				foreach (Transform child in t)
-					if (child.name == parts[i]) { next = child; break; }
+				{
+					int n = child.name.Split('/').Length;
+					if (i + n <= parts.Length && child.name == string.Join("/", parts, i, n)) { next = child; i += n - 1; break; }
+				}
 				if (next == null && create && InView(t))
 				{
 					t = t.FindChild(string.Join("/", parts, i, parts.Length - i));
