@@ -230,7 +230,7 @@ public class ChatAddFriend : BaseView
     }
     private void onInviteFriendsAck(ReviceEvent evt)
     {
-        protoc.gameproto.InviteFriendsAck ack = new protoc.gameproto.InviteFriendsAck();
+        protoc.gameproto.InviteFriendsAck ack = evt.GetMsg<protoc.gameproto.InviteFriendsAck>();
         if (ErrorCode(ack.err_no))
         {
             Warn("申请" + ack.targetname + "成功,等待对方同意");

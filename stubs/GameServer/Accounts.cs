@@ -78,6 +78,7 @@ namespace GameServerStandIn
 			p.Base.binglizhi = 100;
 			p.Base.maxbinglizhi = 100;
 			p.Base.quhao = 1;
+			p.Base.lianmeng = new SelfLianMengData();
 			foreach (BUILDING_KIND kind in new[] { BUILDING_KIND.e_building_zhu_dian, BUILDING_KIND.e_building_shui_tian,
 				BUILDING_KIND.e_building_liang_cang, BUILDING_KIND.e_building_dao_ju_dian, BUILDING_KIND.e_building_xiuliansuo_wu,
 				BUILDING_KIND.e_building_mu_bing_suo, BUILDING_KIND.e_building_bing_ying })

@@ -32,26 +32,39 @@ namespace GameServerStandIn
 			Wire.SkipPreamble(s);
 			ProtocType pid;
 			byte[] body;
-			while (Wire.ReadFrame(s, out pid, out body))
+			try
 			{
-				byte[] reply;
+				while (Wire.ReadFrame(s, out pid, out body))
+				{
+					byte[] reply;
+					lock (server.Sync)
+					{
+						if (pid == ProtocType.PythonMessage)
+						{
+							PythonMessage py = Wire.Read<PythonMessage>(body);
+							PythonMsgType id = (PythonMsgType)py.id;
+							server.Log("gate", id.ToString(), py.msg);
+							reply = Python(id, py.msg);
+						}
+						else
+						{
+							server.Log("gate", pid.ToString(), body);
+							reply = Game(pid, body);
+						}
+						if (reply != null)
+						{
+							s.Write(reply, 0, reply.Length);
+						}
+					}
+				}
+			}
+			finally
+			{
 				lock (server.Sync)
 				{
-					if (pid == ProtocType.PythonMessage)
+					if (Player != null && Player.Gate == this)
 					{
-						PythonMessage py = Wire.Read<PythonMessage>(body);
-						PythonMsgType id = (PythonMsgType)py.id;
-						server.Log("gate", id.ToString(), py.msg);
-						reply = Python(id, py.msg);
-					}
-					else
-					{
-						server.Log("gate", pid.ToString(), body);
-						reply = Game(pid, body);
-					}
-					if (reply != null)
-					{
-						s.Write(reply, 0, reply.Length);
+						Player.Gate = null;
 					}
 				}
 			}
@@ -102,7 +115,8 @@ namespace GameServerStandIn
 			// The handlers of each area, in their own files.
 			return Buildings(pid, body, player) ?? Officials(pid, body, player) ?? Items(pid, body, player) ?? Training(pid, body, player) ?? Levy(pid, body, player)
 				?? Generals(pid, body, player) ?? Formations(pid, body, player) ?? Stars(pid, body, player) ?? Skills(pid, body, player)
-				?? Bag(pid, body, player) ?? Mall(pid, body, player) ?? Campaign(pid, body, player) ?? Trials(pid, body, player) ?? HuangJinChain(pid, body, player);
+				?? Bag(pid, body, player) ?? Mall(pid, body, player) ?? Campaign(pid, body, player) ?? Trials(pid, body, player) ?? HuangJinChain(pid, body, player)
+				?? Chat(pid, body, player) ?? Friends(pid, body, player);
 		}
 
 		byte[] Python(PythonMsgType id, byte[] body)
@@ -173,6 +187,7 @@ namespace GameServerStandIn
 			Player player = Player;
 			if (player != null)
 			{
+				player.Gate = this;
 				return Join(ack, Pushes(player));
 			}
 			NeedCreatePlayerName need = new NeedCreatePlayerName();
@@ -202,6 +217,7 @@ namespace GameServerStandIn
 			player.StartChoice = req.select_1;
 			account.Players.Add(player);
 			account.NewPlayerId = 0;
+			player.Gate = this;
 			return Join(ack, Pushes(player));
 		}
 
@@ -240,6 +256,7 @@ namespace GameServerStandIn
 			frames.Add(Wire.Frame(ProtocType.UpdateBuildingCDQueue, cds));
 			frames.Add(CdPushes(p));
 			frames.Add(TrialPushes(p));
+			frames.Add(FriendPushes(p));
 			frames.Add(Wire.Frame(ProtocType.XingShouYingDaoFinishNtf, guide));
 			frames.Add(Wire.Frame(ProtocType.AvailableSpaceListAck, spaces));
 			return Join(frames.ToArray());

@@ -1,4 +1,4 @@
-// Stands in for starting the game's servers: settings from the command line, runs until stdin closes.
+// Stands in for starting the game's servers: settings from the command line, runs until stdin closes; a line on stdin is a GM notice.
 using System;
 using System.Collections.Generic;
 
@@ -48,8 +48,11 @@ namespace GameServerStandIn
 			server.Start();
 			System.Console.WriteLine("web-port=" + server.WebPort + " login-port=" + server.LoginPort + " gate-port=" + server.GatePort);
 			System.Console.Out.Flush();
-			while (System.Console.In.ReadLine() != null)
+			// Each line typed is a GM notice to the players online.
+			string line;
+			while ((line = System.Console.In.ReadLine()) != null)
 			{
+				server.Announce(line);
 			}
 			server.Stop();
 			return 0;
