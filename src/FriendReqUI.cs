@@ -19,6 +19,8 @@ public class FriendReqUI : BaseView
         Table = this.transform.FindChild("Panel").FindChild("Table").gameObject;
 
         reciveListener(ProtocType.ReplyOneIvniteAck, onReplyOneIvniteAck);
+        reciveListener(ProtocType.ReplyAllInviteAck, onReplyAllInviteAck);
+        reciveListener(ProtocType.ReceptAllInviteAck, onReceptAllInviteAck);
         //当增加好友请求时候，修改数据
         addEventListener(DataChangeEvent.FriendAddInvite, onFriendAddInvite);
         init();
@@ -220,6 +222,11 @@ public class FriendReqUI : BaseView
                 {
                     Debug.Log("selItem为空");
                 }
+                break;
+            case "AllAgreeBt":
+            case "AllNOBt":
+                PlaySoundEff(MusicManagerUI.me.MusicButton);
+                sendReplyAllInviteReq(evt.Targert.name == "AllAgreeBt");
                 break;
             case "NOBt":
                 PlaySoundEff(MusicManagerUI.me.MusicButton);
