@@ -1,4 +1,4 @@
-// Stands in for the game server's chat: each ChatRpt line to the online players its channel means, the sender included.
+// Stands in for the game server's chat: each ChatRpt line to the online players its channel means, the sender included, and GM notices (SystemMessage) to all online.
 using System.Collections.Generic;
 using System.Linq;
 using protoc;
