@@ -1,4 +1,4 @@
-// Stands in for the game server's rankings (排行), players' profiles, the head picture and friend invitations.
+// Stands in for the game server's rankings (排行), players' profiles and the head picture.
 using System.Collections.Generic;
 using System.Linq;
 using protoc;
@@ -7,12 +7,6 @@ using protoc.gameproto;
 
 namespace GameServerStandIn
 {
-	public sealed partial class Player
-	{
-		/// <summary>The digit ids of the players who asked to be this player's friend (InviteFriendsReq).</summary>
-		public readonly List<ulong> FriendInvites = new List<ulong>();
-	}
-
 	sealed partial class GatePort
 	{
 		/// <summary>Power a skill adds, by its quality (pinzhi) - 1, as the client counts it.</summary>
@@ -44,8 +38,6 @@ namespace GameServerStandIn
 				case ProtocType.UpdateHeadIDReq:
 					player.Base.head_pic_id = Wire.Read<UpdateHeadIDReq>(body).headid;
 					return Wire.Frame(ProtocType.UpdateHeadIDAck, new UpdateHeadIDAck { headid = player.Base.head_pic_id });
-				case ProtocType.InviteFriendsReq:
-					return Invite(Wire.Read<InviteFriendsReq>(body).name, player);
 			}
 			return null;
 		}
@@ -100,31 +92,6 @@ namespace GameServerStandIn
 			ack.arm.AddRange(Lineup(shown));
 			ack.main_id = shown.Formations.Find(f => f.index == 1).admin_arm_id;
 			return Wire.Frame(ProtocType.ViewPlayerPersonInfoAck, ack);
-		}
-
-		/// <summary>The invitation is kept on the named player; an unknown name, a friend already or a
-		/// second invitation is refused.</summary>
-		byte[] Invite(string name, Player player)
-		{
-			Player target = AllPlayers().FirstOrDefault(p => p.Name == name);
-			InviteFriendsAck ack = new InviteFriendsAck { targetname = name };
-			if (target == null || target == player)
-			{
-				ack.err_no = (int)ERROR_CODE.ERR_CANT_FIND_THE_FRIEND;
-			}
-			else if (player.Friends.Exists(f => f.name == name))
-			{
-				ack.err_no = (int)ERROR_CODE.ERR_HAS_FRIEND;
-			}
-			else if (target.FriendInvites.Contains(player.DigitId))
-			{
-				ack.err_no = (int)ERROR_CODE.ERR_HAS_ACTION_TO_FRIEND;
-			}
-			else
-			{
-				target.FriendInvites.Add(player.DigitId);
-			}
-			return Wire.Frame(ProtocType.InviteFriendsAck, ack);
 		}
 	}
 }

@@ -169,7 +169,7 @@ public class TasksRanksProfileTests
 			Assert.Contains("申请Cao#0#成功,等待对方同意", screen);
 			Assert.Contains("已向对方发出过好友申请", screen);
 			Assert.Contains("申请失败", screen);
-			Assert.Equal(new[] { hero.DigitId }, server.FindAccount("c").Players[0].FriendInvites.ToArray());
+			Assert.Equal(new[] { hero.DigitId }, server.FindAccount("c").Players[0].Invites.ConvertAll(i => i.askplayerid).ToArray());
 		}
 		finally
 		{
