@@ -134,6 +134,7 @@ namespace GameServerStandIn
 			}
 			step.today_dare_count++;
 			ReoprtWarLog log = War(p, item, true);
+			Report(p, log);
 			int score = Score(log);
 			DareAwardResultNtf result = new DareAwardResultNtf { score = score, is_new_score = score > step.score };
 			List<byte[]> frames = new List<byte[]> { Wire.Frame(ProtocType.DareAck, new DareAck()), Wire.Frame(ProtocType.ReoprtWarLog, log) };

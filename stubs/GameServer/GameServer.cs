@@ -45,7 +45,7 @@ namespace GameServerStandIn
 		}
 	}
 
-	public sealed class GameServer
+	public sealed partial class GameServer
 	{
 		/// <summary>Guards the accounts, tickets, orders and the log.</summary>
 		internal readonly object Sync = new object();

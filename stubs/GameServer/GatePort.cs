@@ -88,6 +88,7 @@ namespace GameServerStandIn
 			{
 				return null;
 			}
+			server.MailPorts[player.DigitId] = this;
 			switch (pid)
 			{
 				case ProtocType.ShowDongTaiReq:
@@ -102,7 +103,8 @@ namespace GameServerStandIn
 			// The handlers of each area, in their own files.
 			return Buildings(pid, body, player) ?? Officials(pid, body, player) ?? Items(pid, body, player) ?? Training(pid, body, player) ?? Levy(pid, body, player)
 				?? Generals(pid, body, player) ?? Formations(pid, body, player) ?? Stars(pid, body, player) ?? Skills(pid, body, player)
-				?? Bag(pid, body, player) ?? Mall(pid, body, player) ?? Campaign(pid, body, player) ?? Trials(pid, body, player) ?? HuangJinChain(pid, body, player);
+				?? Bag(pid, body, player) ?? Mall(pid, body, player) ?? Campaign(pid, body, player) ?? Trials(pid, body, player) ?? HuangJinChain(pid, body, player)
+				?? Mail(pid, body, player);
 		}
 
 		byte[] Python(PythonMsgType id, byte[] body)

@@ -165,6 +165,7 @@ namespace GameServerStandIn
 			{
 				side.TrialLogs.Add(log);
 				side.TrialWars[log.id] = war;
+				Report(side, war);
 			}
 			return Join(Wire.Frame(ProtocType.ExerciseAck, new ExerciseAck()), Wire.Frame(ProtocType.ReoprtWarLog, war),
 				Wire.Frame(ProtocType.UpdateExerciseCount, p.TrialCount()), Wire.Frame(ProtocType.UpdateMyExerciseScoreNtf, p.TrialScore()),

@@ -1,0 +1,87 @@
+using System;
+using System.Linq;
+using System.Threading.Tasks;
+using GameServerStandIn;
+using protoc.gameproto;
+using Xunit;
+
+public class MailAndAllianceTests
+{
+	const string Func = "click 30Bg/zhujiemian/Right/007BtFuncGongNeng\nwait 2\nclick 20Middle/Mid_FuncUI/Panel/Tabel/Page1/";
+	const string YJ = "20Middle/youjianui/";
+	const string Mail = Func + "BtFuncYouJian\nwait 2\n";
+	const string View = "click " + YJ + "btnChakan\nwait 2\n";
+	const string Tip = "wait 0.3\ndump Top0/HUDText\nwait 1\n";
+
+	static string Write(string to)
+	{
+		return "type Top/youjianxx/YoujianTitle/ShoujianrenInput " + to + "\ntype Top/youjianxx/YoujianTitle/ZhutiInput 约战\ntype Top/youjianxx/ContextInput 明日试炼\nclick Top/youjianxx/btnFasong\n";
+	}
+
+	/// <summary>Hero (exp 5000, the user u) and Bob (exp 350, the user b).</summary>
+	static void Run(Action<GameServer, Player, Player> test)
+	{
+		GameServer server = PlayerRun.Server();
+		try
+		{
+			Player hero = server.AddAccount("u", "", "Hero#0#@5000").Players[0];
+			test(server, hero, server.AddAccount("b", "", "Bob#0#@350").Players[0]);
+		}
+		finally
+		{
+			server.Stop();
+		}
+	}
+
+	static string Play(GameServer server, string user, string actions)
+	{
+		return LoginTests.Play(server, LoginTests.Login(user, "") + actions).Replace("\r", "");
+	}
+
+	[Fact]
+	public void AMailWrittenToAnOnlinePlayerLightsItsIconAndIsReadBesideAnAttachmentTaken()
+	{
+		Run((server, hero, bob) =>
+		{
+			bob.Mails.Add(new MsgSysData { msgid = 9001, sysmsgtype = 3, systcontent = "开服", systmaward = "6:0:500,1:0:20" });
+			Task<string> bobSees = Task.Run(() => Play(server, "b", "wait 16\ndump 30Bg/Systip\nclick 30Bg/Systip/grid/1you/bg\nwait 2\ndump " + YJ + "Xiaoxi\n"
+				+ View + "dump Top/youjianck\nclick Top/youjianck/btnQuit\nwait 1\nclick " + YJ + "Xiaoxi/XiaoxiPanel/ItemList/0/1_XiaoxiItem\n"
+				+ "click " + YJ + "btnShanchu\n" + Tip + View + "dump Top/youjianck\nclick Top/youjianck/btnLingQu\n" + Tip + "dump 30Bg/zhujiemian/Top/GoldGroup\n"));
+			string screen = Play(server, "u", Mail + "click " + YJ + "btnXiexin\nwait 2\n" + Write("Nobody") + Tip + Write("Bob#0#") + Tip);
+			string bobScreen = bobSees.Result;
+			Assert.Contains("收件人不存在", screen);
+			Assert.Contains("邮件已发送", screen);
+			Assert.Contains("Systip\n  grid\n    1you", bobScreen);
+			Assert.Contains("Sender label=\"发送者：Hero#0#\"\n              Tips label=\"主题：约战\"", bobScreen);
+			Assert.Contains("Sender label=\"发送者：系统消息\"\n              Tips label=\"主题：活动奖励\"", bobScreen);
+			Assert.Contains("FajianrenText label=\"[fffce7]Hero#0#[-]\"\n    ZhutiText label=\"[fffce7]约战[-]\"\n  YoujianContext\n    Context label=\"[fffce7]明日试炼[-]\"", bobScreen);
+			Assert.Contains("该邮件有附件尚未领取,请先领取附件", bobScreen);
+			Assert.Contains("恭喜您在开服活动中获得如下奖励，请火速领取!", bobScreen);
+			Assert.Contains("领取成功", bobScreen);
+			Assert.Contains("Number label=\"[fffec7]1500[-]\"", bobScreen);
+			Assert.Equal(new uint[] { 4, 1 }, new[] { bob.Mails[0].sysmsgtype, bob.Mails[1].read });
+			Assert.Equal(370u, bob.Base.exp);
+			Assert.Empty(hero.Mails);
+		});
+	}
+
+	[Fact]
+	public void TheReportsOfTheTrialAndCampaignFightsAreListedReplayedAndDeleted()
+	{
+		Run((server, hero, bob) =>
+		{
+			string screen = Play(server, "u", Func + "BtFuncShiLian\nwait 2\nclick 20Middle/Mid_ShiLianUI/Buttons/BattleBt\nwait 3\nclick 20Middle/Mid_ShiLianUI/btnQuit\nwait 1\n"
+				+ "click 30Bg/zhujiemian/Right/003btnZhengZhan\nwait 2\nclick 20Middle/TueiTuUI/Maps/1\nwait 2\nclick 20Middle/TueiTuLevelSelectZy/LevelGroup/1(Clone)/pu/Levels/0/city\n"
+				+ "wait 2\nclick Top/TueiTuLevelInfoWinT/btnFight\nwait 3\nclick 20Middle/Mid_FuncUI/Panel/Tabel/Page1/BtFuncYouJian\nwait 2\n"
+				+ "click " + YJ + "Table/cbtnZhanbao\nwait 2\ndump " + YJ + "Xiaoxi\nclick " + YJ + "btnShanchu\n" + Tip + "dump " + YJ + "Xiaoxi\n" + View);
+			Assert.Contains("Tips label=\"主题：征战：Hero#0#对巨鹿郊外，胜利\"", screen);
+			Assert.Contains("Tips label=\"主题：试炼：Hero#0#对Bob#0#，胜利\"", screen);
+			Assert.Contains("删除战报成功", screen);
+			MsgSysData left = hero.Mails.Single();
+			Assert.StartsWith("试炼", left.warcontent);
+			// The replay asked for is the trial's war log.
+			Assert.Equal(left.msgid, server.ReceivedMessages().Last(r => r.Name == "ReoprtWarLogReq").Message<ReoprtWarLogReq>().uRead);
+			Assert.Equal("试炼：Hero#0#对Bob#0#，失败", bob.Mails.Single().warcontent);
+		});
+	}
+}
