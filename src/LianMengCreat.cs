@@ -68,6 +68,9 @@ public class LianMengCreat : BaseView {
             Error("创建联盟成功");
             //刷新left
             dEvent(new LiangMenEvent(LiangMenEvent.LiangMengCreatChenGong,null,null));
+            // The alliance screen hid itself when this one opened; it comes back as on btnQuit.
+            option.AddParam("close");
+            option.Run();
             Close();
         }
 

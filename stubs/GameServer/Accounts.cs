@@ -42,7 +42,6 @@ namespace GameServerStandIn
 		public readonly List<uint> GuideDone = new List<uint>();
 		public readonly List<uint> BossAwards = new List<uint>();
 		public readonly List<ChenJiuDisplayAward> Achievements = new List<ChenJiuDisplayAward>();
-		public string AllianceNotice = "";
 		public int LabaDays = 1;
 		public int LabaDraws = 1;
 		public int LabaGold;

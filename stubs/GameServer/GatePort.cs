@@ -91,8 +91,6 @@ namespace GameServerStandIn
 			server.MailPorts[player.DigitId] = this;
 			switch (pid)
 			{
-				case ProtocType.ShowDongTaiReq:
-					return Wire.Frame(ProtocType.ShowDongTaiAck, new ShowDongTaiAck { strgengao = player.AllianceNotice });
 				case ProtocType.SendChenJiuDisplayAwardReq:
 					SendChenJiuDisplayAwardAck display = new SendChenJiuDisplayAwardAck();
 					display.display.AddRange(player.Achievements);
@@ -104,7 +102,7 @@ namespace GameServerStandIn
 			return Buildings(pid, body, player) ?? Officials(pid, body, player) ?? Items(pid, body, player) ?? Training(pid, body, player) ?? Levy(pid, body, player)
 				?? Generals(pid, body, player) ?? Formations(pid, body, player) ?? Stars(pid, body, player) ?? Skills(pid, body, player)
 				?? Bag(pid, body, player) ?? Mall(pid, body, player) ?? Campaign(pid, body, player) ?? Trials(pid, body, player) ?? HuangJinChain(pid, body, player)
-				?? Mail(pid, body, player);
+				?? Mail(pid, body, player) ?? Alliances(pid, body, player);
 		}
 
 		byte[] Python(PythonMsgType id, byte[] body)

@@ -24,6 +24,11 @@ namespace GameServerStandIn
 		/// </summary>
 		public readonly List<MsgSysData> Mails = new List<MsgSysData>();
 		public readonly Dictionary<ulong, ReoprtWarLog> Reports = new Dictionary<ulong, ReoprtWarLog>();
+
+		public static long UnixNow()
+		{
+			return (long)(DateTime.UtcNow - new DateTime(1970, 1, 1)).TotalSeconds;
+		}
 	}
 
 	sealed partial class GatePort
@@ -62,6 +67,16 @@ namespace GameServerStandIn
 			return null;
 		}
 
+		/// <summary>Frames for another player, sent at once if it is online; what it is sent stays in its state for its next request or login.</summary>
+		void Tell(ulong playerId, params byte[][] frames)
+		{
+			GatePort port;
+			if (server.MailPorts.TryGetValue(playerId, out port) && port != this)
+			{
+				port.Push(Join(frames));
+			}
+		}
+
 		/// <summary>The mail, now read.</summary>
 		static MsgSysData Read(Player p, ulong id)
 		{
@@ -76,7 +91,7 @@ namespace GameServerStandIn
 		/// <summary>The report of a fight of the player's (a campaign stage, a trial), kept with its war log for the replay.</summary>
 		void Report(Player p, ReoprtWarLog war)
 		{
-			MsgSysData report = new MsgSysData { msgid = server.NewId(), msgtime = (long)(DateTime.UtcNow - new DateTime(1970, 1, 1)).TotalSeconds,
+			MsgSysData report = new MsgSysData { msgid = server.NewId(), msgtime = Player.UnixNow(),
 				warcontent = (war.war_kind == E_WAR_TYPE.e_Exercise ? "试炼：" : "征战：") + war.our.owner_name + "对" + war.enemy.owner_name + (war.result.winner_id == p.DigitId ? "，胜利" : "，失败") };
 			p.Mails.Add(report);
 			p.Reports[report.msgid] = war;
@@ -105,12 +120,8 @@ namespace GameServerStandIn
 				return Wire.Frame(ProtocType.ErrorEmailAck, new SysMsgError { err_no = (int)ERROR_CODE.ERR_EMAIL_NOT_EXIST_THE_USER });
 			}
 			to.Mails.Add(new MsgSysData { msgid = server.NewId(), sysmsgtype = 1, emailsender = from.Name, emailtheme = req.theme, systcontent = req.content,
-				msgtime = (long)(DateTime.UtcNow - new DateTime(1970, 1, 1)).TotalSeconds });
-			GatePort port;
-			if (server.MailPorts.TryGetValue(to.DigitId, out port))
-			{
-				port.Push(Wire.Frame(ProtocType.EmailMessageNft, new EmailMessageNft()));
-			}
+				msgtime = Player.UnixNow() });
+			Tell(to.DigitId, Wire.Frame(ProtocType.EmailMessageNft, new EmailMessageNft()));
 			return Wire.Frame(ProtocType.ErrorEmailAck, new SysMsgError());
 		}
 	}
