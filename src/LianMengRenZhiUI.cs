@@ -79,6 +79,9 @@ public class LianMengRenZhiUI : BaseView
         {
             Warn("操作联盟成员成功");
             dEvent(new LiangMenEvent(LiangMenEvent.ManagerLianMengMemberChengGong,null,null));
+            // The alliance screen hid itself when this one opened; it comes back as on btnQuit.
+            option.AddParam("close");
+            option.Run();
             Close();
         }
     }

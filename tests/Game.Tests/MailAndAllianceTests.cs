@@ -18,14 +18,14 @@ public class MailAndAllianceTests
 		return "type Top/youjianxx/YoujianTitle/ShoujianrenInput " + to + "\ntype Top/youjianxx/YoujianTitle/ZhutiInput 约战\ntype Top/youjianxx/ContextInput 明日试炼\nclick Top/youjianxx/btnFasong\n";
 	}
 
-	/// <summary>Hero (exp 5000, the user u) and Bob (exp 350, the user b).</summary>
+	/// <summary>Hero (exp 5000, the user u) and Bob (exp 600, the user b).</summary>
 	static void Run(Action<GameServer, Player, Player> test)
 	{
 		GameServer server = PlayerRun.Server();
 		try
 		{
 			Player hero = server.AddAccount("u", "", "Hero#0#@5000").Players[0];
-			test(server, hero, server.AddAccount("b", "", "Bob#0#@350").Players[0]);
+			test(server, hero, server.AddAccount("b", "", "Bob#0#@600").Players[0]);
 		}
 		finally
 		{
@@ -60,7 +60,7 @@ public class MailAndAllianceTests
 			Assert.Contains("领取成功", bobScreen);
 			Assert.Contains("Number label=\"[fffec7]1500[-]\"", bobScreen);
 			Assert.Equal(new uint[] { 4, 1 }, new[] { bob.Mails[0].sysmsgtype, bob.Mails[1].read });
-			Assert.Equal(370u, bob.Base.exp);
+			Assert.Equal(620u, bob.Base.exp);
 			Assert.Empty(hero.Mails);
 		});
 	}
@@ -82,6 +82,58 @@ public class MailAndAllianceTests
 			// The replay asked for is the trial's war log.
 			Assert.Equal(left.msgid, server.ReceivedMessages().Last(r => r.Name == "ReoprtWarLogReq").Message<ReoprtWarLogReq>().uRead);
 			Assert.Equal("试炼：Hero#0#对Bob#0#，失败", bob.Mails.Single().warcontent);
+		});
+	}
+
+	const string LM = "20Middle/LianMengUIP/";
+	const string Alliance = "click 30Bg/zhujiemian/Right/005BtFuncLianMeng\nwait 3\n";
+	const string Members = "click " + LM + "TongYongPage/Table/btnChengYuan\nwait 1\n";
+
+	static string Create(string name)
+	{
+		return "click " + LM + "Word/Buttons/btnCreatLiangMeng\nwait 2\ntype 20Middle/LianMengCreatP/Use/InputNameModel " + name
+			+ "\ntype 20Middle/LianMengCreatP/Use/InputXuanYanModel 挟天子以令诸侯\nclick 20Middle/LianMengCreatP/Sure\n" + Tip;
+	}
+
+	[Fact]
+	public void AnAllianceIsCreatedJoinedByAnotherPlayerWhoIsGivenAPostAndThenDisbanded()
+	{
+		Run((server, hero, bob) =>
+		{
+			hero.Base.gold = bob.Base.gold = 250000;
+			string created = Play(server, "b", Alliance + Create("魏") + "dump " + LM + "TongYongPage\ndump 30Bg/zhujiemian/Top/GoldGroup\n");
+			Task<string> bobSees = Task.Run(() => Play(server, "b", "wait 13\n" + Alliance + Members + "click " + LM + "ChengYuanPanel/Buttons/LiangShengPi\nwait 2\n"
+				+ "dump Top/LianMengShengQinP\nclick Top/LianMengShengQinP/BtnPiZhuen\n" + Tip + "click Top/LianMengShengQinP/btnQuit\nwait 1\n"
+				+ "click " + LM + "ChengYuanPanel/Panel/Table/LiangMengChenYuanItemP(Clone)8\nclick " + LM + "ChengYuanPanel/Buttons/BtnRenZhi\nwait 2\n"
+				+ "click 20Middle/LianMengRenZhiUIP/Buttons/btnFuMengZhu\nclick 20Middle/LianMengRenZhiUIP/btnSure\n" + Tip + "dump " + LM + "ChengYuanPanel/Panel\nwait 9\n"
+				+ "click " + LM + "ChengYuanPanel/Buttons/LiangMengInfo\nwait 2\ndump 20Middle/LianMengInfoP/Use\nclick 20Middle/LianMengInfoP/btnJieSao\nwait 1\n"
+				+ "click Top0/TipMsgUI/btnYes0\n" + Tip));
+			string screen = Play(server, "u", Alliance + "dump " + LM + "Word/Panel\n" + Create("魏") + "click 20Middle/LianMengCreatP/btnQuit\nwait 1\n"
+				+ "click " + LM + "Word/Buttons/btnShengQing\n" + Tip + "wait 11\nclick " + LM + "btnQuit\nwait 1\n" + Alliance + "dump " + LM + "TongYongPage\n"
+				+ "wait 4\nclick " + LM + "btnQuit\nwait 1\n" + Alliance + Members + "dump " + LM + "ChengYuanPanel/Buttons\nwait 6\nclick " + LM + "btnQuit\nwait 1\n" + Alliance.Replace("wait 3", "wait 1") + "dump Top0/HUDText\n");
+			string bobScreen = bobSees.Result;
+			System.IO.File.WriteAllText("/tmp/step15f/A.txt", created + "\n=====\n" + screen + "\n=====\n" + bobScreen); // DEBUG
+			Assert.Contains("创建联盟成功", created);
+			Assert.Contains("TitleLabel label=\"魏\"", created);
+			Assert.Contains("Number label=\"[fffec7]20万[-]\"", created);
+			Assert.Contains("Number label=\"1\"\n            Name label=\"魏\"\n            MengName label=\"Bob#0#\"\n            Level label=\"1\"", screen);
+			Assert.Contains("该联盟名称已被使用", screen);
+			Assert.Contains("加入联盟申请已提交，请等待审批", screen);
+			Assert.Contains("Label label=\"Hero#0#\"", bobScreen);
+			Assert.Contains("回复联盟申请成功", bobScreen);
+			// Hero was told of the join: his alliance screen now opens on its hall.
+			Assert.Contains("btnDanTing\n      Background sprite=\"btn_yellowlight\"", screen);
+			Assert.Contains("TitleLabel label=\"魏\"", screen);
+			Assert.Contains("操作联盟成员成功", bobScreen);
+			Assert.Contains("name label=\"Hero#0#\"\n        ZhiWe label=\"副盟主\"", bobScreen);
+			Assert.Contains("MengZhu label=\"Bob#0#\"\n  FuMengZhu label=\"Hero#0#\"", bobScreen);
+			// Hero was told of his post: as a deputy he sees the applications' button.
+			Assert.Contains("Buttons\n  LiangShengPi", screen);
+			Assert.Contains("成功解散联盟", bobScreen);
+			// Hero was told of the end: his alliance screen opens on the list again, now empty.
+			Assert.Contains("当前条件无数据", screen);
+			Assert.Equal(0u, hero.Base.lianmeng.id);
+			Assert.Equal(200000u, bob.Base.gold);
 		});
 	}
 }
