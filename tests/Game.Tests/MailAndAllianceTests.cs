@@ -112,7 +112,6 @@ public class MailAndAllianceTests
 				+ "click " + LM + "Word/Buttons/btnShengQing\n" + Tip + "wait 11\nclick " + LM + "btnQuit\nwait 1\n" + Alliance + "dump " + LM + "TongYongPage\n"
 				+ "wait 4\nclick " + LM + "btnQuit\nwait 1\n" + Alliance + Members + "dump " + LM + "ChengYuanPanel/Buttons\nwait 6\nclick " + LM + "btnQuit\nwait 1\n" + Alliance.Replace("wait 3", "wait 1") + "dump Top0/HUDText\n");
 			string bobScreen = bobSees.Result;
-			System.IO.File.WriteAllText("/tmp/step15f/A.txt", created + "\n=====\n" + screen + "\n=====\n" + bobScreen); // DEBUG
 			Assert.Contains("创建联盟成功", created);
 			Assert.Contains("TitleLabel label=\"魏\"", created);
 			Assert.Contains("Number label=\"[fffec7]20万[-]\"", created);
@@ -134,6 +133,41 @@ public class MailAndAllianceTests
 			Assert.Contains("当前条件无数据", screen);
 			Assert.Equal(0u, hero.Base.lianmeng.id);
 			Assert.Equal(200000u, bob.Base.gold);
+		});
+	}
+
+	[Fact]
+	public void TheHallTakesDonationsToTheNextLevelANoticeADeclarationAndASecretOrderAndTellsItsNews()
+	{
+		Run((server, hero, bob) =>
+		{
+			hero.Base.gold = 250000;
+			hero.Base.yuan_bao = 100;
+			const string Hall = LM + "DanTingPanel/";
+			const string Give = "click " + Hall + "Use/btnGongXian\n" + Tip;
+			string screen = Play(server, "u", Alliance + Create("蜀") + "click " + LM + "TongYongPage/Table/btnDanTing\nwait 1\ntype " + Hall + "Use/Input/GoldInputModel 100000\n" + Give
+				+ "wait 1\ntype " + Hall + "Use/Input/GoldInputModel 5000\ntype " + Hall + "Use/Input/YuanBaoInputModel 100\n" + Give + "dump " + LM + "DanTingPanel\n"
+				+ "type " + Hall + "Use/Input/GongKaoInputModel 明日攻城\nclick " + Hall + "btnModiGongGao\n" + Tip
+				+ "click " + LM + "TongYongPage/Table/btnChengWord\nwait 1\nclick " + LM + "Word/Buttons/btnModityXuanYan\nwait 2\n"
+				+ "type 20Middle/LianMengCreatP/Use/InputXuanYanModel 同心协力\nclick 20Middle/LianMengCreatP/Sure\n" + Tip + "click 20Middle/LianMengCreatP/btnQuit\nwait 1\n"
+				+ "click " + LM + "TongYongPage/Table/btnMiSe\nwait 1\nclick " + LM + "MiJiPanel/CeGroup/MIT1\nclick " + LM + "MiJiPanel/btnUse\nwait 6\ndump " + LM + "MiJiPanel\n"
+				+ "click " + LM + "MiJiPanel/btnRefresh\nwait 1\nclick Top0/TipMsgUI/btnYes0\n" + Tip
+				+ Members + "click " + LM + "ChengYuanPanel/Buttons/LiangDongTai\nwait 2\ndump 20Middle/LianMengDongTaiP\ndump 30Bg/zhujiemian/Top\n");
+			Assert.Contains("联盟捐献成功", screen);
+			Assert.Contains("今日金币捐献已达上限", screen);
+			Assert.Contains("TodyNumber label=\"100100\"\n      Level label=\"2\"", screen);
+			Assert.Contains("number label=\"2000/3000\"", screen);
+			Assert.Contains("修改联盟公告成功", screen);
+			Assert.Contains("更新联盟宣言成功", screen);
+			Assert.Contains("Label label=\"坚壁清野\"", screen);
+			Assert.Contains("Info label=\"全体盟友武力+5，持续1小时\"", screen);
+			Assert.Contains("没有秘策卷轴", screen);
+			Assert.Contains(" : Hero#0#使用了秘策鼓舞士气\"", screen);
+			Assert.Contains(" : Hero#0#捐献了100元宝\"", screen);
+			Assert.Contains(" : Hero#0#捐献了100000金币\"", screen);
+			Assert.Contains(" : Hero#0#创建了联盟蜀\"", screen);
+			Assert.Equal(new uint[] { 100000, 0, 2, 1 }, new[] { hero.Base.gold, hero.Base.yuan_bao, hero.Base.lianmeng.level, hero.OrdersUsed });
+			Assert.Equal("同心协力", hero.Base.lianmeng.xuanyan);
 		});
 	}
 }
