@@ -314,7 +314,7 @@ namespace GameServerStandIn
 				: self ? (me.zhiwei == 1 && req.etype == E_OPERATE_MEMBER.e_tuimeng ? ERROR_CODE.ERR_CAN_NOT_MANAGER_LIANMENG : ERROR_CODE.ERR_SUCCESS)
 				: target == me || me.zhiwei == 0 || me.zhiwei > 2 || (target.zhiwei != 0 && target.zhiwei <= me.zhiwei) ? ERROR_CODE.ERR_CAN_NOT_MANAGER_LIANMENG
 				: req.etype != E_OPERATE_MEMBER.e_renzhi ? ERROR_CODE.ERR_SUCCESS
-				: !seats.Exists(s => s.zhiwei == req.zhiwei) ? ERROR_CODE.ERR_ZHI_WEI_IS_NOT_EXIST
+				: seats == null || !seats.Exists(s => s.zhiwei == req.zhiwei) ? ERROR_CODE.ERR_ZHI_WEI_IS_NOT_EXIST
 				: req.zhiwei < me.zhiwei || (req.zhiwei == 1 && me.zhiwei != 1) ? ERROR_CODE.ERR_CAN_NOT_MANAGER_LIANMENG
 				: a.Members.Count(m => m.zhiwei == req.zhiwei) >= seats.Find(s => s.zhiwei == req.zhiwei).count ? ERROR_CODE.ERR_ZHI_WEI_COUNT_IS_FULL
 				: AllianceConfig.zhiweitoexpDict.TryGetValue((int)req.zhiwei, out needs) && target.jinyan < needs.exp ? ERROR_CODE.ERR_LIANMENG_EXP_IS_NOT_ENOUGH : ERROR_CODE.ERR_SUCCESS;
