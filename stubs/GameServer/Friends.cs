@@ -11,8 +11,6 @@ namespace GameServerStandIn
 	{
 		/// <summary>The invitations this player has yet to answer (kept while it is offline).</summary>
 		public readonly List<AskFriendData> Invites = new List<AskFriendData>();
-		/// <summary>The alliance's name GetLianMengNameByMemberAck gives ("" for none).</summary>
-		public string AllianceName = "";
 
 		public PlayerMessage Friend(ulong id)
 		{
@@ -50,9 +48,6 @@ namespace GameServerStandIn
 					return ChallengeFriend(Wire.Read<ChallengeFriendReq>(body).playerid, player);
 				case ProtocType.GetFriendFoodReq:
 					return FriendFood(Wire.Read<GetFriendFoodReq>(body).friend_id, player);
-				case ProtocType.GetLianMengNameByMemberReq:
-					Player member = server.FindPlayer(Wire.Read<GetLianMengNameByMemberReq>(body).qwid);
-					return Wire.Frame(ProtocType.GetLianMengNameByMemberAck, new GetLianMengNameByMemberAck { strname = member == null ? "" : member.AllianceName });
 			}
 			return null;
 		}

@@ -105,8 +105,6 @@ namespace GameServerStandIn
 			}
 			switch (pid)
 			{
-				case ProtocType.ShowDongTaiReq:
-					return Wire.Frame(ProtocType.ShowDongTaiAck, new ShowDongTaiAck { strgengao = player.AllianceNotice });
 				case ProtocType.SendChenJiuDisplayAwardReq:
 					SendChenJiuDisplayAwardAck display = new SendChenJiuDisplayAwardAck();
 					display.display.AddRange(player.Achievements);
@@ -117,7 +115,8 @@ namespace GameServerStandIn
 				?? Generals(pid, body, player) ?? Formations(pid, body, player) ?? Stars(pid, body, player) ?? Skills(pid, body, player)
 				?? Bag(pid, body, player) ?? Mall(pid, body, player) ?? Campaign(pid, body, player) ?? Tasks(pid, body, player) ?? Ranks(pid, body, player)
 				?? Trials(pid, body, player) ?? HuangJinChain(pid, body, player) ?? HuiZhan(pid, body, player) ?? BossWar(pid, body, player)
-				?? WorldMap(pid, body, player) ?? Chat(pid, body, player) ?? Friends(pid, body, player);
+				?? WorldMap(pid, body, player) ?? Chat(pid, body, player) ?? Friends(pid, body, player)
+				?? Mail(pid, body, player) ?? Alliances(pid, body, player);
 		}
 
 		byte[] Python(PythonMsgType id, byte[] body)
