@@ -32,7 +32,7 @@ namespace GameServerStandIn
 
 	sealed partial class GatePort
 	{
-		const int BossCard = 8, BossLevel = 4, BossTroops = 150;
+		const int BossCard = 8, BossLevel = 4, BossTroops = 130;
 		/// <summary>Seconds after an attack before the next (the "等待复活" countdown).</summary>
 		const int BossCd = 5;
 		/// <summary>The revive's item (十字架).</summary>

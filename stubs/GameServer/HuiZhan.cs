@@ -198,9 +198,9 @@ namespace GameServerStandIn
 
 		/// <summary>
 		/// One fight: the campaign formation against the other camp's queue leader at level 2 × the
-		/// fight's number (troops lost stay lost). A win scores 10 (and the score buffers) for the
-		/// player, the queue and the camp, brings 20 exp and 100 gold and takes the other camp's
-		/// nearest camp on the lane; a defeat, 10 wins in a row or the battle's end ends the war.
+		/// fight's number with troops 10 × that level (ours lost stay lost). A win scores 10 (and the
+		/// score buffers) for the player, the queue and the camp, brings 20 exp and 100 gold and takes
+		/// the other camp's nearest camp on the lane; a defeat, 10 wins in a row or the battle's end ends the war.
 		/// </summary>
 		void BattleRound(Player p, BattleQueue queue)
 		{
@@ -224,7 +224,7 @@ namespace GameServerStandIn
 				protoc.tableconfig.CardRecord card = Cards.Find(c => c.id == enemy.cardid);
 				int level = 2 * ++p.HuiZhanFights;
 				BattleBuffer hurt = mine.buffers.Find(f => f.bufferid == 1), score = mine.buffers.Find(f => f.bufferid == 2);
-				ReoprtWarLog log = War(p, card.name, card, level, 20 * level, 20 * level, 100 + (hurt == null ? 0 : hurt.effect_vale * hurt.addcount), E_WAR_TYPE.e_BattleWarNPC, true);
+				ReoprtWarLog log = War(p, card.name, card, level, 10 * level, 10 * level, 100 + (hurt == null ? 0 : hurt.effect_vale * hurt.addcount), E_WAR_TYPE.e_BattleWarNPC, true);
 				bool won = log.result.winner_id == p.DigitId;
 				ulong reportId = server.NewId();
 				p.HuiZhanWars[reportId] = log;

@@ -95,12 +95,12 @@ public class HuiZhanAndBossTests
 		{
 			string screen = Play(server, Boss + "dump 30Bg/BossWarUI/Center/Boss3\n" + Fight + "dump 30Bg/BossWarUI/Center/Boss3\nclick 30Bg/BossWarUI/Bottom/BtnGroup/btnPaiMin\nwait 2\n"
 				+ "dump Top/BossWarPaiMinPP/PanelGroup\nclick Top/BossWarPaiMinPP/btnQuit\nwait 5\n" + Fight + "dump 30Bg\n" + Boss.Replace("wait 3\n", "wait 0.3\ndump Top0/HUDText\n"));
-			Assert.Contains("Name label=\"张角\"\n  number label=\"150\"", screen);
-			Assert.Contains("Name label=\"张角\"\n  number label=\"63\"", screen);
-			Assert.Contains("MinCi label=\"1\"\n        player label=\"Hero#0#\"\n        Damage label=\"87\"", screen);
+			Assert.Contains("Name label=\"张角\"\n  number label=\"130\"", screen);
+			Assert.Contains("Name label=\"张角\"\n  number label=\"60\"", screen);
+			Assert.Contains("MinCi label=\"1\"\n        player label=\"Hero#0#\"\n        Damage label=\"70\"", screen);
 			Assert.DoesNotContain("BossWarUI", screen.Substring(screen.LastIndexOf("30Bg\n")));
 			Assert.Contains("BOSS战已经结束", screen);
-			Assert.Equal(1000u + 1500, hero.Base.gold);
+			Assert.Equal(1000u + 1300, hero.Base.gold);
 			Assert.Empty(hero.BossAwards);
 		});
 	}
@@ -116,7 +116,7 @@ public class HuiZhanAndBossTests
 			Assert.Contains("是否立即复活?\n每次消耗:十字架x1(剩余0)", screen);
 			Assert.Contains("缺少道具十字架，请去商城购买", screen);
 			Assert.Contains("需要达到VIP2才能开启自动战斗", screen);
-			Assert.Equal(63, server.Boss.bosses[0].curBingLiZhi);
+			Assert.Equal(60, server.Boss.bosses[0].curBingLiZhi);
 		});
 	}
 
@@ -132,7 +132,7 @@ public class HuiZhanAndBossTests
 			Assert.Contains("清除CD成功", screen);
 			Assert.Equal(0u, hero.Items.Find(i => i.@base.goods_id == 280).@base.number);
 			Assert.True(server.BossOver);
-			Assert.Equal(3000u + 1500, hero.Base.gold);
+			Assert.Equal(3000u + 1300, hero.Base.gold);
 		});
 	}
 
@@ -145,7 +145,7 @@ public class HuiZhanAndBossTests
 			string screen = Play(server, Boss + Fight + "wait 4\ndump 30Bg\n");
 			Assert.DoesNotContain("BossWarUI", screen);
 			Assert.True(server.BossOver);
-			Assert.Equal(1000u + 870, hero.Base.gold);
+			Assert.Equal(1000u + 700, hero.Base.gold);
 		});
 	}
 }
