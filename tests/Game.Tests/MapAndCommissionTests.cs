@@ -1,13 +1,9 @@
 using GameServerStandIn;
+using protoc.gameproto;
 using Xunit;
 
 public class MapAndCommissionTests
 {
-	const string Stages = "click 20Middle/TueiTuLevelSelectZy/LevelGroup/1(Clone)/pu/Levels/";
-	const string Fight = "/city\nwait 2\nclick Top/TueiTuLevelInfoWinT/btnFight\nwait 3\n";
-	/// <summary>Chapter 1 of the campaign cleared opens the world map's second city, 洛阳.</summary>
-	const string Chapter1 = "click 30Bg/zhujiemian/Right/003btnZhengZhan\nwait 2\nclick 20Middle/TueiTuUI/Maps/1\nwait 2\n"
-		+ Stages + "0" + Fight + Stages + "1" + Fight + Stages + "2" + Fight + "key Escape\nwait 1\n";
 	const string Func = "click 30Bg/zhujiemian/Right/007BtFuncGongNeng\nwait 2\nclick 20Middle/Mid_FuncUI/Panel/Tabel/Page1/";
 	const string Map = "20Middle/Mid_MapUI/";
 	/// <summary>On the map, 洛阳's lord's commission accepted.</summary>
@@ -15,6 +11,9 @@ public class MapAndCommissionTests
 	const string Q = "20Middle/Mid_weiTuoUI/";
 	const string WeiTuo = "click " + Map + "btnQuit\nwait 1\n" + Func + "BtFuncWeiTuo\nwait 3\n";
 	const string Tip = "wait 0.3\ndump Top0/HUDText\nwait 1\n";
+	/// <summary>The commission's fight played to its result, closed with btnEnd, and the pre-battle screen (left open under it) closed.</summary>
+	const string Fight = "click 20Middle/ZY/Mid_BattleReadyUI/BRStartBt\nwait 7\ndump GuidRoot/FightRoot(Clone)/FightRoot/17 Fight Top (2D)/17 Camera/Anchor/Panel/pFix/Result/Right\n"
+		+ "click GuidRoot/FightRoot(Clone)/FightRoot/17 Fight Top (2D)/17 Camera/Anchor/Panel/pFix/Result/btnEnd\nwait 2\nclick 20Middle/ZY/Mid_BattleReadyUI/Close\nwait 1\n";
 
 	static string Play(GameServer server, string actions)
 	{
@@ -26,7 +25,14 @@ public class MapAndCommissionTests
 		GameServer server = PlayerRun.Server();
 		try
 		{
-			test(server, server.AddAccount("u", "", "Hero#0#@5000").Players[0]);
+			// As after chapter 1 of the campaign cleared through the player (CampaignTests), which opens 洛阳 (city 2): too long to play here too.
+			Player hero = server.AddAccount("u", "", "Hero#0#@5000").Players[0];
+			hero.OpenCities.AddRange(new uint[] { 1, 2 });
+			foreach (int step in new[] { 101, 102, 103 })
+			{
+				hero.Steps.Add(new EveryStep { step_id = step, score = 3, today_max_count = 3 });
+			}
+			test(server, hero);
 		}
 		finally
 		{
@@ -39,7 +45,7 @@ public class MapAndCommissionTests
 	{
 		Run((server, hero) =>
 		{
-			string screen = Play(server, Chapter1 + Func + "BtFuncMap\nwait 2\ndump " + Map + "Table\nclick " + Map + "Table/Item2\nwait 2\ndump Top/WordMapTip\n"
+			string screen = Play(server, Func + "BtFuncMap\nwait 2\ndump " + Map + "Table\nclick " + Map + "Table/Item2\nwait 2\ndump Top/WordMapTip\n"
 				+ "click Top/WordMapTip/btnAcceptBt\nwait 2\nclick " + Map + "Table/Item2\nwait 2\ndump Top/WordMapTip/btnAcceptBt\n");
 			Assert.Contains("Table\n  Item1\n  Item2\n--", screen);
 			Assert.Contains("minXing label=\"0\"\n      name label=\"董卓\"\n      mapName label=\"董卓的威胁\"", screen);
@@ -54,7 +60,7 @@ public class MapAndCommissionTests
 	{
 		Run((server, hero) =>
 		{
-			string screen = Play(server, Chapter1 + Func + "BtFuncWeiTuo\n" + Tip + Accept
+			string screen = Play(server, Func + "BtFuncWeiTuo\n" + Tip + Accept
 				+ "click " + Map + "Table/Item1\nwait 2\nclick Top/WordMapTip/btnAcceptBt\n" + Tip);
 			Assert.Contains("请先打开地图，接受城池委托", screen);
 			Assert.Contains("冷却时间未到", screen);
@@ -67,13 +73,14 @@ public class MapAndCommissionTests
 	{
 		Run((server, hero) =>
 		{
-			string screen = Play(server, Chapter1 + Accept + WeiTuo + "dump " + Q + "RenwuList\nclick " + Q + "RenwuList/Renwu2\nwait 2\ndump " + Q + "Qiyue/Notouch/Info\n"
-				+ "click " + Q + "RenwuList/Renwu1\nwait 2\nclick " + Q + "Qiyue/goForward\nwait 3\ndump 20Middle/ZY/Mid_BattleReadyUI\nclick 20Middle/ZY/Mid_BattleReadyUI/BRStartBt\nwait 4\n"
-				+ "dump " + Q + "Qiyue/goForward\nclick " + Q + "Qiyue/goForward\nwait 2\ndump " + Q + "Qiyue\n");
+			string screen = Play(server, Accept + WeiTuo + "dump " + Q + "RenwuList\nclick " + Q + "RenwuList/Renwu2\nwait 2\ndump " + Q + "Qiyue/Notouch/Info\n"
+				+ "click " + Q + "RenwuList/Renwu1\nwait 2\nclick " + Q + "Qiyue/goForward\nwait 3\ndump 20Middle/ZY/Mid_BattleReadyUI\n"
+				+ Fight + "dump " + Q + "Qiyue/goForward\nclick " + Q + "Qiyue/goForward\nwait 2\ndump " + Q + "Qiyue\n");
 			Assert.Contains("Label label=\"护送粮草\"\n  Renwu2\n    Background\n      Label label=\"任务2\"\n    Button\n      Label label=\"平定叛乱\"", screen);
 			Assert.Contains("Name label=\"平定叛乱\"\n  Context label=\"郡中豪强作乱\"\n  Prize\n    Jinbi\n      Label label=\"1800\"", screen);
 			Assert.Contains("BRNiChenL label=\"Hero#0#\"", screen);
 			Assert.Contains("BRNiChenR label=\"护送粮草\"", screen);
+			Assert.Contains("Right\n  labBigFont sprite=\"labshengli2\"", screen);
 			Assert.Contains("goForward\n  Label label=\"领奖\"", screen);
 			Assert.Contains("Number label=\"100\"\n    Label2 label=\"董卓的威胁关卡战斗伤害加成:2%\"\n  count label=\"1/3\"", screen);
 			Assert.Equal(1, hero.WeiTuoCount);
@@ -87,7 +94,7 @@ public class MapAndCommissionTests
 		Run((server, hero) =>
 		{
 			string buy = "click " + Q + "Qiyue/btnZenJia\nwait 1\nclick Top0/TipMsgUI/btnYes0\n";
-			string screen = Play(server, Chapter1 + Accept + WeiTuo + buy + Tip + "click " + Q + "btnFresh\nwait 2\ndump " + Q + "RenwuList\n");
+			string screen = Play(server, Accept + WeiTuo + buy + Tip + "click " + Q + "btnFresh\nwait 2\ndump " + Q + "RenwuList\n");
 			Assert.Contains("元宝不足", screen);
 			Assert.Contains("Label label=\"讨伐黄巾\"\n  Renwu2\n    Background\n      Label label=\"任务2\"\n    Button\n      Label label=\"挑战吕布\"", screen);
 			Assert.Equal(3, hero.WeiTuoTotal);
