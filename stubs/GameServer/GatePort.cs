@@ -116,7 +116,7 @@ namespace GameServerStandIn
 				?? Bag(pid, body, player) ?? Mall(pid, body, player) ?? Campaign(pid, body, player) ?? Tasks(pid, body, player) ?? Ranks(pid, body, player)
 				?? Trials(pid, body, player) ?? HuangJinChain(pid, body, player) ?? HuiZhan(pid, body, player) ?? BossWar(pid, body, player)
 				?? WorldMap(pid, body, player) ?? Chat(pid, body, player) ?? Friends(pid, body, player)
-				?? Mail(pid, body, player) ?? Alliances(pid, body, player);
+				?? Mail(pid, body, player) ?? Alliances(pid, body, player) ?? Activities(pid, body, player);
 		}
 
 		byte[] Python(PythonMsgType id, byte[] body)
@@ -131,15 +131,8 @@ namespace GameServerStandIn
 				case PythonMsgType.PyVipActivityInfoReq:
 					// -1: may not claim (no VIP level); 0: today's gift is there to claim; 1-10: the level taken today.
 					return Wire.PyFrame(PythonMsgType.PyVipActivityInfoAck, new PyVipActivityInfoAck { vipgift = player.Base.vip_level == 0 ? -1 : player.VipGiftTaken });
-				case PythonMsgType.PyLABAInfoReq:
-					return Wire.PyFrame(PythonMsgType.PyLABAInfoAck, new PyLABAInfoAck
-					{
-						continualDay = player.LabaDays,
-						choujiangCountLeft = player.LabaDraws,
-						getGoldCountLeft = player.LabaGold
-					});
 			}
-			return Draws(id, body, player) ?? Vip(id, body, player) ?? BossWar(id, player);
+			return Draws(id, body, player) ?? Vip(id, body, player) ?? BossWar(id, player) ?? Activities(id, body, player);
 		}
 
 		/// <summary>The key must be one the login port gave for this digit id and account.</summary>
