@@ -7,7 +7,7 @@ public class TradeAndActivityTests
 	const string DuiHuan = "click 20Middle/HuoDongDiaUI/LoginArea/Grid/0/btnPackDuiHuan\nwait 1\n";
 	static string Exchange(string code)
 	{
-		return "type Top0/DuiHuanDiaUI/InputKey " + code + "\nclick Top0/DuiHuanDiaUI/btnPost\nwait 1.5\ndump Top0/HUDText\n";
+		return "type Top/DuiHuanDiaUI/InputKey " + code + "\nclick Top/DuiHuanDiaUI/btnPost\nwait 1.5\ndump Top0/HUDText\n";
 	}
 
 	static Player Account(GameServer server, params uint[] guide)
@@ -25,10 +25,8 @@ public class TradeAndActivityTests
 		{
 			server.GiftCodes.Add("GIFT2026");
 			Player player = Account(server, 620);
-			string screen = LoginTests.Play(server, LoginTests.Login("u", "") + "dump 30Bg/zhujiemian/Left\n" + HuoDong + "dump 20Middle\n" + DuiHuan + "dump Top0\n"
+			string screen = LoginTests.Play(server, LoginTests.Login("u", "") + HuoDong + DuiHuan + "dump Top\n"
 				+ Exchange("GIFT2026") + Exchange("GIFT2026") + Exchange("NOPE99"));
-			System.IO.File.WriteAllText("/tmp/s16b-out.txt", screen);
-			Assert.Equal("", screen);
 			Assert.Contains("兑换成功", screen);
 			Assert.Contains("兑换key无效", screen);
 			Assert.Equal(6000u, player.Base.gold);
