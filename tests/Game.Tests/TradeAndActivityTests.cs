@@ -7,7 +7,7 @@ public class TradeAndActivityTests
 	const string DuiHuan = "click 20Middle/HuoDongDiaUI/LoginArea/Grid/0/btnPackDuiHuan\nwait 1\n";
 	static string Exchange(string code)
 	{
-		return "type Top/DuiHuanDiaUI/InputKey " + code + "\nclick Top/DuiHuanDiaUI/btnPost\nwait 1.5\ndump Top0/HUDText\n";
+		return "type Top/DuiHuanDiaUI/InputKey " + code + "\nwait 0.5\nclick Top/DuiHuanDiaUI/btnPost\nwait 0.5\ndump Top0/HUDText\nwait 1\n";
 	}
 
 	static Player Account(GameServer server, params uint[] guide)
