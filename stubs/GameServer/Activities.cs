@@ -28,7 +28,7 @@ namespace GameServerStandIn
 			{
 				case PythonMsgType.PyGetGoodActivePanelReq:
 					PyGetGoodActivePanelAck panel = new PyGetGoodActivePanelAck();
-					panel.actives.Add(new PyGoodActiveInfo { title = "每日拉霸", desction = "每天可拉霸一次，连续登录领取元宝。" });
+					panel.actives.Add(new PyGoodActiveInfo { title = "每日拉霸", desction = "每天可拉霸一次，连续登录可领取银两。" });
 					panel.actives.Add(new PyGoodActiveInfo { title = "礼包兑换", desction = "输入兑换key领取礼包。" });
 					return Wire.PyFrame(PythonMsgType.PyGetGoodActivePanelAck, panel);
 				case PythonMsgType.PyLABAInfoReq:
