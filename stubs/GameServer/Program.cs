@@ -7,13 +7,14 @@ namespace GameServerStandIn
 	static class Program
 	{
 		const string Usage = "usage: GameServer [--web-port N] [--login-port N] [--gate-port N] [--host IPV4] [--is-open N]"
-			+ " [--min-client-ver N] [--client-ver N] [--urls U1|U2] [--gift-code CODE]... [--account NAME:PLAYER1[@EXP[@GOLD]],PLAYER2]... (port 0: any free port)";
+			+ " [--min-client-ver N] [--client-ver N] [--urls U1|U2] [--gift-code CODE]... [--guide-done ID,ID...] [--account NAME:PLAYER1[@EXP[@GOLD]],PLAYER2]... (port 0: any free port)";
 
 		static int Main(string[] args)
 		{
 			GameServerSettings settings = new GameServerSettings();
 			List<string> accounts = new List<string>();
 			List<string> giftCodes = new List<string>();
+			List<uint> guideDone = new List<uint>();
 			for (int i = 0; i < args.Length; i++)
 			{
 				string value = i + 1 < args.Length ? args[i + 1] : null;
@@ -34,6 +35,7 @@ namespace GameServerStandIn
 					case "--urls": settings.Urls = value; break;
 					case "--account": accounts.Add(value); break;
 					case "--gift-code": giftCodes.Add(value); break;
+					case "--guide-done": foreach (string id in value.Split(',')) guideDone.Add(uint.Parse(id)); break;
 					default:
 						System.Console.Error.WriteLine(Usage);
 						return 2;
@@ -46,7 +48,10 @@ namespace GameServerStandIn
 				int colon = account.IndexOf(':');
 				string name = colon < 0 ? account : account.Substring(0, colon);
 				string[] players = colon < 0 ? new string[0] : account.Substring(colon + 1).Split(new[] { ',' }, StringSplitOptions.RemoveEmptyEntries);
-				server.AddAccount(name, "", players);
+				foreach (Player player in server.AddAccount(name, "", players).Players)
+				{
+					player.GuideDone.AddRange(guideDone);
+				}
 			}
 			server.Start();
 			System.Console.WriteLine("web-port=" + server.WebPort + " login-port=" + server.LoginPort + " gate-port=" + server.GatePort);
