@@ -139,7 +139,7 @@ namespace GameServerStandIn
 						getGoldCountLeft = player.LabaGold
 					});
 			}
-			return Draws(id, body, player) ?? Vip(id, body, player) ?? BossWar(id, player);
+			return Draws(id, body, player) ?? Vip(id, body, player) ?? BossWar(id, player) ?? OnlineReward(id, body, player);
 		}
 
 		/// <summary>The key must be one the login port gave for this digit id and account.</summary>
@@ -192,7 +192,7 @@ namespace GameServerStandIn
 		}
 
 		/// <summary>The player's state in the order the client needs it (the tasks brought up to date first); AvailableSpaceListAck opens the city.</summary>
-		static byte[] Pushes(Player p)
+		byte[] Pushes(Player p)
 		{
 			TaskUpdates(p);
 			BuildingData buildings = new BuildingData();
@@ -229,6 +229,7 @@ namespace GameServerStandIn
 			frames.Add(TrialPushes(p));
 			frames.Add(MapPushes(p));
 			frames.Add(FriendPushes(p));
+			frames.Add(OnlineRewardInfo(p));
 			frames.Add(Wire.Frame(ProtocType.XingShouYingDaoFinishNtf, guide));
 			frames.Add(Wire.Frame(ProtocType.AvailableSpaceListAck, spaces));
 			return Join(frames.ToArray());

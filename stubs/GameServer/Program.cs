@@ -7,12 +7,13 @@ namespace GameServerStandIn
 	static class Program
 	{
 		const string Usage = "usage: GameServer [--web-port N] [--login-port N] [--gate-port N] [--host IPV4] [--is-open N]"
-			+ " [--min-client-ver N] [--client-ver N] [--urls U1|U2] [--account NAME:PLAYER1[@EXP[@GOLD]],PLAYER2]... (port 0: any free port)";
+			+ " [--min-client-ver N] [--client-ver N] [--urls U1|U2] [--online-gift-seconds N] [--account NAME:PLAYER1[@EXP[@GOLD]],PLAYER2]... (port 0: any free port)";
 
 		static int Main(string[] args)
 		{
 			GameServerSettings settings = new GameServerSettings();
 			List<string> accounts = new List<string>();
+			int giftSeconds = 0;
 			for (int i = 0; i < args.Length; i++)
 			{
 				string value = i + 1 < args.Length ? args[i + 1] : null;
@@ -32,12 +33,14 @@ namespace GameServerStandIn
 					case "--client-ver": settings.ClientVer = int.Parse(value); break;
 					case "--urls": settings.Urls = value; break;
 					case "--account": accounts.Add(value); break;
+					case "--online-gift-seconds": giftSeconds = int.Parse(value); break;
 					default:
 						System.Console.Error.WriteLine(Usage);
 						return 2;
 				}
 			}
 			GameServer server = new GameServer(settings);
+			server.OnlineGiftSeconds = giftSeconds > 0 ? giftSeconds : server.OnlineGiftSeconds;
 			foreach (string account in accounts)
 			{
 				int colon = account.IndexOf(':');
