@@ -56,6 +56,11 @@ public class TuJianManager : BaseView
 				List<uint> list = this.StringTowjIdList();
 				foreach (uint current in list)
 				{
+					// Only the generals of the card table are shown.
+					if (!MyCardConfig.me.Cards.ContainsKey(current))
+					{
+						continue;
+					}
 					CardRecordObject cardRecordObject = MyCardConfig.me.Cards[current];
 					string text = cardRecordObject.name + "_" + cardRecordObject.PinZhiID;
 					// Cards are de-duplicated by name plus PinZhiID. This is the same key used for

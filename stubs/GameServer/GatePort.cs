@@ -116,7 +116,7 @@ namespace GameServerStandIn
 				?? Bag(pid, body, player) ?? Mall(pid, body, player) ?? Campaign(pid, body, player) ?? Tasks(pid, body, player) ?? Ranks(pid, body, player)
 				?? Trials(pid, body, player) ?? HuangJinChain(pid, body, player) ?? HuiZhan(pid, body, player) ?? BossWar(pid, body, player)
 				?? WorldMap(pid, body, player) ?? Chat(pid, body, player) ?? Friends(pid, body, player)
-				?? Mail(pid, body, player) ?? Alliances(pid, body, player);
+				?? Mail(pid, body, player) ?? Alliances(pid, body, player) ?? Atlas(pid, body, player);
 		}
 
 		byte[] Python(PythonMsgType id, byte[] body)

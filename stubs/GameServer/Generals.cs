@@ -48,8 +48,9 @@ namespace GameServerStandIn
 				binglizhi = (uint)record.bing_li_zhi, max_binglizhi = (uint)record.bing_li_zhi
 			};
 			arm.skills.AddRange(record.skills.FindAll(s => s.level == 0).ConvertAll(s => s.skill_id));
+			byte[] atlas = NewArm(player, arm.card_id);
 			player.Arms.Add(arm);
-			return Join(Wire.Frame(ProtocType.AddArm, new AddArm { arm = arm }), TakeCards(player, card, 1),
+			return Join(Wire.Frame(ProtocType.AddArm, new AddArm { arm = arm }), atlas, TakeCards(player, card, 1),
 				Wire.Frame(ProtocType.UseGoodsAck, new UseGoodsAck { id = id }));
 		}
 

@@ -1,7 +1,7 @@
 // Engine-internal: Object.Instantiate. Clones the whole tree of a GameObject (or of a component's
 // GameObject) into the scene, named "<name>(Clone)". Each component is a new instance whose
 // serialized state is copied as Unity copies it: public fields (and the stand-ins' own fields) of
-// plain value types, strings, engine objects and arrays of them, references into the cloned tree
+// plain value types, strings, engine objects and arrays of them, lists of strings, references into the cloned tree
 // pointing at the clones. Awake and OnEnable then run on the active clone.
 using System;
 using System.Collections.Generic;
@@ -80,6 +80,8 @@ namespace UnityEngine
 							if (copy.GetValue(i) is Object o && map.TryGetValue(o, out mapped)) copy.SetValue(mapped, i);
 						f.SetValue(to, copy);
 					}
+					else if (ft == typeof(List<string>) && value != null)
+						f.SetValue(to, new List<string>((List<string>)value));
 				}
 			}
 		}

@@ -164,7 +164,7 @@ namespace UnityEngine
 		}
 
 		/// <summary>An inspector value, `field=text` or `field=@child/path` (`@.`: the component's own
-		/// object) for a reference to the component or object there, `field=` for an empty array;
+		/// object) for a reference to the component or object there, `field=` for an empty array, `field=A|B` for a list of strings;
 		/// `activeSelf=false` for an object that starts hidden.</summary>
 		static void Inspect(Component c, string assignment)
 		{
@@ -184,6 +184,7 @@ namespace UnityEngine
 			}
 			else if (f.FieldType.IsArray) v = Array.CreateInstance(f.FieldType.GetElementType(), 0);
 			else if (f.FieldType.IsEnum) v = Enum.Parse(f.FieldType, value);
+			else if (f.FieldType == typeof(List<string>)) v = new List<string>(value.Split('|'));
 			else if (f.FieldType != typeof(string)) v = Convert.ChangeType(value, f.FieldType, System.Globalization.CultureInfo.InvariantCulture);
 			f.SetValue(c, v);
 		}
