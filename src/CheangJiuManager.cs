@@ -299,9 +299,8 @@ public class CheangJiuManager : BaseView
         UIGrid grid = mCJitemParent.GetComponent<UIGrid>();
         grid.Reposition();
     
-        // This checks mCJcontextParent, but the helper is created on mCJitemParent. Setting
-        // objects and SelectIndex afterwards needs mCJItemHelper to be non-null.
-        if ( mCJcontextParent.GetComponent<TabHelper>()== null)
+        // The helper is made once; setting objects and SelectIndex afterwards needs it.
+        if (mCJItemHelper == null)
         {
             mCJItemHelper = CreateHelper<TabHelper>(mCJitemParent);
             mCJItemHelper.Enabled = true;

@@ -51,8 +51,8 @@ namespace GameServerStandIn
 							server.Log("gate", pid.ToString(), body);
 							reply = Game(pid, body);
 						}
-						// What the request did may have moved an advancement task on (Tasks.cs).
-						reply = reply == null || Player == null ? reply : Join(reply, TaskUpdates(Player));
+						// What the request did may have moved an advancement task (Tasks.cs) or an achievement (Achievements.cs) on.
+						reply = reply == null || Player == null ? reply : Join(reply, TaskUpdates(Player), AchievementUpdates(Player));
 						if (reply != null)
 						{
 							s.Write(reply, 0, reply.Length);
@@ -116,7 +116,7 @@ namespace GameServerStandIn
 				?? Bag(pid, body, player) ?? Mall(pid, body, player) ?? Campaign(pid, body, player) ?? Tasks(pid, body, player) ?? Ranks(pid, body, player)
 				?? Trials(pid, body, player) ?? HuangJinChain(pid, body, player) ?? HuiZhan(pid, body, player) ?? BossWar(pid, body, player)
 				?? WorldMap(pid, body, player) ?? Chat(pid, body, player) ?? Friends(pid, body, player)
-				?? Mail(pid, body, player) ?? Alliances(pid, body, player) ?? Atlas(pid, body, player);
+				?? Mail(pid, body, player) ?? Alliances(pid, body, player) ?? Atlas(pid, body, player) ?? Achievements(pid, body, player);
 		}
 
 		byte[] Python(PythonMsgType id, byte[] body)
@@ -191,10 +191,11 @@ namespace GameServerStandIn
 			return Join(ack, Pushes(player));
 		}
 
-		/// <summary>The player's state in the order the client needs it (the tasks brought up to date first); AvailableSpaceListAck opens the city.</summary>
+		/// <summary>The player's state in the order the client needs it (the tasks and achievements brought up to date first); AvailableSpaceListAck opens the city.</summary>
 		byte[] Pushes(Player p)
 		{
 			TaskUpdates(p);
+			AchievementUpdates(p);
 			BuildingData buildings = new BuildingData();
 			buildings.bds.AddRange(p.Buildings);
 			ArmList arms = new ArmList();

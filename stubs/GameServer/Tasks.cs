@@ -106,7 +106,16 @@ namespace GameServerStandIn
 			p.JinJieTasks.Remove(task);
 			p.TasksClaimed.Add(id);
 			List<byte[]> frames = new List<byte[]>();
-			foreach (string award in TaskTable.JinjierenwuItems[id].award.Split(','))
+			GiveAwards(p, TaskTable.JinjierenwuItems[id].award, frames);
+			frames.Add(Wire.Frame(ProtocType.RemoveEndJinJieTaskNtf, new RemoveEndJinJieTaskNtf { id = id }));
+			frames.Add(Wire.Frame(ProtocType.GetJinJieTaskAwardAck, new GetJinJieTaskAwardAck { id = id }));
+			return Join(frames.ToArray());
+		}
+
+		/// <summary>An award of the game's tables ("type:id:count,…": fame, 将魂, food, an item, gold, a card) given, its frames added.</summary>
+		void GiveAwards(Player p, string awards, List<byte[]> frames)
+		{
+			foreach (string award in awards.Split(','))
 			{
 				uint[] a = Array.ConvertAll(award.Split(':'), uint.Parse);
 				switch ((TeXiaoItem.ITEM_TYPE)a[0])
@@ -144,9 +153,6 @@ namespace GameServerStandIn
 						break;
 				}
 			}
-			frames.Add(Wire.Frame(ProtocType.RemoveEndJinJieTaskNtf, new RemoveEndJinJieTaskNtf { id = id }));
-			frames.Add(Wire.Frame(ProtocType.GetJinJieTaskAwardAck, new GetJinJieTaskAwardAck { id = id }));
-			return Join(frames.ToArray());
 		}
 	}
 }

@@ -42,6 +42,40 @@ public class AchievementAtlasRewardTests
 		}
 	}
 
+	const string Award = "20Middle/ChengJiuReceiveDia/";
+
+	[Fact]
+	public void AchievementsShowTheirProgressAndAReachedOneIsClaimedForItsReward()
+	{
+		GameServer server = PlayerRun.Server();
+		try
+		{
+			server.AddAccount("ach", "", "Hero#0#@5000");
+			// Two generals: 初得良将 (1) and 初露锋芒 (3) are reached; 张飞's card makes the third, reaching 三将齐聚 (4), while 麾下五将 (2) is not.
+			string screen = LoginTests.Play(server, LoginTests.Login("ach", "") + Funcs + "BtFuncChenJou\nwait 3\ndump 20Middle/ChengjiuDiaUI\n"
+				+ "click 20Middle/ChengjiuDiaUI/btnQuit\nwait 1\n" + Cards + Use("1_ArmHeadIitem1") + "wait 0.5\ndump Top0/ChengJiuFX\nclick Top0/ChengJiuFX/BtnQuit\n"
+				+ Funcs + "BtFuncChenJou\nwait 3\nclick 20Middle/ChengjiuDiaUI/btnShowAward\nwait 2\ndump " + Award + "AwardList\n"
+				+ "click " + Award + "BtnReceive\nwait 0.3\ndump Top0/HUDText\nwait 1.2\nclick " + Award + "AwardList/Grid/1_ChnegJiuAwardItem\n"
+				+ "click " + Award + "BtnReceive\nwait 0.5\ndump Top0/HUDText\nwait 1\ndump " + Award + "AwardList\nclick " + Award + "btnQuit\nwait 1\n"
+				+ "dump 20Middle/ChengjiuDiaUI/ChengJiuDianTip\n").Replace("\r", "");
+			Assert.Contains("AchItemName label=\"[fffce7]初得良将[-]\"", screen);
+			Assert.Contains("Label label=\"征兵令x2 金币x2000\"", screen);
+			Assert.Contains("ChengJiuName label=\"三将齐聚\"", screen);
+			Assert.Contains("4_ChnegJiuAwardItem", screen);
+			Assert.DoesNotContain("2_ChnegJiuAwardItem", screen);
+			Assert.Contains("请选择一条奖励", screen);
+			Assert.Contains("领取成就奖励成功", screen);
+			Assert.Contains("ChengJiuDianTip\n  Label label=\"10\"", screen);
+			Player player = server.FindAccount("ach").Players[0];
+			Assert.Equal(2000u, player.Base.gold);
+			Assert.Equal(new uint[] { 1, 0, 0 }, player.Achievements.ConvertAll(a => a.award).ToArray());
+		}
+		finally
+		{
+			server.Stop();
+		}
+	}
+
 	const string JiangLi = "click 30Bg/zhujiemian/Left/btnJiangLi\nwait 0.3\ndump Top0/HUDText\n";
 
 	[Fact]
