@@ -39,7 +39,8 @@ namespace GameServerStandIn
 			return null;
 		}
 
-		/// <summary>Where the player stands on an endcondition key: generals owned, the best general's stars, stages won.</summary>
+		/// <summary>Where the player stands on an endcondition key: generals owned, the best general's stars; wins (war_win)
+		/// are not counted here (their popup would queue the fight's own reward panel behind it).</summary>
 		static int AchievementProgress(Player p, string key)
 		{
 			switch (key)
@@ -49,7 +50,6 @@ namespace GameServerStandIn
 					uint best = 0;
 					p.Arms.ForEach(a => best = Math.Max(best, a.xin));
 					return (int)best;
-				case "war_win": return p.Steps.FindAll(s => s.score > 0).Count;
 			}
 			return 0;
 		}
