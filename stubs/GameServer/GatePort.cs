@@ -51,8 +51,8 @@ namespace GameServerStandIn
 							server.Log("gate", pid.ToString(), body);
 							reply = Game(pid, body);
 						}
-						// What the request did may have moved an advancement task on (Tasks.cs).
-						reply = reply == null || Player == null ? reply : Join(reply, TaskUpdates(Player));
+						// What the request did may have moved an advancement task (Tasks.cs) or an achievement (Achievements.cs) on.
+						reply = reply == null || Player == null ? reply : Join(reply, TaskUpdates(Player), AchievementUpdates(Player));
 						if (reply != null)
 						{
 							s.Write(reply, 0, reply.Length);
@@ -116,7 +116,8 @@ namespace GameServerStandIn
 				?? Bag(pid, body, player) ?? Mall(pid, body, player) ?? Campaign(pid, body, player) ?? Tasks(pid, body, player) ?? Ranks(pid, body, player)
 				?? Trials(pid, body, player) ?? HuangJinChain(pid, body, player) ?? HuiZhan(pid, body, player) ?? BossWar(pid, body, player)
 				?? WorldMap(pid, body, player) ?? Chat(pid, body, player) ?? Friends(pid, body, player)
-				?? Mail(pid, body, player) ?? Alliances(pid, body, player) ?? Activities(pid, body, player);
+				?? Mail(pid, body, player) ?? Alliances(pid, body, player) ?? Activities(pid, body, player)
+				?? Atlas(pid, body, player) ?? Achievements(pid, body, player);
 		}
 
 		byte[] Python(PythonMsgType id, byte[] body)
@@ -132,7 +133,7 @@ namespace GameServerStandIn
 					// -1: may not claim (no VIP level); 0: today's gift is there to claim; 1-10: the level taken today.
 					return Wire.PyFrame(PythonMsgType.PyVipActivityInfoAck, new PyVipActivityInfoAck { vipgift = player.Base.vip_level == 0 ? -1 : player.VipGiftTaken });
 			}
-			return Draws(id, body, player) ?? Vip(id, body, player) ?? BossWar(id, player) ?? Activities(id, body, player);
+			return Draws(id, body, player) ?? Vip(id, body, player) ?? BossWar(id, player) ?? Activities(id, body, player) ?? OnlineReward(id, body, player);
 		}
 
 		/// <summary>The key must be one the login port gave for this digit id and account.</summary>
@@ -184,10 +185,11 @@ namespace GameServerStandIn
 			return Join(ack, Pushes(player));
 		}
 
-		/// <summary>The player's state in the order the client needs it (the tasks brought up to date first); AvailableSpaceListAck opens the city.</summary>
-		static byte[] Pushes(Player p)
+		/// <summary>The player's state in the order the client needs it (the tasks and achievements brought up to date first); AvailableSpaceListAck opens the city.</summary>
+		byte[] Pushes(Player p)
 		{
 			TaskUpdates(p);
+			AchievementUpdates(p);
 			BuildingData buildings = new BuildingData();
 			buildings.bds.AddRange(p.Buildings);
 			ArmList arms = new ArmList();
@@ -222,6 +224,7 @@ namespace GameServerStandIn
 			frames.Add(TrialPushes(p));
 			frames.Add(MapPushes(p));
 			frames.Add(FriendPushes(p));
+			frames.Add(OnlineRewardInfo(p));
 			frames.Add(Wire.Frame(ProtocType.XingShouYingDaoFinishNtf, guide));
 			frames.Add(Wire.Frame(ProtocType.AvailableSpaceListAck, spaces));
 			return Join(frames.ToArray());

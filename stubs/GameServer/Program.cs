@@ -7,7 +7,7 @@ namespace GameServerStandIn
 	static class Program
 	{
 		const string Usage = "usage: GameServer [--web-port N] [--login-port N] [--gate-port N] [--host IPV4] [--is-open N]"
-			+ " [--min-client-ver N] [--client-ver N] [--urls U1|U2] [--gift-code CODE]... [--guide-done ID,ID...] [--account NAME:PLAYER1[@EXP[@GOLD]],PLAYER2]... (port 0: any free port)";
+			+ " [--min-client-ver N] [--client-ver N] [--urls U1|U2] [--gift-code CODE]... [--guide-done ID,ID...] [--online-gift-seconds N] [--account NAME:PLAYER1[@EXP[@GOLD]],PLAYER2]... (port 0: any free port)";
 
 		static int Main(string[] args)
 		{
@@ -15,6 +15,7 @@ namespace GameServerStandIn
 			List<string> accounts = new List<string>();
 			List<string> giftCodes = new List<string>();
 			List<uint> guideDone = new List<uint>();
+			int giftSeconds = 0;
 			for (int i = 0; i < args.Length; i++)
 			{
 				string value = i + 1 < args.Length ? args[i + 1] : null;
@@ -36,6 +37,7 @@ namespace GameServerStandIn
 					case "--account": accounts.Add(value); break;
 					case "--gift-code": giftCodes.Add(value); break;
 					case "--guide-done": foreach (string id in value.Split(',')) guideDone.Add(uint.Parse(id)); break;
+					case "--online-gift-seconds": giftSeconds = int.Parse(value); break;
 					default:
 						System.Console.Error.WriteLine(Usage);
 						return 2;
@@ -43,6 +45,7 @@ namespace GameServerStandIn
 			}
 			GameServer server = new GameServer(settings);
 			server.GiftCodes.UnionWith(giftCodes);
+			server.OnlineGiftSeconds = giftSeconds > 0 ? giftSeconds : server.OnlineGiftSeconds;
 			foreach (string account in accounts)
 			{
 				int colon = account.IndexOf(':');
