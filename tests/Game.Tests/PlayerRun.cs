@@ -3,6 +3,10 @@ using System.IO;
 using System.Text;
 using GameServerStandIn;
 
+// Each test runs a server and a player process whose script waits in seconds; one test at a time,
+// so two players don't share the machine and fall behind their waits.
+[assembly: Xunit.CollectionBehavior(DisableTestParallelization = true)]
+
 /// <summary>
 /// Runs the game as a user would: the player (stubs/Player) in its own process against a server
 /// stand-in, fed the user's actions; gives back what the player printed.
