@@ -42,8 +42,8 @@ namespace GameServerStandIn
 			return null;
 		}
 
-		/// <summary>One or ten cards that the player's luck picks from tableconfig.CardList join the card
-		/// store. Kind 1 (真眼) costs 100 将魂 a card, kinds 2 and 3 (天眼, 心眼) a stone a card, a ten-draw
+		/// <summary>One or ten cards that the player's luck picks from tableconfig.CardList (its rows with a
+		/// description: the atlas's placeholder rows have none) join the card store. Kind 1 (真眼) costs 100 将魂 a card, kinds 2 and 3 (天眼, 心眼) a stone a card, a ten-draw
 		/// one stone less; too little is refused.</summary>
 		byte[] Draw(PyChouKaReq req, Player player)
 		{
@@ -72,9 +72,10 @@ namespace GameServerStandIn
 				frames.Add(Wire.Frame(ProtocType.UpdateNormalItemNumber, new UpdateNormalItemNumber { item_id = stones.@base.qwID, item_number = stones.@base.number }));
 			}
 			PyChouKaAck ack = new PyChouKaAck();
+			List<protoc.tableconfig.CardRecord> pool = Cards.FindAll(c => c.desc.Length > 0);
 			for (int i = 0; i < count; i++)
 			{
-				protoc.tableconfig.CardRecord card = Cards[player.Luck.Next(Cards.Count)];
+				protoc.tableconfig.CardRecord card = pool[player.Luck.Next(pool.Count)];
 				ack.goods_ids.Add(card.id);
 				ack.others.Add(new PyChouKaCardOtherInfo { level = 1, star = 1 });
 				frames.Add(GiveCard(player, (uint)card.id));

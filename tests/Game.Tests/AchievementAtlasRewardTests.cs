@@ -45,6 +45,34 @@ public class AchievementAtlasRewardTests
 		}
 	}
 
+	const string Atlas = "wait 3\nclick 20Middle/TuJianViewWindowUI/ButtonGroups/All\nclick 20Middle/TuJianViewWindowUI/ButtonGroups/All/Drop-down List/点亮\nwait 1\n";
+
+	[Fact]
+	public void TheAtlasListsTheCodesGeneralsAndLightsTheOnesEverOwned()
+	{
+		GameServer server = PlayerRun.Server();
+		try
+		{
+			server.AddAccount("atlas", "", "Hero#0#@5000");
+			string screen = LoginTests.Play(server, LoginTests.Login("atlas", "") + Funcs + "BtFuncTuJian\nwait 3\ndump 20Middle/TuJianViewWindowUI/Label\n"
+				+ "click 20Middle/TuJianViewWindowUI/btnQuit\nwait 1\n" + Cards + Use("1_ArmHeadIitem1") + "click Top/WuJiangPreb/btnQuit\nwait 1\n"
+				+ Funcs + "BtFuncTuJian\n" + Atlas + "dump 20Middle/TuJianViewWindowUI/WujiangList\n"
+				+ "click 20Middle/TuJianViewWindowUI/WujiangList/WuJiangGrid/0/0_ArmItem\nwait 2\ndump Top/WjCardInfoUI/CardZMUI/Name_xm\n"
+				+ "click Top/WjCardInfoUI/btnQuit\nwait 1\ntype 20Middle/TuJianViewWindowUI/ButtonGroups/WJSearch 曹操\nwait 1\ndump 20Middle/TuJianViewWindowUI/Label\n").Replace("\r", "");
+			// 24 pages of the code's generals; lit, those owned: 张飞 from his card (PlayerGetNewArmNtf), 关羽, 刘备; a name none has leaves no page.
+			Assert.Contains("Label label=\"<1/24>\"", screen);
+			Assert.Matches("0_ArmItem\n.*\n.*\n *Name label=\"张飞\"\n(.*\n)*.*1_ArmItem\n.*\n.*\n *Name label=\"关羽\"\n(.*\n)*.*2_ArmItem\n.*\n.*\n *Name label=\"刘备\"", screen);
+			Assert.DoesNotContain("3_ArmItem", screen);
+			Assert.Contains("Name_xm label=\"张飞\"", screen);
+			Assert.Contains("Label label=\"<1/0>\"", screen);
+			Assert.Equal(new uint[] { 1, 2, 3 }, server.FindAccount("atlas").Players[0].ArmsOwned.ToArray());
+		}
+		finally
+		{
+			server.Stop();
+		}
+	}
+
 	const string JiangLi = "click 30Bg/zhujiemian/Left/btnJiangLi\nwait 0.3\ndump Top0/HUDText\n";
 
 	[Fact]
