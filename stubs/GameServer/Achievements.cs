@@ -11,21 +11,8 @@ namespace GameServerStandIn
 {
 	sealed partial class GatePort
 	{
-		static ChenjiuConfig achievementTable;
-
 		/// <summary>The achievements of the game's own gs_chenjiu.xml, by category (0 武将, 1 军事).</summary>
-		static ChenjiuConfig AchievementTable
-		{
-			get
-			{
-				if (achievementTable == null)
-				{
-					achievementTable = new ChenjiuConfig();
-					achievementTable.LoadXml(new List<string> { File.ReadAllText(Path.Combine(UnityEngine.Application.streamingAssetsPath, "gs_chenjiu.xml")) });
-				}
-				return achievementTable;
-			}
-		}
+		static readonly ChenjiuConfig AchievementTable = Xml<ChenjiuConfig>("gs_chenjiu.xml");
 
 		byte[] Achievements(ProtocType pid, byte[] body, Player player)
 		{

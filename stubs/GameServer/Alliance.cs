@@ -56,20 +56,7 @@ namespace GameServerStandIn
 		const int AlliancePage = 7;
 		/// <summary>The item 秘策卷轴 a refresh of the secret orders uses up.</summary>
 		const uint OrderScroll = 150;
-		static LianMengConfig allianceConfig;
-
-		static LianMengConfig AllianceConfig
-		{
-			get
-			{
-				if (allianceConfig == null)
-				{
-					allianceConfig = new LianMengConfig();
-					allianceConfig.LoadXml(new List<string> { File.ReadAllText(Path.Combine(UnityEngine.Application.streamingAssetsPath, "gs_lianmeng.xml")) });
-				}
-				return allianceConfig;
-			}
-		}
+		static readonly LianMengConfig AllianceConfig = Xml<LianMengConfig>("gs_lianmeng.xml");
 
 		Alliance AllianceOf(ulong playerId)
 		{

@@ -34,20 +34,7 @@ namespace GameServerStandIn
 
 	sealed partial class GatePort
 	{
-		static HuangJinConfig huangJin;
-
-		static HuangJinConfig HuangJin
-		{
-			get
-			{
-				if (huangJin == null)
-				{
-					huangJin = new HuangJinConfig();
-					huangJin.LoadXml(new List<string> { File.ReadAllText(Path.Combine(UnityEngine.Application.streamingAssetsPath, "gs_huangjin.xml")) });
-				}
-				return huangJin;
-			}
-		}
+		static readonly HuangJinConfig HuangJin = Xml<HuangJinConfig>("gs_huangjin.xml");
 
 		/// <summary>The reply to one request of this area, or null when it is not one.</summary>
 		byte[] HuangJinChain(ProtocType pid, byte[] body, Player player)

@@ -10,21 +10,8 @@ namespace GameServerStandIn
 {
 	sealed partial class GatePort
 	{
-		static GameShopConfig shop;
-
 		/// <summary>The shops' goods and prices, from the game's own gs_gameshop.xml.</summary>
-		static GameShopConfig Shop
-		{
-			get
-			{
-				if (shop == null)
-				{
-					shop = new GameShopConfig();
-					shop.LoadXml(new List<string> { File.ReadAllText(Path.Combine(UnityEngine.Application.streamingAssetsPath, "gs_gameshop.xml")) });
-				}
-				return shop;
-			}
-		}
+		static readonly GameShopConfig Shop = Xml<GameShopConfig>("gs_gameshop.xml");
 
 		/// <summary>The reply to one request of this area, or null when it is not one.</summary>
 		byte[] Items(ProtocType pid, byte[] body, Player player)

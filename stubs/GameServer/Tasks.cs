@@ -17,21 +17,8 @@ namespace GameServerStandIn
 
 	sealed partial class GatePort
 	{
-		static JinjierenwuConfig taskTable;
-
 		/// <summary>The tasks of the game's own gs_jinjierenwu.xml.</summary>
-		static JinjierenwuConfig TaskTable
-		{
-			get
-			{
-				if (taskTable == null)
-				{
-					taskTable = new JinjierenwuConfig();
-					taskTable.LoadXml(new List<string> { File.ReadAllText(Path.Combine(UnityEngine.Application.streamingAssetsPath, "gs_jinjierenwu.xml")) });
-				}
-				return taskTable;
-			}
-		}
+		static readonly JinjierenwuConfig TaskTable = Xml<JinjierenwuConfig>("gs_jinjierenwu.xml");
 
 		/// <summary>The reply to one request of this area, or null when it is not one.</summary>
 		byte[] Tasks(ProtocType pid, byte[] body, Player player)

@@ -260,6 +260,14 @@ namespace GameServerStandIn
 			return costs;
 		}
 
+		/// <summary>The game's own XML table NAME read by its config class.</summary>
+		static T Xml<T>(string name) where T : pEntitys.Base.BaseXmlConfig, new()
+		{
+			T config = new T();
+			config.LoadXml(new List<string> { File.ReadAllText(Path.Combine(UnityEngine.Application.streamingAssetsPath, name)) });
+			return config;
+		}
+
 		static T Table<T>(string name)
 		{
 			using (FileStream s = File.OpenRead(Path.Combine(UnityEngine.Application.streamingAssetsPath, "tableconfig." + name)))
