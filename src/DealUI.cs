@@ -127,6 +127,12 @@ public class DealUI : BaseView
                 AppContext.me.PushObj(this.gameObject);
                 UIShow(UI.HelpUI).Params("winname",UI.JiaoYiUI).MiniLoader().SetParent(UILayer.top).dEvent();
                 break;
+            // The three panels sit on this object beside this view; their clicks go on to them.
+            default:
+                mp.UI_OnClick(evt);
+                sp.UI_OnClick(evt);
+                fp.UI_OnClick(evt);
+                break;
         }
     }
 }

@@ -117,7 +117,7 @@ namespace GameServerStandIn
 				?? Trials(pid, body, player) ?? HuangJinChain(pid, body, player) ?? HuiZhan(pid, body, player) ?? BossWar(pid, body, player)
 				?? WorldMap(pid, body, player) ?? Chat(pid, body, player) ?? Friends(pid, body, player)
 				?? Mail(pid, body, player) ?? Alliances(pid, body, player) ?? Activities(pid, body, player)
-				?? Atlas(pid, body, player) ?? Achievements(pid, body, player);
+				?? Atlas(pid, body, player) ?? Achievements(pid, body, player) ?? Trade(pid, body, player);
 		}
 
 		byte[] Python(PythonMsgType id, byte[] body)
@@ -225,6 +225,7 @@ namespace GameServerStandIn
 			frames.Add(MapPushes(p));
 			frames.Add(FriendPushes(p));
 			frames.Add(OnlineRewardInfo(p));
+			frames.Add(TradePushes(p));
 			frames.Add(Wire.Frame(ProtocType.XingShouYingDaoFinishNtf, guide));
 			frames.Add(Wire.Frame(ProtocType.AvailableSpaceListAck, spaces));
 			return Join(frames.ToArray());
