@@ -32,19 +32,6 @@ public class ChatAndFriendTests
 		return new[] { second, first.Result };
 	}
 
-	static void Run(System.Action<GameServer, Player, Player> test)
-	{
-		GameServer server = PlayerRun.Server();
-		try
-		{
-			test(server, server.AddAccount("u", "", "Liu@5000").Players[0], server.AddAccount("v", "", "Guan@5000").Players[0]);
-		}
-		finally
-		{
-			server.Stop();
-		}
-	}
-
 	static void MakeFriends(Player a, Player b)
 	{
 		a.Friends.Add(new PlayerMessage { playerid = b.DigitId, name = b.Name, friendtitleid = 1 });
@@ -54,7 +41,7 @@ public class ChatAndFriendTests
 	[Fact]
 	public void TwoPlayersChatOnTheWorldBattleAndPrivateTabsAndMakeFriendsThroughTheChat()
 	{
-		Run((server, liu, guan) =>
+		PlayerRun.Two("Liu@5000", "Guan@5000", (server, liu, guan) =>
 		{
 			string[] screens = Both(server,
 				Open + Say("有人一起打黄巾吗") + "wait 14\nclick " + Chat + "btnQuit\nwait 1\nclick 30Bg/Systip/grid/0hao/bg\nwait 3\n"
@@ -78,7 +65,7 @@ public class ChatAndFriendTests
 	[Fact]
 	public void AnEmptyOrLongLineAndAUnionLineWithoutAnAllianceAreRefused()
 	{
-		Run((server, liu, guan) =>
+		PlayerRun.Two("Liu@5000", "Guan@5000", (server, liu, guan) =>
 		{
 			string screen = Play(server, "u", Open + "click " + Chat + "Buttons/RightBt\n" + Say("今天天气真好今天天气真好今天天气真好今天天气真好今天天气真好")
 				+ "click " + Chat + "Buttons/LiangMengBt\n" + Say("盟友们好") + "wait 0.3\ndump Top0/HUDText\n");
@@ -90,7 +77,7 @@ public class ChatAndFriendTests
 	[Fact]
 	public void AUnionLineReachesTheAllianceOnly()
 	{
-		Run((server, liu, guan) =>
+		PlayerRun.Two("Liu@5000", "Guan@5000", (server, liu, guan) =>
 		{
 			liu.Base.lianmeng.id = guan.Base.lianmeng.id = 7;
 			Player zhang = server.AddAccount("w", "", "Zhang@5000").Players[0];
@@ -106,7 +93,7 @@ public class ChatAndFriendTests
 	[Fact]
 	public void APrivateLineToAFriendOfflineIsRefused()
 	{
-		Run((server, liu, guan) =>
+		PlayerRun.Two("Liu@5000", "Guan@5000", (server, liu, guan) =>
 		{
 			MakeFriends(liu, guan);
 			string screen = Play(server, "u", Open + "click " + Chat + "Buttons/FindBt\nwait 2\nclick " + Find + "Buttons/MyFriendBt\nwait 1\n"
@@ -118,7 +105,7 @@ public class ChatAndFriendTests
 	[Fact]
 	public void AGmNoticeRunsInTheMarqueeAndTheChat()
 	{
-		Run((server, liu, guan) =>
+		PlayerRun.Two("Liu@5000", "Guan@5000", (server, liu, guan) =>
 		{
 			Task<string> play = Task.Run(() => Play(server, "u", "wait 5\ndump Top0/TopPaoMaDengUI/Panel\nclick 30Bg/zhujiemian/btnXiaoxi\nwait 2\ndump " + Chat + "Panel\n"));
 			Assert.True(server.WaitReceived("ShowDongTaiReq", 30000));
@@ -140,7 +127,7 @@ public class ChatAndFriendTests
 	[Fact]
 	public void AnInvitationByNameIsAcceptedOnTheOtherSideAndBothListsShowTheFriend()
 	{
-		Run((server, liu, guan) =>
+		PlayerRun.Two("Liu@5000", "Guan@5000", (server, liu, guan) =>
 		{
 			string[] screens = Both(server,
 				"wait 12\ndump 30Bg/Systip/grid\nclick 30Bg/Systip/grid/0hao/bg\nwait 3\ndump Top/Mid_FriendReqUI/Panel\nclick Top/Mid_FriendReqUI/AgreeBt\nwait 2\n"
@@ -162,7 +149,7 @@ public class ChatAndFriendTests
 	[Fact]
 	public void AnInvitationToAPlayerOfflineIsKeptForItsLoginAndAllAreDeclined()
 	{
-		Run((server, liu, guan) =>
+		PlayerRun.Two("Liu@5000", "Guan@5000", (server, liu, guan) =>
 		{
 			string screen = Play(server, "u", OpenFriends + "click " + Friends + "FirendShen\nwait 2\n" + Invite("Guan") + Invite("Guan"));
 			Assert.Contains("申请Guan成功,等待对方同意", screen);
@@ -179,7 +166,7 @@ public class ChatAndFriendTests
 	[Fact]
 	public void AFriendIsChallengedGivesFoodOnceCloseAndIsDeletedOnBothSides()
 	{
-		Run((server, liu, guan) =>
+		PlayerRun.Two("Liu@5000", "Guan@5000", (server, liu, guan) =>
 		{
 			MakeFriends(liu, guan);
 			string screen = Play(server, "u", OpenFriends + "dump " + Friends + "HeadItem\nclick " + Friends + "HeadItem/bg\nwait 0.3\ndump Top0/HUDText\n"

@@ -22,6 +22,20 @@ static class PlayerRun
 		return server;
 	}
 
+	/// <summary>Runs TEST on a new server holding the users u and v with the players given ("Name@EXP"), then stops it.</summary>
+	public static void Two(string u, string v, System.Action<GameServer, Player, Player> test)
+	{
+		GameServer server = Server();
+		try
+		{
+			test(server, server.AddAccount("u", "", u).Players[0], server.AddAccount("v", "", v).Players[0]);
+		}
+		finally
+		{
+			server.Stop();
+		}
+	}
+
 	/// <summary>What the player printed for the user's actions (one a line).</summary>
 	public static string Play(GameServer server, string actions)
 	{
