@@ -43,6 +43,7 @@ public class TopUI : BaseView {
         addEventListener(SocketEvent.DnsError, onDnsError);
         addEventListener(SocketEvent.ConnectError, onConnectError);
         addEventListener(LogEvent.Speed, onSpeed);
+        lab26p2 = transform.FindChild(UI.lab26p2).GetComponent<UILabel>();
         addEventListener(DataChangeEvent.PackIsFullEC, onPackIsFullEC);
         reciveListener(protoc.ProtocType.ClientLeaveGameAck, onClientLeaveGameAck);
         reciveListener(protoc.ProtocType.TeXiaoTypeNtf, onTeXiaoTypeNtf);

@@ -87,7 +87,7 @@ namespace GameServerStandIn
 			}
 		}
 
-		/// <summary>The reply to one message, or null. KeepClientAliveAck (the heartbeat) needs none.</summary>
+		/// <summary>The reply to one message, or null. KeepClientAliveAck (the heartbeat) gets the ping (Speed.cs).</summary>
 		byte[] Game(ProtocType pid, byte[] body)
 		{
 			if (pid == ProtocType.ClientLoginGateReq)
@@ -117,7 +117,7 @@ namespace GameServerStandIn
 				?? Trials(pid, body, player) ?? HuangJinChain(pid, body, player) ?? HuiZhan(pid, body, player) ?? BossWar(pid, body, player)
 				?? WorldMap(pid, body, player) ?? Chat(pid, body, player) ?? Friends(pid, body, player)
 				?? Mail(pid, body, player) ?? Alliances(pid, body, player) ?? Activities(pid, body, player)
-				?? Atlas(pid, body, player) ?? Achievements(pid, body, player) ?? Trade(pid, body, player);
+				?? Atlas(pid, body, player) ?? Achievements(pid, body, player) ?? Trade(pid, body, player) ?? Speed(pid, body, player);
 		}
 
 		byte[] Python(PythonMsgType id, byte[] body)

@@ -1,7 +1,8 @@
 // Stand-in for the Unity player: builds the scene, runs frames, and takes the user's actions one a
 // line from standard input (or --script FILE): click PATH, press PATH, drag PATH TARGET, type PATH TEXT,
 // key KEYCODE, wait SECONDS, dump [PATH], quit. PATH is names from a scene root joined by '/'; a PATH with
-// spaces before TEXT is written in double quotes. The web gate's URL is the --webgate setting.
+// spaces before TEXT is written in double quotes. `dump OnGUI` prints what the last frame's OnGUI showed;
+// `click OnGUI/TEXT` clicks its button or tab TEXT. The web gate's URL is the --webgate setting.
 using System;
 using System.Collections.Concurrent;
 using System.Collections.Generic;
@@ -113,6 +114,11 @@ public static class Program
 					path = rest.Substring(0, end).Trim('"');
 					text = rest.Substring(end).TrimStart();
 				}
+				if (verb == "click" && path.StartsWith("OnGUI/"))
+				{
+					if (!EngineHost.GuiClick(path.Substring(6))) System.Console.WriteLine("not touchable " + path);
+					return true;
+				}
 				GameObject go = Find(path, true);
 				// Below a placeholder the field typed into is there.
 				if (go != null && verb == "type") go.GetComponent<UIInput>();
@@ -168,7 +174,12 @@ public static class Program
 	/// input's value and sprite's name.</summary>
 	static void Dump(string path)
 	{
-		if (path.Length == 0)
+		if (path == "OnGUI")
+		{
+			System.Console.WriteLine("OnGUI");
+			foreach (string control in EngineHost.GuiShown) System.Console.WriteLine("  " + control);
+		}
+		else if (path.Length == 0)
 		{
 			foreach (GameObject root in EngineHost.Roots)
 				if (root.activeInHierarchy) Dump(root.transform, 0);

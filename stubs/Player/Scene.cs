@@ -12,7 +12,9 @@ public static class Scene
 		sdk.AddComponent<SDKEnter>().sdkType = SDKType.mr默认;
 		EngineHost.Blank("GateConnect", root.transform).AddComponent<SocketView>().connectType = ConnectType.wg网关服务器;
 		EngineHost.Blank("loginConnect", root.transform).AddComponent<SocketView>().connectType = ConnectType.ws网世界服务器;
-		EngineHost.Blank("Controller", root.transform).AddComponent<Console>();
+		Console console = EngineHost.Blank("Controller", root.transform).AddComponent<Console>();
+		console.Skin = new GUISkin();
+		console.enabled = false;
 
 		GameObject top0 = Tagged("Top0");
 		top0.AddComponent<TopUI>();

@@ -123,13 +123,37 @@ namespace UnityEngine
 		public static void DrawIcon(Vector3 center, string name) { }
 	}
 
-	/// <summary>Immediate-mode GUI: nothing is drawn, no button is ever pressed.</summary>
+	/// <summary>Immediate-mode GUI: nothing is drawn. During the frame's OnGUI calls each control
+	/// records what it shows (EngineHost.GuiShown); a button or tab the host clicked by its text
+	/// (EngineHost.GuiClick) is pressed at the next OnGUI call.</summary>
 	public class GUI
 	{
 		public delegate void WindowFunction(int id);
 		public static Color contentColor { get; set; }
 		public static GUISkin skin { get; set; }
 		public static void DragWindow(Rect position) { }
+
+		internal static List<string> drawing = new List<string>(), shown = new List<string>();
+		internal static HashSet<string> clickable = new HashSet<string>(), wasClickable = new HashSet<string>();
+		internal static string clicked;
+		internal static int depth;
+
+		internal static void Show(string line) { drawing.Add(new string(' ', depth * 2) + line); }
+
+		internal static bool Pressed(string text)
+		{
+			clickable.Add(text);
+			if (clicked != text) return false;
+			clicked = null;
+			return true;
+		}
+
+		internal static void EndFrame()
+		{
+			shown = drawing; drawing = new List<string>();
+			wasClickable = clickable; clickable = new HashSet<string>();
+			clicked = null;
+		}
 	}
 
 	public sealed class GUIContent
@@ -142,14 +166,32 @@ namespace UnityEngine
 
 	public class GUILayout
 	{
-		public static bool Button(GUIContent content, params GUILayoutOption[] options) { return false; }
+		public static bool Button(GUIContent content, params GUILayoutOption[] options)
+		{
+			GUI.Show("button " + content.text);
+			return GUI.Pressed(content.text);
+		}
 		public static void BeginHorizontal(params GUILayoutOption[] options) { }
 		public static void EndHorizontal() { }
-		public static Rect Window(int id, Rect screenRect, GUI.WindowFunction func, string text, params GUILayoutOption[] options) { return screenRect; }
+		public static Rect Window(int id, Rect screenRect, GUI.WindowFunction func, string text, params GUILayoutOption[] options)
+		{
+			GUI.Show("window " + text);
+			GUI.depth++;
+			try { func(id); }
+			finally { GUI.depth--; }
+			return screenRect;
+		}
 		public static Vector2 BeginScrollView(Vector2 scrollPosition, params GUILayoutOption[] options) { return scrollPosition; }
-		public static void Label(string text, params GUILayoutOption[] options) { }
+		public static void Label(string text, params GUILayoutOption[] options) { GUI.Show("label \"" + text.Replace("\r\n", " ").TrimEnd() + "\""); }
 		public static void EndScrollView() { }
-		public static int Toolbar(int selected, string[] texts, params GUILayoutOption[] options) { return selected; }
+		public static int Toolbar(int selected, string[] texts, params GUILayoutOption[] options)
+		{
+			for (int i = 0; i < texts.Length; i++) if (GUI.Pressed(texts[i])) selected = i;
+			string[] line = (string[])texts.Clone();
+			if (selected >= 0 && selected < line.Length) line[selected] = "[" + line[selected] + "]";
+			GUI.Show("toolbar " + string.Join(" ", line));
+			return selected;
+		}
 	}
 
 	public sealed class GUISkin : ScriptableObject

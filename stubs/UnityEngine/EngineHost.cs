@@ -1,6 +1,6 @@
 // The host side of the engine stand-in (not a Unity API): the scene's roots and the frame loop
 // that the player and the tests run. One Frame: pending Starts, Updates, Invokes, coroutines,
-// then the Destroys asked for during the frame.
+// OnGUI, then the Destroys asked for during the frame.
 using System;
 using System.Collections.Generic;
 
@@ -54,6 +54,13 @@ namespace UnityEngine
 				if (!i.target.destroyed) Messages.Send(i.target, i.method, null);
 			}
 			Coroutine.StepAll();
+			foreach (Component c in live)
+			{
+				MonoBehaviour b = (MonoBehaviour)c;
+				if (b.destroyed || !b.enabledFlag || !b.started || !b.gameObject.activeInHierarchy) continue;
+				Messages.Send(b, "OnGUI", null);
+			}
+			GUI.EndFrame();
 			Input.EndFrame();
 			foreach (KeyValuePair<float, Object> d in destroys.ToArray())
 			{
@@ -61,6 +68,19 @@ namespace UnityEngine
 				destroys.Remove(d);
 				DestroyNow(d.Value);
 			}
+		}
+
+		/// <summary>What the last frame's OnGUI calls showed, one control a line (window, label, toolbar
+		/// with the selected tab in brackets, button).</summary>
+		public static IList<string> GuiShown { get { return GUI.shown.AsReadOnly(); } }
+
+		/// <summary>Clicks the button or tab showing TEXT at the next OnGUI call; false if the last frame
+		/// showed none.</summary>
+		public static bool GuiClick(string text)
+		{
+			if (!GUI.wasClickable.Contains(text)) return false;
+			GUI.clicked = text;
+			return true;
 		}
 
 		/// <summary>A scene object with blank art, as a placeholder prefab has: children and components

@@ -36,11 +36,11 @@ static class PlayerRun
 		}
 	}
 
-	/// <summary>What the player printed for the user's actions (one a line).</summary>
-	public static string Play(GameServer server, string actions)
+	/// <summary>What the player printed for the user's actions (one a line); DATA is its data folder (a new one if null).</summary>
+	public static string Play(GameServer server, string actions, string data = null)
 	{
 		string dir = Path.GetDirectoryName(typeof(PlayerRun).Assembly.Location);
-		string data = Path.Combine(Path.GetTempPath(), "player-" + System.Guid.NewGuid().ToString("N"));
+		data = data ?? Path.Combine(Path.GetTempPath(), "player-" + System.Guid.NewGuid().ToString("N"));
 		ProcessStartInfo start = new ProcessStartInfo("mono",
 			"\"" + Path.Combine(dir, "Player.exe") + "\" --webgate " + server.WebGate + " --data " + data)
 		{
