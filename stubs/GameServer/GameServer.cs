@@ -22,6 +22,8 @@ namespace GameServerStandIn
 		public int MinClientVer;
 		public int ClientVer;
 		public string Urls = "";
+		/// <summary>Servers.aspx's servers, each on the login port.</summary>
+		public string[] ServerNames = { "本机一区", "本机二区" };
 	}
 
 	/// <summary>One message the server received: its ProtocType, PythonMsgType or page name and body.</summary>
@@ -288,5 +290,7 @@ namespace GameServerStandIn
 	{
 		public Account Account;
 		public ulong DigitId;
+		/// <summary>The account name the client logged in with and gives the gate.</summary>
+		public string Login;
 	}
 }

@@ -141,7 +141,7 @@ namespace GameServerStandIn
 		{
 			Ticket ticket;
 			if (!server.Tickets.TryGetValue(req.gate_key ?? "", out ticket) || ticket.DigitId != req.digit_account
-				|| ticket.Account.Name != req.str_account)
+				|| ticket.Login != req.str_account)
 			{
 				return Wire.Frame(ProtocType.ClientLoginGateAck, new ClientLoginGateAck { error_code = (int)ERROR_CODE.ERR_LOGIN_KEY_ERROR });
 			}

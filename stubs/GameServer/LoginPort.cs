@@ -1,6 +1,8 @@
-// Stands in for the login server: ClientLoginReq, the player choice, ClientLoginAck with a gate key.
+// Stands in for the login server: ClientLoginReq or ClientWebLoginReq, the player choice, ClientLoginAck with a gate key.
 using System;
 using System.Net.Sockets;
+using System.Security.Cryptography;
+using System.Text;
 using protoc;
 using protoc.error_code;
 using protoc.loginclient;
@@ -12,6 +14,8 @@ namespace GameServerStandIn
 		readonly GameServer server;
 		/// <summary>The account waiting for SelectActivePlayer; null once ClientLoginAck is sent.</summary>
 		Account choosing;
+		/// <summary>The account name the client gives the gate: ClientWebLoginReq's ("2_"+name), else null (the name).</summary>
+		string login;
 
 		public LoginPort(GameServer server)
 		{
@@ -33,6 +37,10 @@ namespace GameServerStandIn
 					if (pid == ProtocType.ClientLoginReq)
 					{
 						reply = Login(Wire.Read<ClientLoginReq>(body));
+					}
+					else if (pid == ProtocType.ClientWebLoginReq)
+					{
+						reply = WebLogin(Wire.Read<ClientWebLoginReq>(body));
 					}
 					else if (pid == ProtocType.SelectActivePlayer && choosing != null)
 					{
@@ -67,6 +75,39 @@ namespace GameServerStandIn
 			{
 				account.Password = password;
 			}
+			return Players(account);
+		}
+
+		/// <summary>
+		/// A web-gate account ("N_"+name, N the store channel): it must exist (CreateUser.aspx) and
+		/// session_key must be sha1hex(account+"_"+sha1hex(password)), as the client computes it.
+		/// </summary>
+		byte[] WebLogin(ClientWebLoginReq req)
+		{
+			string channelName = req.account ?? "";
+			Account account = server.FindAccount(channelName.Substring(channelName.IndexOf('_') + 1));
+			if (account == null)
+			{
+				return Refuse(ERROR_CODE.ERR_ACCOUNT_NOT_EXIST, "账号不存在");
+			}
+			if (req.session_key != Sha1(channelName + "_" + Sha1(account.Password)))
+			{
+				return Refuse(ERROR_CODE.ERR_ACCOUNT_OR_PASSWORD_ERROR, "账号或密码错误");
+			}
+			login = channelName;
+			return Players(account);
+		}
+
+		static string Sha1(string text)
+		{
+			using (SHA1 sha = SHA1.Create())
+			{
+				return BitConverter.ToString(sha.ComputeHash(Encoding.UTF8.GetBytes(text))).Replace("-", "").ToLowerInvariant();
+			}
+		}
+
+		byte[] Players(Account account)
+		{
 			if (account.Players.Count > 1)
 			{
 				choosing = account;
@@ -103,7 +144,7 @@ namespace GameServerStandIn
 		byte[] Ack(Account account, ulong digitId)
 		{
 			string key = Guid.NewGuid().ToString("N");
-			server.Tickets[key] = new Ticket { Account = account, DigitId = digitId };
+			server.Tickets[key] = new Ticket { Account = account, DigitId = digitId, Login = login ?? account.Name };
 			ClientLoginAck ack = new ClientLoginAck();
 			ack.error_code = (int)ERROR_CODE.ERR_SUCCESS;
 			ack.digit_account = digitId;

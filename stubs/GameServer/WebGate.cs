@@ -115,18 +115,21 @@ namespace GameServerStandIn
 			});
 		}
 
-		/// <summary>The one server there is: the login port.</summary>
+		/// <summary>The servers of the setting's names, each this stand-in's login port on its host.</summary>
 		string Servers()
 		{
-			JsonData one = new JsonData();
-			one["name"] = "本机服务器";
-			one["ip"] = server.Settings.Host;
-			one["port"] = server.LoginPort;
-			one["isNew"] = false;
-			one["isTuiJian"] = true;
 			JsonData list = new JsonData();
 			list.SetJsonType(JsonType.Array);
-			list.Add(one);
+			foreach (string name in server.Settings.ServerNames)
+			{
+				JsonData one = new JsonData();
+				one["name"] = name;
+				one["ip"] = server.Settings.Host;
+				one["port"] = server.LoginPort;
+				one["isNew"] = list.Count > 0;
+				one["isTuiJian"] = list.Count == 0;
+				list.Add(one);
+			}
 			return Json(d => { d["ServerIndex"] = 0; d["Servers"] = list; });
 		}
 

@@ -1,7 +1,8 @@
 // Stand-in for the Unity player: builds the scene, runs frames, and takes the user's actions one a
 // line from standard input (or --script FILE): click PATH, press PATH, drag PATH TARGET, type PATH TEXT,
 // key KEYCODE, wait SECONDS, dump [PATH], quit. PATH is names from a scene root joined by '/'; a PATH with
-// spaces before TEXT is written in double quotes. The web gate's URL is the --webgate setting.
+// spaces before TEXT is written in double quotes. The web gate's URL is the --webgate setting, the
+// scene's SDKEnter.sdkType the --sdk-type setting (an SDKType name or value, default mr默认).
 using System;
 using System.Collections.Concurrent;
 using System.Collections.Generic;
@@ -18,19 +19,21 @@ public static class Program
 	public static int Main(string[] args)
 	{
 		string webGate = "http://127.0.0.1:8081/";
+		SDKType sdkType = SDKType.mr默认;
 		TextReader input = System.Console.In;
 		for (int i = 0; i + 1 < args.Length; i += 2)
 		{
 			switch (args[i])
 			{
 				case "--webgate": webGate = args[i + 1]; break;
+				case "--sdk-type": sdkType = (SDKType)Enum.Parse(typeof(SDKType), args[i + 1]); break;
 				case "--script": input = new StreamReader(args[i + 1]); break;
 				case "--data": Environment.SetEnvironmentVariable("UNITY_PERSISTENT_DATA", args[i + 1]); break;
 				default: System.Console.Error.WriteLine("unknown option " + args[i]); return 2;
 			}
 		}
 		System.Console.OutputEncoding = new UTF8Encoding(false);
-		Scene.Build();
+		Scene.Build(sdkType, webGate);
 		// The first frame runs AppEnter's AppInit, which makes the AppContext that holds the gate's URL.
 		EngineHost.Frame(FrameSeconds);
 		AppContext.me.WebGate = webGate;

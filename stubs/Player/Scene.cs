@@ -1,15 +1,18 @@
 // Stand-in for the game's Unity scene: the objects the code looks up by tag and name, with the
-// values the scene's inspector gave them, and AppEnter, the game's entry point.
+// values the scene's inspector gave them, and AppEnter, the game's entry point. SDKEnter's store type
+// is a setting, and the web gate's URL stands in its webGateDict entry for that type.
 using UnityEngine;
 
 public static class Scene
 {
-	public static void Build()
+	public static void Build(SDKType sdkType, string webGate)
 	{
 		GameObject root = Tagged("Root");
 		GameObject sdk = EngineHost.Blank("SDK", root.transform);
 		sdk.SetActive(false);
-		sdk.AddComponent<SDKEnter>().sdkType = SDKType.mr默认;
+		SDKEnter enter = sdk.AddComponent<SDKEnter>();
+		enter.sdkType = sdkType;
+		if (enter.webGateDict.ContainsKey(sdkType)) enter.webGateDict[sdkType] = webGate;
 		EngineHost.Blank("GateConnect", root.transform).AddComponent<SocketView>().connectType = ConnectType.wg网关服务器;
 		EngineHost.Blank("loginConnect", root.transform).AddComponent<SocketView>().connectType = ConnectType.ws网世界服务器;
 		EngineHost.Blank("Controller", root.transform).AddComponent<Console>();

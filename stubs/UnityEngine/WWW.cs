@@ -164,7 +164,8 @@ namespace UnityEngine
 		}
 
 		/// <summary>An inspector value, `field=text` or `field=@child/path` (`@.`: the component's own
-		/// object) for a reference to the component or object there, `field=` for an empty array, `field=A|B` for a list of strings;
+		/// object, `@..`: its parent, `@../x` the parent's child x) for a reference to the component or object there,
+		/// `field=` for an empty array, `field=A|B` for a list or array of strings;
 		/// `activeSelf=false` for an object that starts hidden.</summary>
 		static void Inspect(Component c, string assignment)
 		{
@@ -179,9 +180,13 @@ namespace UnityEngine
 			object v = value;
 			if (value.StartsWith("@"))
 			{
-				Transform t = value == "@." ? c.transform : c.transform.FindChild(value.Substring(1));
+				Transform t = c.transform;
+				string at = value.Substring(1);
+				for (; at == ".." || at.StartsWith("../"); at = at.Length > 2 ? at.Substring(3) : "") t = t.parent;
+				if (at != "." && at != "") t = t.FindChild(at);
 				v = f.FieldType == typeof(GameObject) ? (object)t.gameObject : t.gameObject.GetComponent(f.FieldType);
 			}
+			else if (f.FieldType == typeof(string[])) v = value.Length == 0 ? new string[0] : value.Split('|');
 			else if (f.FieldType.IsArray) v = Array.CreateInstance(f.FieldType.GetElementType(), 0);
 			else if (f.FieldType.IsEnum) v = Enum.Parse(f.FieldType, value);
 			else if (f.FieldType == typeof(List<string>)) v = new List<string>(value.Split('|'));
