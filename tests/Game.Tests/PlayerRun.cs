@@ -36,13 +36,13 @@ static class PlayerRun
 		}
 	}
 
-	/// <summary>What the player printed for the user's actions (one a line).</summary>
-	public static string Play(GameServer server, string actions)
+	/// <summary>What the player printed for the user's actions (one a line); OPTIONS are more of the player's settings.</summary>
+	public static string Play(GameServer server, string actions, string options = "")
 	{
 		string dir = Path.GetDirectoryName(typeof(PlayerRun).Assembly.Location);
 		string data = Path.Combine(Path.GetTempPath(), "player-" + System.Guid.NewGuid().ToString("N"));
 		ProcessStartInfo start = new ProcessStartInfo("mono",
-			"\"" + Path.Combine(dir, "Player.exe") + "\" --webgate " + server.WebGate + " --data " + data)
+			"\"" + Path.Combine(dir, "Player.exe") + "\" --webgate " + server.WebGate + " --data " + data + " " + options)
 		{
 			UseShellExecute = false,
 			RedirectStandardInput = true,
