@@ -75,6 +75,7 @@ namespace GameServerStandIn
 			{
 				account.Password = password;
 			}
+			login = null;
 			return Players(account);
 		}
 
