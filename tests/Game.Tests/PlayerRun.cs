@@ -36,13 +36,13 @@ static class PlayerRun
 		}
 	}
 
-	/// <summary>What the player printed for the user's actions (one a line); DATA is its data folder (a new one if null).</summary>
-	public static string Play(GameServer server, string actions, string data = null)
+	/// <summary>What the player printed for the user's actions (one a line); DATA is its data folder (a new one if null), OPTIONS more of its settings.</summary>
+	public static string Play(GameServer server, string actions, string data = null, string options = "")
 	{
 		string dir = Path.GetDirectoryName(typeof(PlayerRun).Assembly.Location);
 		data = data ?? Path.Combine(Path.GetTempPath(), "player-" + System.Guid.NewGuid().ToString("N"));
 		ProcessStartInfo start = new ProcessStartInfo("mono",
-			"\"" + Path.Combine(dir, "Player.exe") + "\" --webgate " + server.WebGate + " --data " + data)
+			"\"" + Path.Combine(dir, "Player.exe") + "\" --webgate " + server.WebGate + " --data " + data + " " + options)
 		{
 			UseShellExecute = false,
 			RedirectStandardInput = true,
