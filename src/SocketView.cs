@@ -298,7 +298,7 @@ public class SocketView : BaseView
 		}
 		catch(Exception e)
 		{
-            Close();
+            Closed();
 		}
 	}
 	//发送信息

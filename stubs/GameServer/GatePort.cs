@@ -39,6 +39,7 @@ namespace GameServerStandIn
 					byte[] reply;
 					lock (server.Sync)
 					{
+						uint? exp = Player == null ? (uint?)null : Player.Base.exp;
 						if (pid == ProtocType.PythonMessage)
 						{
 							PythonMessage py = Wire.Read<PythonMessage>(body);
@@ -51,8 +52,8 @@ namespace GameServerStandIn
 							server.Log("gate", pid.ToString(), body);
 							reply = Game(pid, body);
 						}
-						// What the request did may have moved an advancement task (Tasks.cs) or an achievement (Achievements.cs) on.
-						reply = reply == null || Player == null ? reply : Join(reply, TaskUpdates(Player), AchievementUpdates(Player));
+						// What the request did may have moved an advancement task (Tasks.cs) or an achievement (Achievements.cs) on, or raised the title (Notices.cs).
+						reply = reply == null || Player == null ? reply : Join(reply, TaskUpdates(Player), AchievementUpdates(Player), TitleUp(Player, exp));
 						if (reply != null)
 						{
 							s.Write(reply, 0, reply.Length);
@@ -151,6 +152,7 @@ namespace GameServerStandIn
 			Player player = Player;
 			if (player != null)
 			{
+				SendOff(player);
 				player.Gate = this;
 				return Join(ack, Pushes(player));
 			}
@@ -226,6 +228,7 @@ namespace GameServerStandIn
 			frames.Add(FriendPushes(p));
 			frames.Add(OnlineRewardInfo(p));
 			frames.Add(TradePushes(p));
+			frames.Add(BossReady());
 			frames.Add(Wire.Frame(ProtocType.XingShouYingDaoFinishNtf, guide));
 			frames.Add(Wire.Frame(ProtocType.AvailableSpaceListAck, spaces));
 			return Join(frames.ToArray());

@@ -31,6 +31,11 @@ public static class Scene
 		{
 			EngineHost.Blank(channel, music.transform).AddComponent<AudioSource>();
 		}
+		// The music player turns its channels on or off by the settings kept (BGMOnOff, EffSoundOnOff).
+		MusicManagerUI player = music.AddComponent<MusicManagerUI>();
+		player.mBGaudioSource = music.transform.FindChild("BGMusic").GetComponent<AudioSource>();
+		player.mFXaudioSource = music.transform.FindChild("FXMusic").GetComponent<AudioSource>();
+		player.mMoveaudioSource = music.transform.FindChild("MoveMusic").GetComponent<AudioSource>();
 
 		GameObject guid = Tagged("GuidRoot");
 		guid.AddComponent<GuidView>();
