@@ -39,8 +39,13 @@ static class PlayerRun
 	/// <summary>What the player printed for the user's actions (one a line).</summary>
 	public static string Play(GameServer server, string actions)
 	{
+		return Play(server, actions, Path.Combine(Path.GetTempPath(), "player-" + System.Guid.NewGuid().ToString("N")));
+	}
+
+	/// <summary>The same with the player's data folder (PlayerPrefs) given: two runs with one folder are a restart.</summary>
+	public static string Play(GameServer server, string actions, string data)
+	{
 		string dir = Path.GetDirectoryName(typeof(PlayerRun).Assembly.Location);
-		string data = Path.Combine(Path.GetTempPath(), "player-" + System.Guid.NewGuid().ToString("N"));
 		ProcessStartInfo start = new ProcessStartInfo("mono",
 			"\"" + Path.Combine(dir, "Player.exe") + "\" --webgate " + server.WebGate + " --data " + data)
 		{
