@@ -12,7 +12,12 @@ public class NoticeHelpQuitTests
 	static string Play(GameServer server, string actions, string data = null)
 	{
 		actions = (LoginTests.Login("u", "") + actions).Replace("{port}", server.LoginPort.ToString());
-		return (data == null ? PlayerRun.Play(server, actions) : PlayerRun.Play(server, actions, data)).Replace("\r", "");
+		return PlayerRun.Play(server, actions, data ?? Folder()).Replace("\r", "");
+	}
+
+	static string Folder()
+	{
+		return Path.Combine(Path.GetTempPath(), "notice-" + System.Guid.NewGuid().ToString("N"));
 	}
 
 	static void Run(string player, System.Action<GameServer, Player> test)
@@ -103,7 +108,7 @@ public class NoticeHelpQuitTests
 	[Fact]
 	public void EscapeOpensTheSettingsTheSoundsTurnedOffStaySoAfterARestartAndSureQuits()
 	{
-		string data = Path.Combine(Path.GetTempPath(), "notice-" + System.Guid.NewGuid().ToString("N"));
+		string data = Folder();
 		Run("Hero#0#@5000", (server, hero) =>
 		{
 			string first = Play(server, "key Escape\nwait 2\ndump " + Quit + "MuiscGroup\nclick " + Quit + "MuiscGroup/BGMusicCBox\n"
