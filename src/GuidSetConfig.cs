@@ -29,8 +29,8 @@ public class GuidSetConfig
 
 	public void Demo()
 	{
-		// 620: the function menu on the main screen. The click step waits until MainUI is open,
-		// and is skipped when the menu is open already.
+		// 620: the function menu on the main screen, then the task's reward. The click steps wait
+		// until their view is open; the menu step is skipped when the menu is open already.
 		GuidSet set = Create(620);
 		set.Key(GuidSetType.Dlg)
 			.SetDlgHeadImg("xiaolongnv")
@@ -45,8 +45,25 @@ public class GuidSetConfig
 		set.Key(GuidSetType.Dlg)
 			.Save()
 			.SetDlgHeadImg("xiaolongnv")
-			.SetText("征战、活动等功能都在菜单里。")
+			.SetText("征战、活动等功能都在菜单里。完成任务还能领取奖励。")
 			.WaitClick(0);
+		// The task screen's advancement tab, then its claim button until this set's own task is
+		// claimed (the server then removes it, and the features it gates open).
+		set.Add(GuidSetType.Arrow)
+			.ViewLoaded(UI.MainUI)
+			.SetPath("Left/btnTask")
+			.SetText("点击任务")
+			.WaitClick(0.5f);
+		set.Add(GuidSetType.Arrow)
+			.ViewLoaded(UI.RenWuUI)
+			.SetPath("Table/Btn_renwu")
+			.SetText("查看进阶任务")
+			.WaitClick(0.5f);
+		set.Add(GuidSetType.Arrow)
+			.ViewLoaded(UI.RenWuUI)
+			.SetPath("Renwu/btnGetaward")
+			.SetText("领取奖励")
+			.WaitTaskEnd(620);
 
 		// 646: dragging the territory map; LingDiUI unlocks the drag on this set's GuidEnd.
 		set = Create(646);

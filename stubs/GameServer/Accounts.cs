@@ -58,7 +58,7 @@ namespace GameServerStandIn
 		/// the client reads 2 and 11 every second and minute), free plots 6-10 to build on, the
 		/// five extra plots 13-17 locked by the conditions the client checks, two generals (card 1
 		/// leading both formations, and 关羽 with 武 trained to level 10) with the exploit a first
-		/// office needs and their cards' first skills, one advancement task, two pieces of equipment,
+		/// office needs and their cards' first skills, two pieces of equipment,
 		/// card items (a 刘备 and two 张飞), some gold, food and 妖魂; newId gives the ids of its generals and items.
 		/// </summary>
 		public static Player New(ulong digitId, string name, uint head, Func<ulong> newId)
@@ -114,7 +114,6 @@ namespace GameServerStandIn
 			// Two pieces of equipment (青铜剑, 皮甲).
 			p.Items.Add(new NormalItem { @base = new goods_base { qwID = newId(), goods_kind = 2, goods_id = 1001, number = 1 } });
 			p.Items.Add(new NormalItem { @base = new goods_base { qwID = newId(), goods_kind = 2, goods_id = 1002, number = 1 } });
-			p.JinJieTasks.Add(new JinJieTask { id = 101, state = 0, cur_cout = 0, max_cout = 1 });
 			p.Cards.Add(new CardItem { @base = new goods_base { qwID = newId(), goods_kind = 1, goods_id = 1, number = 1 }, card_star = 1, card_level = 1 });
 			p.Cards.Add(new CardItem { @base = new goods_base { qwID = newId(), goods_kind = 1, goods_id = 3, number = 2 }, card_star = 1, card_level = 1 });
 			return p;

@@ -1,4 +1,4 @@
-// Stands in for the game server's advancement tasks (进阶任务): progress read from the player's state, claiming a finished task's reward.
+// Stands in for the game server's advancement tasks (进阶任务): progress read from the player's state, claiming a finished task's reward, the new-player guide's tasks.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -44,6 +44,14 @@ namespace GameServerStandIn
 			return 0;
 		}
 
+		/// <summary>A task of the new-player guide (kind 60 of gs_jinjierenwu.xml): not given to a player whose name
+		/// ends in #0# (one past the guide) nor once finished; claiming it finishes it, sent again at each login
+		/// in XingShouYingDaoFinishNtf.</summary>
+		static bool GuideTask(int id)
+		{
+			return TaskTable.jinjiekindDict[60].jinjieItemDict.ContainsKey(id);
+		}
+
 		/// <summary>"condition:value" as {condition, value}; null for none.</summary>
 		static int[] Condition(string text)
 		{
@@ -60,7 +68,8 @@ namespace GameServerStandIn
 			{
 				int[] start = Condition(item.startcondition), end = Condition(item.endcondition);
 				JinJieTask task = p.JinJieTasks.Find(t => t.id == item.id);
-				if (p.TasksClaimed.Contains(item.id) || task == null && start != null && Progress(p, start[0]) < start[1])
+				if (p.TasksClaimed.Contains(item.id) || task == null && start != null && Progress(p, start[0]) < start[1]
+					|| GuideTask(item.id) && (p.Name.EndsWith("#0#") || p.GuideDone.Contains((uint)item.id)))
 				{
 					continue;
 				}
@@ -92,6 +101,10 @@ namespace GameServerStandIn
 			}
 			p.JinJieTasks.Remove(task);
 			p.TasksClaimed.Add(id);
+			if (GuideTask(id))
+			{
+				p.GuideDone.Add((uint)id);
+			}
 			List<byte[]> frames = new List<byte[]>();
 			GiveAwards(p, TaskTable.JinjierenwuItems[id].award, frames);
 			frames.Add(Wire.Frame(ProtocType.RemoveEndJinJieTaskNtf, new RemoveEndJinJieTaskNtf { id = id }));
