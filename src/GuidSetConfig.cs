@@ -65,12 +65,18 @@ public class GuidSetConfig
 			.SetText("领取奖励")
 			.WaitTaskEnd(620);
 
-		// 646: dragging the territory map; LingDiUI unlocks the drag on this set's GuidEnd.
+		// 646: dragging the territory map, then the task's reward on the task screen; LingDiUI unlocks
+		// the drag on this set's GuidEnd.
 		set = Create(646);
 		set.Key(GuidSetType.Dlg)
 			.SetDlgHeadImg("xiaolongnv")
 			.SetDlgHeadPos(false)
 			.SetText("按住领地拖动，就能看到整座城池。")
 			.WaitClick(0);
+		set.Add(GuidSetType.Arrow)
+			.ViewLoaded(UI.RenWuUI)
+			.SetPath("Renwu/btnGetaward")
+			.SetText("领取奖励")
+			.WaitTaskEnd(646);
 	}
 }

@@ -17,7 +17,7 @@ public class GuideTests
 				+ "click 30Bg/zhujiemian/MainButton/ButtomMenu\nwait 1\n" + Guide + Dialog + Guide
 				+ "click 30Bg/zhujiemian/Left/btnTask\nwait 2\n" + Guide + "click 20Middle/RenwuPrefab/Table/Btn_renwu\nwait 2\n" + Guide
 				+ "dump 20Middle/RenwuPrefab/Renwu/ItemContext\nclick 20Middle/RenwuPrefab/Renwu/btnGetaward\nwait 0.5\ndump Top0/HUDText\nwait 2\n"
-				+ "dump GuidRoot\ndump 30Bg/zhujiemian/Texture\n").Replace("\r", "");
+				+ Guide + Dialog + Guide + "click 20Middle/RenwuPrefab/Renwu/btnGetaward\nwait 2\ndump GuidRoot\ndump 30Bg/zhujiemian/Texture\n").Replace("\r", "");
 			Assert.Contains("Dialog\n    Label label=\"主公，欢迎来到您的领地！先来看看功能菜单吧。\"\n    Head sprite=\"xiaolongnv\"", screen);
 			Assert.Contains("--\nTexture\n--", screen);
 			Assert.Contains("Arrow\n    Label label=\"点击这里打开菜单\"", screen);
@@ -26,13 +26,17 @@ public class GuideTests
 			Assert.Contains("Arrow\n    Label label=\"查看进阶任务\"", screen);
 			Assert.Contains("Arrow\n    Label label=\"领取奖励\"", screen);
 			Assert.Contains("NameText label=\"[fffce7]初识领地[-]\"", screen);
-			// The claim ends the guide: the features task 620 gates open, the overlay and the front cover go.
+			// The claim ends the guide: the features task 620 gates open; task 646's guide follows, and its claim
+			// ends the last: the overlay and the front cover go.
 			Assert.Contains("功能开放", screen);
+			Assert.Contains("Dialog\n    Label label=\"按住领地拖动，就能看到整座城池。\"", screen);
 			Assert.Contains("GuidRoot\n  NoFight\n    20 Root (2D)\n      20 Camera\n--\nno object 30Bg/zhujiemian/Texture", screen);
-			Assert.Equal(new uint[] { 620 }, hero.GuideDone.ToArray());
+			Assert.Equal(new uint[] { 620, 646 }, hero.GuideDone.ToArray());
 
-			string again = LoginTests.Play(server, LoginTests.Login("u", "") + "wait 2\ndump GuidRoot\ndump 30Bg/zhujiemian/Texture\n").Replace("\r", "");
+			// The next login starts no guide, and with 646 done the slot machine opens by itself.
+			string again = LoginTests.Play(server, LoginTests.Login("u", "") + "wait 2\ndump GuidRoot\ndump 30Bg/zhujiemian/Texture\ndump 20Middle/LaBaWindow/labatimes\n").Replace("\r", "");
 			Assert.Contains("GuidRoot\n  NoFight\n    20 Root (2D)\n      20 Camera\n--\nno object 30Bg/zhujiemian/Texture", again);
+			Assert.Contains("labatimes", again);
 		}
 		finally
 		{
