@@ -41,12 +41,7 @@ namespace UnityEngine
 				if (b.destroyed || !b.enabledFlag || !b.awoken || !b.gameObject.activeInHierarchy) continue;
 				if (!b.started) { b.started = true; Messages.Send(b, "Start", null); }
 			}
-			foreach (Component c in live)
-			{
-				MonoBehaviour b = (MonoBehaviour)c;
-				if (b.destroyed || !b.enabledFlag || !b.started || !b.gameObject.activeInHierarchy) continue;
-				Messages.Send(b, "Update", null);
-			}
+			SendToRunning(live, "Update");
 			foreach (Invocation i in invokes.ToArray())
 			{
 				if (i.at > Time.time) continue;
@@ -54,12 +49,7 @@ namespace UnityEngine
 				if (!i.target.destroyed) Messages.Send(i.target, i.method, null);
 			}
 			Coroutine.StepAll();
-			foreach (Component c in live)
-			{
-				MonoBehaviour b = (MonoBehaviour)c;
-				if (b.destroyed || !b.enabledFlag || !b.started || !b.gameObject.activeInHierarchy) continue;
-				Messages.Send(b, "OnGUI", null);
-			}
+			SendToRunning(live, "OnGUI");
 			GUI.EndFrame();
 			Input.EndFrame();
 			foreach (KeyValuePair<float, Object> d in destroys.ToArray())
@@ -67,6 +57,17 @@ namespace UnityEngine
 				if (d.Key > Time.time) continue;
 				destroys.Remove(d);
 				DestroyNow(d.Value);
+			}
+		}
+
+		/// <summary>Sends MESSAGE to each started, enabled component of an active object that is not destroyed.</summary>
+		static void SendToRunning(List<Component> live, string message)
+		{
+			foreach (Component c in live)
+			{
+				MonoBehaviour b = (MonoBehaviour)c;
+				if (b.destroyed || !b.enabledFlag || !b.started || !b.gameObject.activeInHierarchy) continue;
+				Messages.Send(b, message, null);
 			}
 		}
 
