@@ -142,15 +142,16 @@ public class StartTests
 	}
 
 	[Fact]
-	public void AWrongPasswordIsRefusedAtTheWebLogin()
+	public void AWrongPasswordIsRefusedAtTheWebLoginAndTheRightOneThenEntersTheCity()
 	{
 		GameServer server = PlayerRun.Server();
 		try
 		{
-			server.AddAccount("u", "pw", "Hero");
-			string screen = WebPlay(server, WebLogin("u", "guess") + Watch);
+			server.AddAccount("u", "pw", "Hero@5000");
+			string screen = WebPlay(server, WebLogin("u", "guess") + Watch + WebLogin("u", "pw") + "wait 4\ndump 30Bg/zhujiemian/Top/ShengWangGroup\n");
 			Assert.Contains("label=\"账号或密码错误\"", screen);
-			Assert.DoesNotContain("ClientLoginGateReq", server.ReceivedNames());
+			Assert.Contains("Number label=\"[fffec7]5000[-]\"", screen);
+			Assert.Equal(2, server.ReceivedNames().FindAll(n => n == "ClientWebLoginReq").Count);
 		}
 		finally
 		{
