@@ -73,7 +73,7 @@ namespace GameServerStandIn
 			p.Base.maxfood = 1000;
 			p.Base.np = 100;
 			p.Base.yaoHun = 100;
-			p.Base.curcity = 1;
+			p.Base.curcity = 2;
 			p.Base.title_id = 1;
 			p.Base.binglizhi = 100;
 			p.Base.maxbinglizhi = 100;

@@ -5,7 +5,7 @@ using Xunit;
 public class CampaignTests
 {
 	const string Map = "click 30Bg/zhujiemian/Right/003btnZhengZhan\nwait 2\n";
-	const string Chapter1 = "click 20Middle/TueiTuUI/Maps/1\nwait 2\n";
+	const string Chapter1 = "click 20Middle/TueiTuUI/Maps/2\nwait 2\n";
 	const string Stages = "click 20Middle/TueiTuLevelSelectZy/LevelGroup/1(Clone)/pu/Levels/";
 
 	static string Fight(int stage)
@@ -50,11 +50,11 @@ public class CampaignTests
 	{
 		Run((server, hero) =>
 		{
-			string screen = Play(server, Map + "dump 20Middle/TueiTuUI\nclick 20Middle/TueiTuUI/Maps/2\n" + Chapter1
+			string screen = Play(server, Map + "dump 20Middle/TueiTuUI\nclick 20Middle/TueiTuUI/Maps/3\n" + Chapter1
 				+ Stages + "1/city\n" + Stages + "0/city\nwait 2\ndump Top/TueiTuLevelInfoWinT\nclick Top/TueiTuLevelInfoWinT/btnFight\nwait 6\n"
 				+ "dump " + Head + "HeadBar\n" + End + "dump Top0/JiangLiPanel/Use\n" + Loot + "dump " + Stages.Substring(6) + "0\n" + Stages + "1/city\nwait 2\ndump Top/TueiTuLevelInfoWinT\n");
-			Assert.Contains("1\n      Label label=\"黄巾之乱\"\n    2\n      Label label=\"董卓的威胁\"\n      Lock", screen);
-			Assert.Contains("not touchable 20Middle/TueiTuUI/Maps/2", screen);
+			Assert.Contains("2\n      Label label=\"黄巾之乱\"\n    3\n      Label label=\"董卓的威胁\"\n      Lock", screen);
+			Assert.Contains("not touchable 20Middle/TueiTuUI/Maps/3", screen);
 			Assert.Contains("not touchable " + Stages.Substring(6) + "1/city", screen);
 			Assert.Contains("Name label=\"巨鹿郊外\"\n  Desc label=\"黄巾余党聚集于巨鹿郊外\"\n  Count label=\"0/3\"\n  Award label=\" 声望x20 金币x500\"", screen);
 			Assert.Contains("leftHp label=\"100/100\"\n  rightHp label=\"0/20\"\n  labHuiHe label=\"第一回合\"\n  leftName label=\"Hero#0#\"\n  rightName label=\"巨鹿郊外\"", screen);
@@ -126,7 +126,7 @@ public class CampaignTests
 			Assert.Contains("City label=\"黄巾之乱\"\n  NextCity label=\"董卓的威胁\"\n  Award label=\" 声望x50 金币x1000\"", screen);
 			Assert.True(hero.IgnoreHurt);
 			Assert.Equal(1, hero.Steps.Find(s => s.step_id == 103).score);
-			Assert.Contains(2u, hero.OpenCities);
+			Assert.Contains(3u, hero.OpenCities);
 		});
 	}
 

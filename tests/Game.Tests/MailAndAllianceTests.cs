@@ -71,7 +71,7 @@ public class MailAndAllianceTests
 		Run((server, hero, bob) =>
 		{
 			string screen = Play(server, "u", Func + "BtFuncShiLian\nwait 2\nclick 20Middle/Mid_ShiLianUI/Buttons/BattleBt\nwait 3\nclick 20Middle/Mid_ShiLianUI/btnQuit\nwait 1\n"
-				+ "click 30Bg/zhujiemian/Right/003btnZhengZhan\nwait 2\nclick 20Middle/TueiTuUI/Maps/1\nwait 2\nclick 20Middle/TueiTuLevelSelectZy/LevelGroup/1(Clone)/pu/Levels/0/city\n"
+				+ "click 30Bg/zhujiemian/Right/003btnZhengZhan\nwait 2\nclick 20Middle/TueiTuUI/Maps/2\nwait 2\nclick 20Middle/TueiTuLevelSelectZy/LevelGroup/1(Clone)/pu/Levels/0/city\n"
 				+ "wait 2\nclick Top/TueiTuLevelInfoWinT/btnFight\nwait 3\nclick 20Middle/Mid_FuncUI/Panel/Tabel/Page1/BtFuncYouJian\nwait 2\n"
 				+ "click " + YJ + "Table/cbtnZhanbao\nwait 2\ndump " + YJ + "Xiaoxi\nclick " + YJ + "btnShanchu\n" + Tip + "dump " + YJ + "Xiaoxi\n" + View);
 			Assert.Contains("Tips label=\"主题：征战：Hero#0#对巨鹿郊外，胜利\"", screen);

@@ -7,7 +7,7 @@ public class MapAndCommissionTests
 	const string Func = "click 30Bg/zhujiemian/Right/007BtFuncGongNeng\nwait 2\nclick 20Middle/Mid_FuncUI/Panel/Tabel/Page1/";
 	const string Map = "20Middle/Mid_MapUI/";
 	/// <summary>On the map, 洛阳's lord's commission accepted.</summary>
-	const string Accept = Func + "BtFuncMap\nwait 2\nclick " + Map + "Table/Item2\nwait 2\nclick Top/WordMapTip/btnAcceptBt\nwait 2\n";
+	const string Accept = Func + "BtFuncMap\nwait 2\nclick " + Map + "Table/Item3\nwait 2\nclick Top/WordMapTip/btnAcceptBt\nwait 2\n";
 	const string Q = "20Middle/Mid_weiTuoUI/";
 	const string WeiTuo = "click " + Map + "btnQuit\nwait 1\n" + Func + "BtFuncWeiTuo\nwait 3\n";
 	const string Tip = "wait 0.3\ndump Top0/HUDText\nwait 1\n";
@@ -25,9 +25,9 @@ public class MapAndCommissionTests
 		GameServer server = PlayerRun.Server();
 		try
 		{
-			// As after chapter 1 of the campaign cleared through the player (CampaignTests), which opens 洛阳 (city 2): too long to play here too.
+			// As after chapter 1 of the campaign cleared through the player (CampaignTests), which opens 洛阳 (city 3): too long to play here too.
 			Player hero = server.AddAccount("u", "", "Hero#0#@5000").Players[0];
-			hero.OpenCities.AddRange(new uint[] { 1, 2 });
+			hero.OpenCities.AddRange(new uint[] { 2, 3 });
 			foreach (int step in new[] { 101, 102, 103 })
 			{
 				hero.Steps.Add(new EveryStep { step_id = step, score = 3, today_max_count = 3 });
@@ -45,13 +45,16 @@ public class MapAndCommissionTests
 	{
 		Run((server, hero) =>
 		{
-			string screen = Play(server, Func + "BtFuncMap\nwait 2\ndump " + Map + "Table\nclick " + Map + "Table/Item2\nwait 2\ndump Top/WordMapTip\n"
-				+ "click Top/WordMapTip/btnAcceptBt\nwait 2\nclick " + Map + "Table/Item2\nwait 2\ndump Top/WordMapTip/btnAcceptBt\n");
-			Assert.Contains("Table\n  Item1\n  Item2\n--", screen);
+			// 巨鹿 (city 2), where a new player is, first: no move's CD to wait out before 洛阳.
+			string screen = Play(server, Func + "BtFuncMap\nwait 2\ndump " + Map + "Table\nclick " + Map + "Table/Item2\nwait 2\nclick Top/WordMapTip/btnAcceptBt\nwait 2\n"
+				+ "click " + Map + "Table/Item2\nwait 2\ndump Top/WordMapTip\nclick Top/WordMapTip/btnQuit\nwait 1\nclick " + Map + "Table/Item3\nwait 2\ndump Top/WordMapTip\n"
+				+ "click Top/WordMapTip/btnAcceptBt\nwait 2\nclick " + Map + "Table/Item3\nwait 2\ndump Top/WordMapTip/btnAcceptBt\n");
+			Assert.Contains("Table\n  Item2\n  Item3\n--", screen);
+			Assert.Contains("bg sprite=\"btn_dark\"\n    lab label=\"已接受委托\"\n  Labels\n    Use\n      minXing label=\"0\"\n      name label=\"张角\"\n      mapName label=\"黄巾之乱\"", screen);
 			Assert.Contains("minXing label=\"0\"\n      name label=\"董卓\"\n      mapName label=\"董卓的威胁\"", screen);
 			Assert.Contains("bg sprite=\"btn_dark\"\n  lab label=\"已接受委托\"", screen);
-			Assert.Equal(2u, hero.AgreementCity);
-			Assert.Equal(2u, hero.Base.curcity);
+			Assert.Equal(3u, hero.AgreementCity);
+			Assert.Equal(3u, hero.Base.curcity);
 		});
 	}
 
@@ -61,10 +64,10 @@ public class MapAndCommissionTests
 		Run((server, hero) =>
 		{
 			string screen = Play(server, Func + "BtFuncWeiTuo\n" + Tip + Accept
-				+ "click " + Map + "Table/Item1\nwait 2\nclick Top/WordMapTip/btnAcceptBt\n" + Tip);
+				+ "click " + Map + "Table/Item2\nwait 2\nclick Top/WordMapTip/btnAcceptBt\n" + Tip);
 			Assert.Contains("请先打开地图，接受城池委托", screen);
 			Assert.Contains("冷却时间未到", screen);
-			Assert.Equal(2u, hero.Base.curcity);
+			Assert.Equal(3u, hero.Base.curcity);
 		});
 	}
 
@@ -84,7 +87,7 @@ public class MapAndCommissionTests
 			Assert.Contains("goForward\n  Label label=\"领奖\"", screen);
 			Assert.Contains("Number label=\"100\"\n    Label2 label=\"董卓的威胁关卡战斗伤害加成:2%\"\n  count label=\"1/3\"", screen);
 			Assert.Equal(1, hero.WeiTuoCount);
-			Assert.Equal(100, hero.MinXin[2]);
+			Assert.Equal(100, hero.MinXin[3]);
 		});
 	}
 
