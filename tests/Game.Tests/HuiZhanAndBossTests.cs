@@ -31,23 +31,30 @@ public class HuiZhanAndBossTests
 
 	// The fights' views open as the wars are pushed; what is asserted does not wait for them to play.
 	[Fact]
-	public void ASideAndALaneAreJoinedAndTheWarsFightsAreLoggedUntilADefeat()
+	public void ASideAndALaneAreJoinedAndTheWarsFightsAreLoggedUntilADefeatAndRanked()
 	{
-		Run("Hero#0#@6000", (server, hero) =>
+		PlayerRun.Two("Hero#0#@6000", "Guan#0#@6000", (server, hero, guan) =>
 		{
 			string screen = Play(server, JoinRed + "dump " + HZ + "other\n" + Lane1 + "wait 11\ndump " + HZ + "Left/GongGaoGroup\ndump " + HZ + "Right/Use\ndump Top0/TipMsgUI\n"
-				+ "click Top0/TipMsgUI/btnYes0\nclick " + HZ + "Right/Button/btnZhanBao\nwait 2\ndump Top/HuiZhanZhanBao\nclick " + HZ + "Right/Button/btnPaiMin\nwait 2\ndump Top/HuiZhanPaiMinUI\n");
+				+ "click Top0/TipMsgUI/btnYes0\nclick " + HZ + "Right/Button/btnZhanBao\nwait 2\ndump Top/HuiZhanZhanBao\n");
 			Assert.DoesNotContain("BattleReady", screen);
 			Assert.Contains("[FF0000]Hero#0#[-]击败了[008000]张角[-],攻城大业又往前挺进一步!\n[FF0000]Hero#0#[-]击败了[008000]张角[-],攻城大业又往前挺进一步!\n[008000]张角[-]击败了你，前进的脚步停止了下来!", screen);
 			Assert.Contains("JiFen label=\"20\"\n  ShengWan label=\"40\"\n  curLianSheng label=\"0\"\n  ShiSheng label=\"2\"\n  Shen label=\"2\"\n  bai label=\"1\"", screen);
 			Assert.Contains("战败,退出会战.", screen);
 			Assert.Contains("number label=\"3\"\n        DuiShou label=\"张角\"", screen);
-			Assert.Contains("HuiZhanPaiMinUI", screen);
 			Assert.Equal(6040u, hero.Base.exp);
 			Assert.Equal(1200u, hero.Base.gold);
 			Assert.Equal(0u, hero.Arms[0].binglizhi);
 			// Each win took one of the blue camps on lane 1.
 			Assert.Equal(2, server.HuiZhan.yingdis.FindAll(y => y.X > 0 && y.Y == 1 && y.masterid == 1).Count);
+			// A second player's war on the blue side, then the ranks: each camp's three lists and his own place.
+			screen = LoginTests.Play(server, LoginTests.Login("v", "") + JoinRed.Replace("RedGroup/btnAddRed", "BlueGroup/btnAddBlue") + Lane1
+				+ "wait 11\nclick Top0/TipMsgUI/btnYes0\nclick " + HZ + "Right/Button/btnPaiMin\nwait 2\ndump Top/HuiZhanPaiMinUI\nclick Top/HuiZhanPaiMinUI/btnQuit\nwait 1\ndump Top\n").Replace("\r", "");
+			Assert.Contains("WuHu\n    Red\n      UiGrid\n        WuFuItem(Clone)\n          number label=\"1\"\n          name label=\"Hero#0#\"\n          score label=\"20\"\n"
+				+ "    Blue\n      UiGrid\n        WuFuItem(Clone)\n          number label=\"1\"\n          name label=\"Guan#0#\"\n          score label=\"10\"", screen);
+			Assert.Contains("BaLong\n    Red\n      UiGrid\n        BaLongItem(Clone)\n          number label=\"1\"\n          name label=\"Hero#0#\"\n          score label=\"2\"", screen);
+			Assert.Contains("BaiLianItem(Clone)\n          number label=\"1\"\n          name label=\"Guan#0#\"\n          score label=\"1\"\n  MyRank label=\"2\"", screen);
+			Assert.DoesNotContain("HuiZhanPaiMinUI", screen.Substring(screen.LastIndexOf("MyRank")));
 		});
 	}
 
