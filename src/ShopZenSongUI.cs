@@ -151,7 +151,8 @@ public class ShopZenSongUI : BaseView
         }
         else
         {
-            _friendName = NameInput2.FindChild("Label").GetComponent<UILabel>().text;
+            // The caret "|" the label shows while typing is stripped, as in OnSubmit.
+            _friendName = NameInput2.FindChild("Label").GetComponent<UILabel>().text.Replace("|", string.Empty);
         }
             
         

@@ -1,11 +1,14 @@
 // Engine-internal: Object.Instantiate. Clones the whole tree of a GameObject (or of a component's
 // GameObject) into the scene, named "<name>(Clone)". Each component is a new instance whose
 // serialized state is copied as Unity copies it: public fields (and the stand-ins' own fields) of
-// plain value types, strings, engine objects and arrays of them, lists of strings, references into the cloned tree
-// pointing at the clones. Awake and OnEnable then run on the active clone.
+// plain value types, strings, engine objects and arrays of them, lists of strings and of the stand-ins'
+// own serializable classes (NGUI's EventDelegate), references into the cloned tree pointing at the
+// clones. Awake and OnEnable then run on the active clone.
 using System;
+using System.Collections;
 using System.Collections.Generic;
 using System.Reflection;
+using System.Runtime.Serialization;
 
 namespace UnityEngine
 {
@@ -54,11 +57,16 @@ namespace UnityEngine
 			return go;
 		}
 
-		static void CopyFields(Component from, Component to, Dictionary<Object, Object> map)
+		static bool Own(Type t)
+		{
+			return t.Assembly == typeof(Object).Assembly || t.Assembly.GetName().Name == "Plugins";
+		}
+
+		static void CopyFields(object from, object to, Dictionary<Object, Object> map)
 		{
 			for (Type t = from.GetType(); t != null && t != typeof(MonoBehaviour) && t != typeof(Behaviour) && t != typeof(Component); t = t.BaseType)
 			{
-				bool own = t.Assembly == typeof(Object).Assembly || t.Assembly.GetName().Name == "Plugins";
+				bool own = Own(t);
 				foreach (FieldInfo f in t.GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
 				{
 					if (f.IsInitOnly || f.IsNotSerialized || (!f.IsPublic && !own)) continue;
@@ -82,6 +90,17 @@ namespace UnityEngine
 					}
 					else if (ft == typeof(List<string>) && value != null)
 						f.SetValue(to, new List<string>((List<string>)value));
+					else if (value is IList list && ft.IsGenericType && Own(ft.GetGenericArguments()[0]) && ft.GetGenericArguments()[0].IsSerializable)
+					{
+						IList copy = (IList)Activator.CreateInstance(ft);
+						foreach (object item in list)
+						{
+							object element = item == null ? null : FormatterServices.GetUninitializedObject(item.GetType());
+							if (item != null) CopyFields(item, element, map);
+							copy.Add(element);
+						}
+						f.SetValue(to, copy);
+					}
 				}
 			}
 		}

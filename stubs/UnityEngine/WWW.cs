@@ -4,6 +4,7 @@
 // component on its root, or `child/path/Component` on a child); an asset bundle is a placeholder
 // file whose Load gives the same placeholders.
 using System;
+using System.Collections;
 using System.Collections.Generic;
 using System.IO;
 using System.Net;
@@ -165,6 +166,7 @@ namespace UnityEngine
 
 		/// <summary>An inspector value, `field=text` or `field=@child/path` (`@.`: the component's own
 		/// object, `@..`: its parent, `@../x` the parent's child x) for a reference to the component or object there,
+		/// `field=@path:Class.Method` for an event list (UIInput.onSubmit) holding that component's method,
 		/// `field=` for an empty array, `field=A|B` for a list or array of strings;
 		/// `activeSelf=false` for an object that starts hidden.</summary>
 		static void Inspect(Component c, string assignment)
@@ -181,10 +183,18 @@ namespace UnityEngine
 			if (value.StartsWith("@"))
 			{
 				Transform t = c.transform;
-				string at = value.Substring(1);
+				string[] method = value.Substring(1).Split(':');
+				string at = method[0];
 				for (; at == ".." || at.StartsWith("../"); at = at.Length > 2 ? at.Substring(3) : "") t = t.parent;
 				if (at != "." && at != "") t = t.FindChild(at);
-				v = f.FieldType == typeof(GameObject) ? (object)t.gameObject : t.gameObject.GetComponent(f.FieldType);
+				if (method.Length > 1)
+				{
+					string[] name = method[1].Split('.');
+					IList list = (IList)Activator.CreateInstance(f.FieldType);
+					list.Add(Activator.CreateInstance(f.FieldType.GetGenericArguments()[0], t.gameObject.GetComponent(FindType(name[0])), name[1]));
+					v = list;
+				}
+				else v = f.FieldType == typeof(GameObject) ? (object)t.gameObject : t.gameObject.GetComponent(f.FieldType);
 			}
 			else if (f.FieldType == typeof(string[])) v = value.Length == 0 ? new string[0] : value.Split('|');
 			else if (f.FieldType.IsArray) v = Array.CreateInstance(f.FieldType.GetElementType(), 0);

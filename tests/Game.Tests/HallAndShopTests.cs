@@ -61,14 +61,15 @@ public class HallAndShopTests
 		try
 		{
 			server.AddAccount("shop", "", "Hero#0#@5000");
-			// 1000 gold: two 征兵令 at 200 and a 医疗包 at 300 leave 300, too little for a 青铜剑 at 2000.
+			// 1000 gold: two 征兵令 at 200 (the count typed) and a 医疗包 at 300 leave 300, too little for a 青铜剑 at 2000.
 			string screen = LoginTests.Play(server, LoginTests.Login("shop", "") + Shop
-				+ Buy("2_DaoJuItemShop", "click Top/Mid_ShopBuy/RightBt\ndump Top/Mid_ShopBuy/Labels/Label6\n") + FloatText
+				+ Buy("2_DaoJuItemShop", "type Top/Mid_ShopBuy/NumberInput abc\ntype Top/Mid_ShopBuy/NumberInput 2\ndump Top/Mid_ShopBuy/Labels/Label6\n") + FloatText
 				+ Buy("3_DaoJuItemShop", "") + "wait 1\n"
 				+ "click 20Middle/Mid_DaoJuUIT/Buttons/BtnSelect\nwait 2\nclick Top/DaoJuSelectTYPEUI/Type1\nwait 1\ndump " + Goods.TrimEnd('/') + "\n"
 				+ Buy("0_DaoJuItemShop", "") + FloatText
 				+ "dump 30Bg/zhujiemian/Top/GoldGroup\nclick Top/Mid_ShopBuy/btnQuit\nclick 20Middle/Mid_DaoJuUIT/btnQuit\nwait 1\n"
 				+ "click 30Bg/zhujiemian/010BtnBeiBao\nwait 3\ndump 20Middle/Mid_beibao/GoodsItems").Replace("\r", "");
+			Assert.Contains("请输入正确的数量", screen);
 			Assert.Contains("Label6 label=\"400\"", screen);
 			Assert.Contains("购买商品成功", screen);
 			Assert.Contains("0_DaoJuItemShop\n    WaitPic\n    Label label=\"青铜剑\"", screen);

@@ -145,7 +145,8 @@ public class MailAndAllianceTests
 			hero.Base.yuan_bao = 100;
 			const string Hall = LM + "DanTingPanel/";
 			const string Give = "click " + Hall + "Use/btnGongXian\n" + Tip;
-			string screen = Play(server, "u", Alliance + Create("蜀") + "click " + LM + "TongYongPage/Table/btnDanTing\nwait 1\ntype " + Hall + "Use/Input/GoldInputModel 100000\n" + Give
+			string screen = Play(server, "u", Alliance + Create("蜀") + "click " + LM + "TongYongPage/Table/btnDanTing\nwait 1\ntype " + Hall + "Use/Input/GoldInputModel abc\n"
+				+ "type " + Hall + "Use/Input/GoldInputModel 100000\ndump " + Hall + "Use/Result/GoldNum\n" + Give
 				+ "wait 1\ntype " + Hall + "Use/Input/GoldInputModel 5000\ntype " + Hall + "Use/Input/YuanBaoInputModel 100\n" + Give + "dump " + LM + "DanTingPanel\n"
 				+ "type " + Hall + "Use/Input/GongKaoInputModel 明日攻城\nclick " + Hall + "btnModiGongGao\n" + Tip
 				+ "click " + LM + "TongYongPage/Table/btnChengWord\nwait 1\nclick " + LM + "Word/Buttons/btnModityXuanYan\nwait 2\n"
@@ -153,6 +154,8 @@ public class MailAndAllianceTests
 				+ "click " + LM + "TongYongPage/Table/btnMiSe\nwait 1\nclick " + LM + "MiJiPanel/CeGroup/MIT1\nclick " + LM + "MiJiPanel/btnUse\nwait 6\ndump " + LM + "MiJiPanel\n"
 				+ "click " + LM + "MiJiPanel/btnRefresh\nwait 1\nclick Top0/TipMsgUI/btnYes0\n" + Tip
 				+ Members + "click " + LM + "ChengYuanPanel/Buttons/LiangDongTai\nwait 2\ndump 20Middle/LianMengDongTaiP\ndump 30Bg/zhujiemian/Top\n");
+			Assert.Contains("请输入正确的金币数", screen);
+			Assert.Contains("GoldNum label=\"1000\"", screen);
 			Assert.Contains("联盟捐献成功", screen);
 			Assert.Contains("今日金币捐献已达上限", screen);
 			Assert.Contains("TodyNumber label=\"100100\"\n      Level label=\"2\"", screen);

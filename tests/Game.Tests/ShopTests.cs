@@ -56,12 +56,15 @@ public class ShopTests
 			string screen = LoginTests.Play(server, LoginTests.Login("giver", "") + Open + Three("Panel1/Tabel/0/0_GoodsItemShop")
 				+ "click " + Buy + "Buttons/BtZenSong\nwait 2\nclick Top0/Mid_ShopZenSongUI/BtZenSong\n" + FloatText
 				+ "click Top0/Mid_ShopZenSongUI/BtFriend\ndump Top0/Mid_ShopZenSongUI/Panel\n"
-				+ "click Top0/Mid_ShopZenSongUI/Panel/table/FriendItemMM(Clone)\nclick Top0/Mid_ShopZenSongUI/BtZenSong\n" + FloatText).Replace("\r", "");
+				+ "click Top0/Mid_ShopZenSongUI/Panel/table/FriendItemMM(Clone)\nclick Top0/Mid_ShopZenSongUI/BtZenSong\n" + FloatText
+				+ "click " + Buy + "Buttons/BtZenSong\nwait 2\ntype Top0/Mid_ShopZenSongUI/NumberInput 2\ntype Top0/Mid_ShopZenSongUI/NameInput2 Zhang\n"
+				+ "dump Top0/Mid_ShopZenSongUI/Labels\nclick Top0/Mid_ShopZenSongUI/BtZenSong\n" + FloatText).Replace("\r", "");
 			Assert.Contains("输入格式出错", screen);
 			Assert.Contains("Label label=\"Zhang\"", screen);
 			Assert.Contains("赠送好友成功", screen);
-			Assert.Equal(70u, hero.Base.yuan_bao);
-			Assert.Equal(3u, pal.Items.Find(i => i.@base.goods_id == 79).@base.number);
+			Assert.Contains("Label6 label=\"20\"", screen);
+			Assert.Equal(50u, hero.Base.yuan_bao);
+			Assert.Equal(5u, pal.Items.Find(i => i.@base.goods_id == 79).@base.number);
 		}
 		finally
 		{
