@@ -305,8 +305,8 @@ public class PageHepler:BaseHelper {
 			//把待加载的页面放到队列里从内到外一格格加载
 			foreach(int i in pages)
 			{
-				// Indices past allPages have no panel yet and are skipped.
-				if(i < allPages.Count)
+				// Indices outside allPages (past it, or -1 for an empty list) have no panel and are skipped.
+				if(i >= 0 && i < allPages.Count)
 				{
 					PageView page = allPages[i];
 					loadPage.Add(page);

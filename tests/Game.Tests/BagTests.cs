@@ -68,15 +68,16 @@ public class BagTests
 				+ "dump Top/DelDaoJuUI\nclick Top/DelDaoJuUI/BtnCommit\n" + Float + "wait 2\ndump 20Middle/Mid_beibao/GoodsItems\n"
 				+ "click 20Middle/Mid_beibao/btnDaoju\nwait 1\n" + Item(0) + "click Top/Mid_daojuSM/btnDel\nwait 2\n"
 				+ "click Top/DelDaoJuUI/CountGroup/BtnAdd\ndump Top/DelDaoJuUI\nclick Top/DelDaoJuUI/BtnCommit\n" + Float + "wait 2\n"
-				+ "dump 20Middle/Mid_beibao/GoodsItems\ndump 30Bg/zhujiemian/Top/GoldGroup\n").Replace("\r", "");
+				+ "dump 20Middle/Mid_beibao/GoodsItems\nclick 20Middle/Mid_beibao/btnZhuangBei\nwait 1\n" + Item(0) + "click Top/Mid_daojuSM/btnDel\nwait 2\n"
+				+ "click Top/DelDaoJuUI/BtnCommit\nwait 2\ndump 20Middle/Mid_beibao/GoodsItems\ndump 30Bg/zhujiemian/Top/GoldGroup\n").Replace("\r", "");
 			Assert.Contains("Money label=\"1000\"\n  TipsLab label=\"是否出售该装备,装备出售只返回半价?\"", screen);
 			Assert.Contains("出售成功", screen);
 			Assert.Contains("0_GoodsItem\n        WaitPic\n        Label label=\"皮甲\"", screen);
 			Assert.Contains("Label label=\"2\"\n    BtnAdd\n  TipsLab label=\"是否丢弃该道具?\"", screen);
 			Assert.Contains("丢弃成功", screen);
 			Assert.Contains("GoodsItems\n  Grid\n--", screen);
-			Assert.Contains("Number label=\"[fffec7]2000[-]\"", screen);
-			Assert.Equal(1002u, Assert.Single(hero.Items).@base.goods_id);
+			Assert.Contains("GoodsItems\n  Grid\n--\nGoldGroup\n  Number label=\"[fffec7]3000[-]\"", screen);
+			Assert.Empty(hero.Items);
 		}
 		finally
 		{
