@@ -22,7 +22,10 @@ public class ChatUI : BaseView
 
     private uint to_playerid = 0;
 
-    private string to_playername = string.Empty;
+    /// <summary>
+    /// The receiver of a private line, kept in ChatSE, which shows the sender's own line with it.
+    /// </summary>
+    private string to_playername { get { return ChatSE.me.to_playername; } set { ChatSE.me.to_playername = value; } }
 
     private CHAT_MSG_TYPE msgType = CHAT_MSG_TYPE.E_BATTLE_TALK;
 
