@@ -47,14 +47,14 @@ public class ChatAndFriendTests
 				Open + Say("有人一起打黄巾吗") + "wait 14\nclick " + Chat + "btnQuit\nwait 1\nclick 30Bg/Systip/grid/0hao/bg\nwait 3\n"
 				+ "click Top/Mid_FriendReqUI/AgreeBt\nwait 1\nclick Top/Mid_FriendReqUI/btnQuit\nclick " + Friends + "btnQuit\nwait 1\n"
 				+ "click 30Bg/zhujiemian/btnXiaoxi\nwait 15\ndump " + Chat + "Panel\ndump 30Bg/TopChatAccept\n",
-				Open.Replace("WordBt", "WordBt\nwait 1") + Say("shit happens") + "click " + Chat + "Buttons/AllBt\n" + Say("我去") + "wait 1\n"
+				Open.Replace("WordBt", "WordBt\nwait 1") + Say("你这个傻瓜") + "click " + Chat + "Buttons/AllBt\n" + Say("我去") + "wait 1\n"
 				+ "click " + Chat + "Buttons/FindBt\nwait 2\nclick " + Find + "Panel/Table/Guan/btnAddFriend\nwait 0.3\ndump Top0/HUDText\n"
 				+ "click " + Find + "btnQuit\nwait 16\nclick " + Chat + "Buttons/FindBt\nwait 2\nclick " + Find + "Buttons/MyFriendBt\nwait 1\n"
 				+ "click " + Find + "Panel/Table/ChatUserItem(Clone)/btnSiLiao\nwait 1\n" + Say("晚上见") + "wait 2\ndump " + Chat + "Panel\ndump 30Bg/TopChatAccept\n");
 			Assert.Contains("申请Guan成功,等待对方同意", screens[0]);
 			Assert.Contains("TextList label=\"[FF2FFF]【私聊】[-][73F073]Liu对Guan: [73F073]晚上见[-]", screens[0]);
 			Assert.Contains("我去[-]\n[FF2FFF]【私聊】[-][73F073]Liu对Guan: [73F073]晚上见[-]\"", screens[0]);
-			string lines = "[FF2F2F]【世界】[-][73F073]Guan: [-][73F073]有人一起打黄巾吗[-]\n[FF2F2F]【世界】[-][0080ff]Liu: [-][73F073]* happens[-]\n"
+			string lines = "[FF2F2F]【世界】[-][73F073]Guan: [-][73F073]有人一起打黄巾吗[-]\n[FF2F2F]【世界】[-][0080ff]Liu: [-][73F073]你这个*[-]\n"
 				+ "[FF2F2F]【世界】[-][0080ff]Liu: [-][73F073]我去[-]\n[FF2FFF]【私聊】[-][0080ff]Liu[-]对[0080ff]Guan: [-][73F073]晚上见[-]\"";
 			Assert.Contains("TextList label=\"" + lines, screens[1]);
 			Assert.Contains("Text List label=\"" + lines, screens[1]);

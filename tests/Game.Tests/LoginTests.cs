@@ -24,10 +24,12 @@ public class LoginTests
 		try
 		{
 			string screen = Play(server, Login("newcomer", "")
-				+ "type Top0/CreatePlayerName/PlayerName/InputPlayerName GuanYu\nclick Top0/CreatePlayerName/btnRight\n"
+				+ "type Top0/CreatePlayerName/PlayerName/InputPlayerName 管理员\nclick Top0/CreatePlayerName/btn_Commit\nwait 0.3\ndump Top0/HUDText\n"
+				+ "type Top0/CreatePlayerName/PlayerName/InputPlayerName SunFuRen\nclick Top0/CreatePlayerName/btnRight\n"
 				+ "click Top0/CreatePlayerName/btn_Commit\nwait 2\n"
 				+ "click Top0/CreatePlayerName/LabTips/Btn\nwait 2\nclick Top0/CreatePlayerName/LabTips/Btn\nwait 3\n" + Profile);
-			Assert.Contains("PlyaerNameLab label=\"GuanYu\"", screen);
+			Assert.Contains("用户名中含有非法关键字", screen);
+			Assert.Contains("PlyaerNameLab label=\"SunFuRen\"", screen);
 			Assert.Equal(12u, server.FindAccount("newcomer").Players[0].Base.head_pic_id);
 		}
 		finally

@@ -17,7 +17,7 @@ public class TableTests
 		text = Regex.Replace(text, @"(?s)<!--.*?-->", string.Empty);
 		DirtywordConfig config = new DirtywordConfig();
 		config.LoadXml(new List<string> { text });
-		Assert.Equal(new[] { "fuck", "shit", "GM" }, config.dirtywordList);
+		Assert.Equal(new[] { "傻瓜", "混蛋", "管理员" }, config.dirtywordList);
 	}
 
 	static Stream Write<T>(T table)
