@@ -205,7 +205,7 @@ public class ChatUI : BaseView
                                         toplayer = Serializer.Deserialize<MsgNodePlayerIDName>(toplayerms);
                                     }
                                     // When the sender is the local player, the tab is picked from
-                                    // this view's own state (to_playername and the message type),
+                                    // the receiver kept in ChatSE (to_playername) and the message type,
                                     // not from the receiver node, so a private reply is labelled
                                     // with the name currently selected for whispering.
                                     if (pidn.id == PlayerSE.me.PlayerID)
