@@ -22,7 +22,10 @@ public class ChatUI : BaseView
 
     private uint to_playerid = 0;
 
-    private string to_playername = string.Empty;
+    /// <summary>
+    /// The receiver of a private line, kept in ChatSE, which shows the sender's own line with it.
+    /// </summary>
+    private string to_playername { get { return ChatSE.me.to_playername; } set { ChatSE.me.to_playername = value; } }
 
     private CHAT_MSG_TYPE msgType = CHAT_MSG_TYPE.E_BATTLE_TALK;
 
@@ -202,7 +205,7 @@ public class ChatUI : BaseView
                                         toplayer = Serializer.Deserialize<MsgNodePlayerIDName>(toplayerms);
                                     }
                                     // When the sender is the local player, the tab is picked from
-                                    // this view's own state (to_playername and the message type),
+                                    // the receiver kept in ChatSE (to_playername) and the message type,
                                     // not from the receiver node, so a private reply is labelled
                                     // with the name currently selected for whispering.
                                     if (pidn.id == PlayerSE.me.PlayerID)
