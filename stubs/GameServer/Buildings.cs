@@ -109,7 +109,8 @@ namespace GameServerStandIn
 				Wire.Frame(ProtocType.AddBuilding, new AddBuilding { bd = building }), ack);
 		}
 
-		/// <summary>Pays the next level's gold, raises the level and puts the building in the CD queue (2 places, 3 from VIP 3, 4 from VIP 5).</summary>
+		/// <summary>Pays the next level's gold, raises the level and puts the building in the CD queue (2 places, 3 from VIP 3, 4 from VIP 5);
+		/// the main hall's level sets the levy's gold.</summary>
 		static byte[] LevelUpBuilding(LvlupBuildingReq req, Player player)
 		{
 			CBuildingPro building = player.Buildings.Find(b => b.bd_pos == req.building_pos && b.bd_kind == req.building_kind);
@@ -140,7 +141,7 @@ namespace GameServerStandIn
 			cds.Add(new BuildingCDItem { building_kind = (uint)building.bd_kind, building_level = building.bd_level, building_pos = building.bd_pos,
 				remaining_time = seconds, total_time = seconds });
 			return Join(Wire.Frame(ProtocType.UpdateGold, new UpdateGold { gold = player.Base.gold }), Wire.Frame(ProtocType.LvlupBuildingAck, ack),
-				BuildingCdQueue(player));
+				BuildingCdQueue(player), building.bd_pos == 1 ? Wire.Frame(ProtocType.UpdateZhenShouInfo, player.LevyInfo()) : new byte[0]);
 		}
 
 		/// <summary>Pays the kind's unbuildcost and gives the plot back as it was before the building.</summary>

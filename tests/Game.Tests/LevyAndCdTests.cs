@@ -19,26 +19,32 @@ public class LevyAndCdTests
 	}
 
 	[Fact]
-	public void ALevyAddsGoldAndStartsItsCdDuringWhichTheLevyButtonIsOff()
+	public void ALevyAddsGoldByTheMainHallsLevelAndStartsItsCdDuringWhichTheLevyButtonIsOff()
 	{
 		GameServer server = PlayerRun.Server();
 		try
 		{
 			Player hero = Hero(server);
-			string screen = Play(server, OpenLevy + "dump 20Middle/Mid_ZhenShou\nclick 20Middle/Mid_ZhenShou/Buttons/BtZhenShou\nwait 0.5\n"
+			hero.Base.gold = 9000;
+			string screen = Play(server, OpenLevy + "dump 20Middle/Mid_ZhenShou\nclick 20Middle/Mid_ZhenShou/btnQuit\nwait 1\n"
+				+ "click LingDiLayer/lingdi/Bg_lingdi/Building/Pos1/b1\nwait 2\nclick 20Middle/Mid_JiangZhu/Buttons/BtUpgrade\nwait 1\n"
+				+ "click 20Middle/Mid_JiangZhu/Buttons/BtFuncZhenSou\nwait 2\n"
+				+ "dump 20Middle/Mid_ZhenShou\nclick 20Middle/Mid_ZhenShou/Buttons/BtZhenShou\nwait 0.5\n"
 				+ "dump Top0/HUDText\nwait 1\ndump 20Middle/Mid_ZhenShou\ndump 30Bg/zhujiemian/Top/GoldGroup\n"
 				+ "click 20Middle/Mid_ZhenShou/Buttons/BtZhenShou\nclick 20Middle/Mid_ZhenShou/Buttons/BtQianZhen\n");
+			// 200 gold a level of the main hall: 400 once it is upgraded (8000 gold) to level 2.
 			Assert.Contains("ZhenShouItem1\n    Number label=\"200\"", screen);
+			Assert.Contains("ZhenShouItem1\n    Number label=\"400\"", screen);
 			Assert.Contains("number0 label=\"10\"", screen);
 			Assert.Contains("征收成功", screen);
 			Assert.Contains("number0 label=\"9\"", screen);
 			Assert.Matches("ZhenShouItem2\n    Time label=\"00:09:5\\d\"", screen);
-			Assert.Contains("Number label=\"[fffec7]1200[-]\"", screen);
+			Assert.Contains("Number label=\"[fffec7]1400[-]\"", screen);
 			// During the CD the levy button is off; without VIP the forced levy's is off too.
 			Assert.Contains("not touchable 20Middle/Mid_ZhenShou/Buttons/BtZhenShou", screen);
 			Assert.Contains("not touchable 20Middle/Mid_ZhenShou/Buttons/BtQianZhen", screen);
 			Assert.Equal(1, hero.LevyTimes);
-			Assert.Equal(1200u, hero.Base.gold);
+			Assert.Equal(1400u, hero.Base.gold);
 		}
 		finally
 		{
