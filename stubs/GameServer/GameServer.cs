@@ -164,7 +164,7 @@ namespace GameServerStandIn
 		}
 
 		/// <summary>Creates an account, with these players if any (e.g. an account with two players);
-		/// "NAME@EXP" gives the player that exp (声望), which opens the features gated by it;
+		/// "NAME@EXP" gives the player that exp (声望), which opens the features gated by it, and the title it reaches;
 		/// "NAME@EXP@GOLD" that gold too.</summary>
 		public Account AddAccount(string name, string password, params string[] players)
 		{
@@ -177,6 +177,7 @@ namespace GameServerStandIn
 					string[] nameAndExp = player.Split('@');
 					Player p = NewPlayer(NewId(), nameAndExp[0], 1);
 					p.Base.exp = nameAndExp.Length > 1 ? uint.Parse(nameAndExp[1]) : 0;
+					p.Base.title_id = (uint)GameServerStandIn.GatePort.TitleOf(p.Base.exp);
 					p.Base.gold = nameAndExp.Length > 2 ? uint.Parse(nameAndExp[2]) : p.Base.gold;
 					account.Players.Add(p);
 				}

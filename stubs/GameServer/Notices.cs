@@ -12,7 +12,7 @@ namespace GameServerStandIn
 		/// <summary>The titles (爵位) and the exp each needs.</summary>
 		static readonly List<protoc.tableconfig.PlayerLevelRecord> Titles = Table<protoc.tableconfig.SPlayerLevelList>("SPlayerLevelList").record;
 
-		static int TitleOf(uint exp)
+		internal static int TitleOf(uint exp)
 		{
 			return Titles.Where(t => t.exp <= exp).Max(t => t.id);
 		}

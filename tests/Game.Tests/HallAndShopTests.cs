@@ -38,7 +38,8 @@ public class HallAndShopTests
 				+ "click 20Middle/GuanZhiUI/Panel2/Tabel/Zhi5\nclick " + Offices + "W0\nwait 2\ndump Top/GuanZhiWJInfoUI");
 			Assert.Contains("武将功勋不足", screen);
 			Assert.Contains("保存成功", screen);
-			Assert.Contains("20 label=\"2/80\"", screen);
+			// Exp 5000 reaches 乡侯 (title 3): (11 - 3) × 8 offices.
+			Assert.Contains("Labels\n  da label=\"乡侯\"\n  20 label=\"2/64\"", screen.Replace("\r", ""));
 			Assert.Contains("Label1 label=\"主簿\"", screen);
 			Assert.Contains("Label2 label=\"关羽\"", screen);
 			Assert.Equal(new uint[] { 2, 1 }, server.FindAccount("hall").Players[0].Arms.ConvertAll(a => a.official_id).ToArray());

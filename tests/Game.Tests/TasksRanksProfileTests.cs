@@ -97,12 +97,17 @@ public class TasksRanksProfileTests
 				+ "click 20Middle/PaiHangBangUI/BestGroup/Frist/WaitPic\nwait 2\ndump Top/WjInfoUI/CardZMUI\n");
 			Assert.Contains("PlayerName label=\"[fffce7]Cao#0#[-]\"\n      ID label=\"", screen);
 			Assert.Contains("RankName label=\"[fffce7]榜眼[-]\"\n      Exp label=\"[fffce7]5000[-]\"", screen);
+			// Each title (爵位) is the one the exp reaches: 县侯 from 6000, 乡侯 from 2000, 白身 below 500.
+			Assert.Contains("Exp label=\"[fffce7]8000[-]\"\n      ArmName label=\"[fffce7]县侯[-]\"", screen);
+			Assert.Contains("Exp label=\"[fffce7]5000[-]\"\n      ArmName label=\"[fffce7]乡侯[-]\"", screen);
+			Assert.Contains("Paiming label=\"5\"\n              juewei label=\"白身\"", screen);
 			Assert.Contains("MyRank label=\"当前排名: 2\"", screen);
 			Assert.Contains("palyername label=\"Sun#0#\"", screen);
 			Assert.Contains("Paiming label=\"5\"", screen);
 			// Row 4 is Sun's profile, with the lineup's power.
 			Assert.Contains("PlyaerNameLab label=\"Sun#0#\"", screen);
 			Assert.Contains("Shengwang label=\"2000\"", screen);
+			Assert.Contains("Guanzhi label=\"乡侯\"", screen);
 			Assert.Contains("TotalZhanli label=\"10\"", screen);
 			// By power (formation 1's generals) and by general.
 			Assert.Matches("PlayerName label=\"\\[fffce7\\]Dong#0#\\[-\\]\"\n  ID label=\"\\d+\"\n  RankName label=\"\\[fffce7\\]状元\\[-\\]\"\n  Exp label=\"\\[fffce7\\]310\\[-\\]\"", screen);
