@@ -49,6 +49,8 @@ namespace GameServerStandIn
 		/// <summary>The secret orders held (sign 1 once used) and how many were used today.</summary>
 		public readonly List<MiCheData> SecretOrders = new List<MiCheData>();
 		public uint OrdersUsed;
+		/// <summary>When the player last left the game (its gate connection closed), in Unix seconds.</summary>
+		public long LastLogout;
 	}
 
 	sealed partial class GatePort
@@ -103,7 +105,11 @@ namespace GameServerStandIn
 					ShowLianMengMemberRck members = new ShowLianMengMemberRck();
 					if (a != null)
 					{
-						a.Members.ForEach(m => m.shengwang = server.FindPlayer(m.id).Base.exp);
+						a.Members.ForEach(m =>
+						{
+							m.shengwang = server.FindPlayer(m.id).Base.exp;
+							m.lastlogouttime = (ulong)server.FindPlayer(m.id).LastLogout;
+						});
 						members.data.AddRange(a.Members);
 					}
 					return Wire.Frame(ProtocType.ShowLianMengMemberRck, members);

@@ -68,6 +68,7 @@ namespace GameServerStandIn
 					if (Player != null && Player.Gate == this)
 					{
 						Player.Gate = null;
+						Player.LastLogout = Player.UnixNow();
 					}
 				}
 			}

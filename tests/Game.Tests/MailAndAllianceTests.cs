@@ -102,6 +102,8 @@ public class MailAndAllianceTests
 		{
 			hero.Base.gold = bob.Base.gold = 250000;
 			string created = Play(server, "b", Alliance + Create("魏") + "dump " + LM + "TongYongPage\ndump 30Bg/zhujiemian/Top/GoldGroup\n");
+			// Bob has just left the game: the member list shows that as his last time online.
+			string left = "(" + DateTime.Now.AddSeconds(-5).ToString("M.d HH:mm") + "|" + DateTime.Now.AddSeconds(5).ToString("M.d HH:mm") + ")";
 			Task<string> bobSees = Task.Run(() => Play(server, "b", "wait 13\n" + Alliance + Members + "click " + LM + "ChengYuanPanel/Buttons/LiangShengPi\nwait 2\n"
 				+ "dump Top/LianMengShengQinP\nclick Top/LianMengShengQinP/BtnPiZhuen\n" + Tip + "click Top/LianMengShengQinP/btnQuit\nwait 1\n"
 				+ "click " + LM + "ChengYuanPanel/Panel/Table/LiangMengChenYuanItemP(Clone)8\nclick " + LM + "ChengYuanPanel/Buttons/BtnRenZhi\nwait 2\n"
@@ -125,6 +127,7 @@ public class MailAndAllianceTests
 			Assert.Contains("TitleLabel label=\"魏\"", screen);
 			Assert.Contains("操作联盟成员成功", bobScreen);
 			Assert.Contains("name label=\"Hero#0#\"\n        ZhiWe label=\"副盟主\"", bobScreen);
+			Assert.Matches("name label=\"Bob#0#\"(\n.*){4}\n        onLineTime label=\"" + left + "\"", bobScreen);
 			Assert.Contains("MengZhu label=\"Bob#0#\"\n  FuMengZhu label=\"Hero#0#\"", bobScreen);
 			// Hero was told of his post: as a deputy he sees the applications' button.
 			Assert.Contains("Buttons\n  LiangShengPi", screen);
