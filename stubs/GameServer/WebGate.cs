@@ -136,7 +136,7 @@ namespace GameServerStandIn
 		string CreateUser(string name, string password, string second, string phone)
 		{
 			string error = null;
-			if (!Regex.IsMatch(name, "^[A-Za-z0-9_]+$"))
+			if (!Regex.IsMatch(name, "^[A-Za-z0-9]+$"))
 			{
 				error = "账号只能包含英文或数字";
 			}

@@ -66,10 +66,14 @@ public class StartTests
 		GameServer server = PlayerRun.Server();
 		try
 		{
-			string screen = WebPlay(server, Register("zhao", "pw123") + "dump " + Web + "MainUserInfo\nclick " + Form + "btnLogin\nwait 4\n"
+			// A name with '_' is refused, as the login page would refuse it.
+			string screen = WebPlay(server, Register("zhao_1", "pw123") + "type " + Page + "AccountInfo/Input zhao\nclick " + Page + "btnReg\n" + Watch
+				+ "dump " + Web + "MainUserInfo\nclick " + Form + "btnLogin\nwait 4\n"
 				+ "type Top0/CreatePlayerName/PlayerName/InputPlayerName ZhaoYun\nclick Top0/CreatePlayerName/btn_Commit\nwait 2\n"
 				+ "click Top0/CreatePlayerName/LabTips/Btn\nwait 2\nclick Top0/CreatePlayerName/LabTips/Btn\nwait 3\n"
 				+ "click 30Bg/zhujiemian/Top/Touxiang\nwait 2\ndump 20Middle/PlayerInfoUI/HeadImg\n");
+			Assert.Contains("label=\"账号只能包含英文或数字\"", screen);
+			Assert.Null(server.FindAccount("zhao_1"));
 			Assert.Contains("label=\"注册成功\"", screen);
 			Assert.Contains("InputName input=\"zhao\"", screen);
 			Assert.Contains("PlyaerNameLab label=\"ZhaoYun\"", screen);
