@@ -40,6 +40,8 @@ namespace GameServerStandIn
 					lock (server.Sync)
 					{
 						uint? exp = Player == null ? (uint?)null : Player.Base.exp;
+						// A course whose time is over ends before any frame of the player is handled, the heartbeat's too (Training.cs).
+						byte[] ended = Player == null ? new byte[0] : Ended(Player);
 						if (pid == ProtocType.PythonMessage)
 						{
 							PythonMessage py = Wire.Read<PythonMessage>(body);
@@ -53,7 +55,7 @@ namespace GameServerStandIn
 							reply = Game(pid, body);
 						}
 						// What the request did may have moved an advancement task (Tasks.cs) or an achievement (Achievements.cs) on, or raised the title (Notices.cs).
-						reply = reply == null || Player == null ? reply : Join(reply, TaskUpdates(Player), AchievementUpdates(Player), TitleUp(Player, exp));
+						reply = Player == null ? reply : Join(ended, reply ?? new byte[0], TaskUpdates(Player), AchievementUpdates(Player), TitleUp(Player, exp));
 						if (reply != null)
 						{
 							s.Write(reply, 0, reply.Length);
@@ -187,9 +189,10 @@ namespace GameServerStandIn
 			return Join(ack, Pushes(player));
 		}
 
-		/// <summary>The player's state in the order the client needs it (the tasks and achievements brought up to date first); AvailableSpaceListAck opens the city.</summary>
+		/// <summary>The player's state in the order the client needs it (the courses ended while away, the tasks and achievements brought up to date first); AvailableSpaceListAck opens the city.</summary>
 		byte[] Pushes(Player p)
 		{
+			byte[] ended = Ended(p);
 			TaskUpdates(p);
 			AchievementUpdates(p);
 			BuildingData buildings = new BuildingData();
@@ -213,6 +216,7 @@ namespace GameServerStandIn
 				Wire.Frame(ProtocType.PlayerBaseData, p.Base),
 				Wire.Frame(ProtocType.BuildingData, buildings),
 				Wire.Frame(ProtocType.ArmList, arms),
+				ended,
 				Wire.Frame(ProtocType.PlayerPackage, package) };
 			foreach (GetCurBianDuiAck formation in p.Formations)
 			{

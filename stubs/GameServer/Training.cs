@@ -14,7 +14,7 @@ namespace GameServerStandIn
 {
 	/// <summary>A general training or healing in a building until End; its buffer (id: the LEARN_KIND
 	/// trained, or 6 for healing; res2: the building's plot) is what the client counts down.</summary>
-	sealed class Course
+	public sealed class Course
 	{
 		public const uint Healing = 6;
 		public ArmRecord Arm;
@@ -26,7 +26,7 @@ namespace GameServerStandIn
 
 	sealed partial class Player
 	{
-		internal readonly List<Course> Courses = new List<Course>();
+		public readonly List<Course> Courses = new List<Course>();
 	}
 
 	sealed partial class GatePort
@@ -43,17 +43,17 @@ namespace GameServerStandIn
 			switch (pid)
 			{
 				case ProtocType.LearnReq:
-					return Join(Ended(player), Learn(Wire.Read<LearnReq>(body), player));
+					return Learn(Wire.Read<LearnReq>(body), player);
 				case ProtocType.StopLearnReq:
-					return Join(Ended(player), StopCourse(player, Wire.Read<StopLearnReq>(body).arm_id, false));
+					return StopCourse(player, Wire.Read<StopLearnReq>(body).arm_id, false);
 				case ProtocType.UseYuanBaoClearLearngCD:
 					UseYuanBaoClearLearngCD learn = Wire.Read<UseYuanBaoClearLearngCD>(body);
 					learn.error_no = (int)Clear(player, learn.arm_id, false, (uint)learn.cost);
 					return Join(Ended(player), YuanBao(player), Wire.Frame(ProtocType.UseYuanBaoClearLearngCD, learn));
 				case ProtocType.TreatArmReq:
-					return Join(Ended(player), Treat(Wire.Read<TreatArmReq>(body), player));
+					return Treat(Wire.Read<TreatArmReq>(body), player);
 				case ProtocType.StopTreatArmReq:
-					return Join(Ended(player), StopCourse(player, Wire.Read<StopTreatArmReq>(body).arm_id, true));
+					return StopCourse(player, Wire.Read<StopTreatArmReq>(body).arm_id, true);
 				case ProtocType.UseYuanBaoClearTreatCD:
 					UseYuanBaoClearTreatCD treat = Wire.Read<UseYuanBaoClearTreatCD>(body);
 					treat.error_no = (int)Clear(player, treat.arm_id, true, (uint)treat.cost);

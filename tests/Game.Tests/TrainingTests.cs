@@ -56,6 +56,34 @@ public class TrainingTests
 	}
 
 	[Fact]
+	public void ATrainingWhoseTimeIsOverRaisesTheGeneralWhileThePlayerWaits()
+	{
+		GameServer server = PlayerRun.Server();
+		try
+		{
+			Player hero = server.AddAccount("trainer", "", "Hero#0#@5000").Players[0];
+			System.Threading.Tasks.Task<string> play = System.Threading.Tasks.Task.Run(() => LoginTests.Play(server,
+				LoginTests.Login("trainer", "") + Hall + Pick(0) + Train + Look + "wait 12\n" + Look));
+			Assert.True(server.WaitReceived("LearnReq", 40000));
+			// The course's five minutes are over; the next heartbeat (every 10 seconds) ends it.
+			hero.Courses[0].End = System.DateTime.Now;
+			string[] looks = ("\n" + play.Result.Replace("\r", "")).Split(new[] { "\nInfoGroup\n" }, System.StringSplitOptions.None);
+			Assert.Equal(3, looks.Length);
+			Assert.Contains("Level label=\"Lv0 -> Lv1\"", looks[1]);
+			Assert.Contains("Label label=\"停止修炼\"", looks[1]);
+			Assert.Contains("Level label=\"Lv1 -> Lv2\"", looks[2]);
+			Assert.Contains("TiSheng label=\"3 -> 6\"", looks[2]);
+			Assert.Contains("Label label=\"开始修炼\"", looks[2]);
+			Assert.Contains("Number label=\"[fffec7]500[-]\"", looks[2]);
+			Assert.Equal(1u, hero.Arms[0].wu_level);
+		}
+		finally
+		{
+			server.Stop();
+		}
+	}
+
+	[Fact]
 	public void ClearingTheTrainingCdWithYuanBaoRaisesTheGeneralsWu()
 	{
 		GameServer server = PlayerRun.Server();
