@@ -138,7 +138,7 @@ namespace GameServerStandIn
 			Report(p, log);
 			int score = Score(log);
 			DareAwardResultNtf result = new DareAwardResultNtf { score = score, is_new_score = score > step.score };
-			List<byte[]> frames = new List<byte[]> { Wire.Frame(ProtocType.DareAck, new DareAck()), Wire.Frame(ProtocType.ReoprtWarLog, log) };
+			List<byte[]> frames = new List<byte[]> { Wire.Frame(ProtocType.DareAck, new DareAck()), Wire.Frame(ProtocType.ReoprtWarLog, log), HurtUpdates(p) };
 			if (score > 0)
 			{
 				step.score = Math.Max(step.score, score);
@@ -195,6 +195,12 @@ namespace GameServerStandIn
 		{
 			GetCurBianDuiAck formation = p.Formations.Find(f => f.index == index);
 			return formation.arm.Select(a => p.Arms.Find(r => r.qwid == a.arm_id)).Where(a => a != null).ToList();
+		}
+
+		/// <summary>The hurt generals of the campaign formation (its wars keep the troops lost), each as UpdateArm.</summary>
+		static byte[] HurtUpdates(Player p)
+		{
+			return Join(FormationArms(p).Where(a => a.is_in_hurt != 0).Select(a => Wire.Frame(ProtocType.UpdateArm, new UpdateArm { arm = a })).ToArray());
 		}
 
 		/// <summary>Stars: 1 for a win, 1 more for keeping half the troops, 1 more for losing none; 0 for a defeat.</summary>
@@ -277,7 +283,8 @@ namespace GameServerStandIn
 		/// A war: turn by turn each living general hits the first living one of the other side,
 		/// ours first; a general's first hit is its first attacking skill (an enemy's from its
 		/// card), for half as much again. The war ends when a side has none left, or after 10 turns
-		/// (a draw counts for the enemy). With apply, our generals keep the troops they lost.
+		/// (a draw counts for the enemy). With apply, our generals keep the troops they lost, and one
+		/// left without any is hurt (healed in the 医馆 or with a 医疗包).
 		/// </summary>
 		static ReoprtWarLog War(Side our, Side enemy, E_WAR_TYPE kind, bool apply)
 		{
@@ -323,6 +330,7 @@ namespace GameServerStandIn
 				for (int i = 0; i < our.Arms.Count; i++)
 				{
 					our.Arms[i].binglizhi = (uint)Math.Max(0, hp[log.our.arm_queue[i].obj_id]);
+					our.Arms[i].is_in_hurt = our.Arms[i].binglizhi == 0 ? 1 : our.Arms[i].is_in_hurt;
 				}
 			}
 			return log;

@@ -233,6 +233,7 @@ namespace GameServerStandIn
 					activetime = DateTimeOffset.Now.ToUnixTimeSeconds(), score = points, addexp = won ? 20 : 0, addgold = won ? 100 : 0 };
 				p.HuiZhanLogs.Insert(0, jq);
 				frames.Add(Wire.Frame(ProtocType.ReoprtWarLog, log));
+				frames.Add(HurtUpdates(p));
 				if (won)
 				{
 					p.HuiZhan.win_count++;

@@ -257,7 +257,7 @@ namespace GameServerStandIn
 			Commission c = Pool[p.WeiTuo[slot]];
 			ReoprtWarLog log = War(PlayerSide(p, 0, 1, 5), EnemySide(c.Title, c.Card, c.Level), E_WAR_TYPE.e_WarToCityTaskNPC, true);
 			p.WeiTuoWon[slot] = log.result.winner_id == log.our.owner_id;
-			return Join(Wire.Frame(ProtocType.StartWarAck, ack), Count(p), Wire.Frame(ProtocType.ReoprtWarLog, log));
+			return Join(Wire.Frame(ProtocType.StartWarAck, ack), Count(p), Wire.Frame(ProtocType.ReoprtWarLog, log), HurtUpdates(p));
 		}
 	}
 }

@@ -131,6 +131,22 @@ public class CampaignTests
 	}
 
 	[Fact]
+	public void AGeneralWhoLosesAllItsTroopsIsHurtInTheGeneralsList()
+	{
+		Run((server, hero) =>
+		{
+			string stage = ThirdStage(hero);
+			hero.Arms[0].binglizhi = 5;
+			string screen = Play(server, stage + "click Top0/TipMsgUI/btnNo\nwait 6\ndump " + Head + "Result\n" + End
+				+ "click 30Bg/zhujiemian/001btnWuJian\nwait 3\ndump Top/WuJiangPreb/WujiangList0\n");
+			Assert.Contains("Result\n  Right\n    labBigFont sprite=\"labshibai2\"", screen);
+			Assert.Matches("labBingLi label=\"0\"\n *Name label=\"刘备\"\n(.*\n){3} *Flag sprite=\"hurt\"", screen);
+			Assert.Equal(1, hero.Arms[0].is_in_hurt);
+			Assert.Equal(0, hero.Arms[1].is_in_hurt);
+		});
+	}
+
+	[Fact]
 	public void TheTroopChecksYesOpensTheBagAndTheDareWaits()
 	{
 		Run((server, hero) =>
