@@ -26,8 +26,7 @@ namespace GameServerStandIn
 			return null;
 		}
 
-		/// <summary>Where the player stands on an endcondition key: generals owned, the best general's stars; wins (war_win)
-		/// are not counted here (their popup would queue the fight's own reward panel behind it).</summary>
+		/// <summary>Where the player stands on an endcondition key: generals owned, the best general's stars, fights won.</summary>
 		static int AchievementProgress(Player p, string key)
 		{
 			switch (key)
@@ -37,6 +36,7 @@ namespace GameServerStandIn
 					uint best = 0;
 					p.Arms.ForEach(a => best = Math.Max(best, a.xin));
 					return (int)best;
+				case "war_win": return p.WarWins;
 			}
 			return 0;
 		}

@@ -26,6 +26,8 @@ namespace GameServerStandIn
 		public int SweepRounds;
 		public int SweepDone;
 		public Timer SweepTimer;
+		/// <summary>The fights won (every war computed here, the 军事 achievements' war_win).</summary>
+		public int WarWins;
 	}
 
 	sealed partial class GatePort
@@ -242,18 +244,19 @@ namespace GameServerStandIn
 			return War(our, enemy, kind, apply);
 		}
 
-		/// <summary>One side of a war: its queue, each general's hit and first skill, and the player's generals behind it (none for an enemy).</summary>
+		/// <summary>One side of a war: its queue, each general's hit and first skill, and the player and generals behind it (none for an enemy).</summary>
 		sealed class Side
 		{
 			public WarArmQueue Queue;
 			public readonly Dictionary<uint, int> Hit = new Dictionary<uint, int>(), Skill = new Dictionary<uint, int>();
 			public List<ArmRecord> Arms = new List<ArmRecord>();
+			public Player Owner;
 		}
 
 		/// <summary>A player's formation; hits are (武 of card and training) × level / 2; ids from firstId, on row y.</summary>
 		static Side PlayerSide(Player p, uint formation, uint firstId, int y)
 		{
-			Side s = new Side { Queue = new WarArmQueue { owner_name = p.Name, owner_id = p.DigitId, head_id = p.Base.head_pic_id, main_arm = firstId } };
+			Side s = new Side { Queue = new WarArmQueue { owner_name = p.Name, owner_id = p.DigitId, head_id = p.Base.head_pic_id, main_arm = firstId }, Owner = p };
 			s.Arms = FormationArms(p, formation);
 			for (int i = 0; i < s.Arms.Count; i++)
 			{
@@ -283,8 +286,8 @@ namespace GameServerStandIn
 		/// A war: turn by turn each living general hits the first living one of the other side,
 		/// ours first; a general's first hit is its first attacking skill (an enemy's from its
 		/// card), for half as much again. The war ends when a side has none left, or after 10 turns
-		/// (a draw counts for the enemy). With apply, our generals keep the troops they lost, and one
-		/// left without any is hurt (healed in the 医馆 or with a 医疗包).
+		/// (a draw counts for the enemy); a win counts for our side's player. With apply, our generals
+		/// keep the troops they lost, and one left without any is hurt (healed in the 医馆 or with a 医疗包).
 		/// </summary>
 		static ReoprtWarLog War(Side our, Side enemy, E_WAR_TYPE kind, bool apply)
 		{
@@ -323,6 +326,7 @@ namespace GameServerStandIn
 				log.turns.Add(t);
 			}
 			bool won = !alive(log.enemy.arm_queue);
+			our.Owner.WarWins += won ? 1 : 0;
 			WarArmQueue winner = won ? log.our : log.enemy;
 			log.result = new WarResult { result = won ? WAR_RESULT_REASON.e_ji_tui_zhu_shuai : WAR_RESULT_REASON.e_zhu_shuai_bei_ji_tui, winner = winner.owner_name, winner_id = winner.owner_id };
 			if (apply)

@@ -52,12 +52,16 @@ public class CampaignTests
 		{
 			string screen = Play(server, Map + "dump 20Middle/TueiTuUI\nclick 20Middle/TueiTuUI/Maps/2\n" + Chapter1
 				+ Stages + "1/city\n" + Stages + "0/city\nwait 2\ndump Top/TueiTuLevelInfoWinT\nclick Top/TueiTuLevelInfoWinT/btnFight\nwait 6\n"
-				+ "dump " + Head + "HeadBar\n" + End + "dump Top0/JiangLiPanel/Use\n" + Loot + "dump " + Stages.Substring(6) + "0\n" + Stages + "1/city\nwait 2\ndump Top/TueiTuLevelInfoWinT\n");
+				+ "dump " + Head + "HeadBar\n" + End + "dump Top0/ChengJiuFX\ndump Top0/JiangLiPanel/Use\nclick Top0/ChengJiuFX/BtnQuit\nwait 1\n"
+				+ "dump Top0/JiangLiPanel/Use\n" + Loot + "dump " + Stages.Substring(6) + "0\n" + Stages + "1/city\nwait 2\ndump Top/TueiTuLevelInfoWinT\n");
 			Assert.Contains("1\n      Label label=\"黄巾之乱\"\n    2\n      Label label=\"董卓的威胁\"\n      Lock", screen);
 			Assert.Contains("not touchable 20Middle/TueiTuUI/Maps/2", screen);
 			Assert.Contains("not touchable " + Stages.Substring(6) + "1/city", screen);
 			Assert.Contains("Name label=\"巨鹿郊外\"\n  Desc label=\"黄巾余党聚集于巨鹿郊外\"\n  Count label=\"0/3\"\n  Award label=\" 声望x20 金币x500\"", screen);
 			Assert.Contains("leftHp label=\"100/100\"\n  rightHp label=\"0/20\"\n  labHuiHe label=\"第一回合\"\n  leftName label=\"Hero#0#\"\n  rightName label=\"巨鹿郊外\"", screen);
+			// The first win reaches 初战告捷: its popup first, the loot's when it is closed.
+			Assert.Contains("ChengJiuFX\n  ChengJiuName label=\"初战告捷\"\n  ChengJiuDesc label=\"赢得1场战斗\"", screen);
+			Assert.Contains("no object Top0/JiangLiPanel/Use", screen);
 			Assert.Contains("Label label=\"声望x20\"\n        ziyuanBg\n        ziyuanIcon sprite=\"shengwang\"\n      JianLiBox(Clone)\n        Label label=\"金币x500\"", screen);
 			Assert.Contains("0\n  city sprite=\"\"\n  bishi\n", screen);
 			Assert.Contains("Name label=\"黄巾营寨\"", screen);
@@ -65,6 +69,7 @@ public class CampaignTests
 			Assert.Equal(1, hero.Steps.Find(s => s.step_id == 101).today_dare_count);
 			Assert.Equal(5020u, hero.Base.exp);
 			Assert.Equal(1500u, hero.Base.gold);
+			Assert.Equal(0u, hero.Achievements.Find(a => a.id == 101).award);
 		});
 	}
 

@@ -40,7 +40,7 @@ public class NoticeHelpQuitTests
 		{
 			string screen = Play(server, "click 30Bg/zhujiemian/Right/003btnZhengZhan\nwait 2\nclick 20Middle/TueiTuUI/Maps/1\nwait 2\n"
 				+ "click 20Middle/TueiTuLevelSelectZy/LevelGroup/1(Clone)/pu/Levels/0/city\nwait 2\nclick Top/TueiTuLevelInfoWinT/btnFight\nwait 6\n"
-				+ "click " + Head + "Result/btnEnd\nwait 2\ndump Top0/JiaGuanJinJue\nclick Top0/JiaGuanJinJue/context/labName\nwait 1\n"
+				+ "click " + Head + "Result/btnEnd\nwait 2\nclick Top0/ChengJiuFX/BtnQuit\nwait 1\ndump Top0/JiaGuanJinJue\nclick Top0/JiaGuanJinJue/context/labName\nwait 1\n"
 				+ "dump Top0/JiangLiPanel/Use\nclick Top0/JiangLiPanel/BtnSure\nwait 1\ndump 30Bg/zhujiemian/Top/JieWeiGroup\n");
 			Assert.Contains("JiaGuanJinJue\n  context\n    labName label=\"乡侯\"", screen);
 			Assert.Contains("Label label=\"声望x20\"", screen);
