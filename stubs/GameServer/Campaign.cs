@@ -26,6 +26,8 @@ namespace GameServerStandIn
 		public int SweepRounds;
 		public int SweepDone;
 		public Timer SweepTimer;
+		/// <summary>The fights won (every war computed here, the 军事 achievements' war_win).</summary>
+		public int WarWins;
 	}
 
 	sealed partial class GatePort
@@ -138,7 +140,7 @@ namespace GameServerStandIn
 			Report(p, log);
 			int score = Score(log);
 			DareAwardResultNtf result = new DareAwardResultNtf { score = score, is_new_score = score > step.score };
-			List<byte[]> frames = new List<byte[]> { Wire.Frame(ProtocType.DareAck, new DareAck()), Wire.Frame(ProtocType.ReoprtWarLog, log) };
+			List<byte[]> frames = new List<byte[]> { Wire.Frame(ProtocType.DareAck, new DareAck()), Wire.Frame(ProtocType.ReoprtWarLog, log), HurtUpdates(p) };
 			if (score > 0)
 			{
 				step.score = Math.Max(step.score, score);
@@ -197,6 +199,12 @@ namespace GameServerStandIn
 			return formation.arm.Select(a => p.Arms.Find(r => r.qwid == a.arm_id)).Where(a => a != null).ToList();
 		}
 
+		/// <summary>The hurt generals of the campaign formation (its wars keep the troops lost), each as UpdateArm.</summary>
+		static byte[] HurtUpdates(Player p)
+		{
+			return Join(FormationArms(p).Where(a => a.is_in_hurt != 0).Select(a => Wire.Frame(ProtocType.UpdateArm, new UpdateArm { arm = a })).ToArray());
+		}
+
 		/// <summary>Stars: 1 for a win, 1 more for keeping half the troops, 1 more for losing none; 0 for a defeat.</summary>
 		static int Score(ReoprtWarLog log)
 		{
@@ -236,18 +244,19 @@ namespace GameServerStandIn
 			return War(our, enemy, kind, apply);
 		}
 
-		/// <summary>One side of a war: its queue, each general's hit and first skill, and the player's generals behind it (none for an enemy).</summary>
+		/// <summary>One side of a war: its queue, each general's hit and first skill, and the player and generals behind it (none for an enemy).</summary>
 		sealed class Side
 		{
 			public WarArmQueue Queue;
 			public readonly Dictionary<uint, int> Hit = new Dictionary<uint, int>(), Skill = new Dictionary<uint, int>();
 			public List<ArmRecord> Arms = new List<ArmRecord>();
+			public Player Owner;
 		}
 
 		/// <summary>A player's formation; hits are (武 of card and training) × level / 2; ids from firstId, on row y.</summary>
 		static Side PlayerSide(Player p, uint formation, uint firstId, int y)
 		{
-			Side s = new Side { Queue = new WarArmQueue { owner_name = p.Name, owner_id = p.DigitId, head_id = p.Base.head_pic_id, main_arm = firstId } };
+			Side s = new Side { Queue = new WarArmQueue { owner_name = p.Name, owner_id = p.DigitId, head_id = p.Base.head_pic_id, main_arm = firstId }, Owner = p };
 			s.Arms = FormationArms(p, formation);
 			for (int i = 0; i < s.Arms.Count; i++)
 			{
@@ -277,7 +286,8 @@ namespace GameServerStandIn
 		/// A war: turn by turn each living general hits the first living one of the other side,
 		/// ours first; a general's first hit is its first attacking skill (an enemy's from its
 		/// card), for half as much again. The war ends when a side has none left, or after 10 turns
-		/// (a draw counts for the enemy). With apply, our generals keep the troops they lost.
+		/// (a draw counts for the enemy); a win counts for our side's player. With apply, our generals
+		/// keep the troops they lost, and one left without any is hurt (healed in the 医馆 or with a 医疗包).
 		/// </summary>
 		static ReoprtWarLog War(Side our, Side enemy, E_WAR_TYPE kind, bool apply)
 		{
@@ -316,6 +326,7 @@ namespace GameServerStandIn
 				log.turns.Add(t);
 			}
 			bool won = !alive(log.enemy.arm_queue);
+			our.Owner.WarWins += won ? 1 : 0;
 			WarArmQueue winner = won ? log.our : log.enemy;
 			log.result = new WarResult { result = won ? WAR_RESULT_REASON.e_ji_tui_zhu_shuai : WAR_RESULT_REASON.e_zhu_shuai_bei_ji_tui, winner = winner.owner_name, winner_id = winner.owner_id };
 			if (apply)
@@ -323,6 +334,7 @@ namespace GameServerStandIn
 				for (int i = 0; i < our.Arms.Count; i++)
 				{
 					our.Arms[i].binglizhi = (uint)Math.Max(0, hp[log.our.arm_queue[i].obj_id]);
+					our.Arms[i].is_in_hurt = our.Arms[i].binglizhi == 0 ? 1 : our.Arms[i].is_in_hurt;
 				}
 			}
 			return log;

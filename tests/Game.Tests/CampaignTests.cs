@@ -52,12 +52,16 @@ public class CampaignTests
 		{
 			string screen = Play(server, Map + "dump 20Middle/TueiTuUI\nclick 20Middle/TueiTuUI/Maps/3\n" + Chapter1
 				+ Stages + "1/city\n" + Stages + "0/city\nwait 2\ndump Top/TueiTuLevelInfoWinT\nclick Top/TueiTuLevelInfoWinT/btnFight\nwait 6\n"
-				+ "dump " + Head + "HeadBar\n" + End + "dump Top0/JiangLiPanel/Use\n" + Loot + "dump " + Stages.Substring(6) + "0\n" + Stages + "1/city\nwait 2\ndump Top/TueiTuLevelInfoWinT\n");
+				+ "dump " + Head + "HeadBar\n" + End + "dump Top0/ChengJiuFX\ndump Top0/JiangLiPanel/Use\nclick Top0/ChengJiuFX/BtnQuit\nwait 1\n"
+				+ "dump Top0/JiangLiPanel/Use\n" + Loot + "dump " + Stages.Substring(6) + "0\n" + Stages + "1/city\nwait 2\ndump Top/TueiTuLevelInfoWinT\n");
 			Assert.Contains("2\n      Label label=\"黄巾之乱\"\n    3\n      Label label=\"董卓的威胁\"\n      Lock", screen);
 			Assert.Contains("not touchable 20Middle/TueiTuUI/Maps/3", screen);
 			Assert.Contains("not touchable " + Stages.Substring(6) + "1/city", screen);
 			Assert.Contains("Name label=\"巨鹿郊外\"\n  Desc label=\"黄巾余党聚集于巨鹿郊外\"\n  Count label=\"0/3\"\n  Award label=\" 声望x20 金币x500\"", screen);
 			Assert.Contains("leftHp label=\"100/100\"\n  rightHp label=\"0/20\"\n  labHuiHe label=\"第一回合\"\n  leftName label=\"Hero#0#\"\n  rightName label=\"巨鹿郊外\"", screen);
+			// The first win reaches 初战告捷: its popup first, the loot's when it is closed.
+			Assert.Contains("ChengJiuFX\n  ChengJiuName label=\"初战告捷\"\n  ChengJiuDesc label=\"赢得1场战斗\"", screen);
+			Assert.Contains("no object Top0/JiangLiPanel/Use", screen);
 			Assert.Contains("Label label=\"声望x20\"\n        ziyuanBg\n        ziyuanIcon sprite=\"shengwang\"\n      JianLiBox(Clone)\n        Label label=\"金币x500\"", screen);
 			Assert.Contains("0\n  city sprite=\"\"\n  bishi\n", screen);
 			Assert.Contains("Name label=\"黄巾营寨\"", screen);
@@ -65,6 +69,7 @@ public class CampaignTests
 			Assert.Equal(1, hero.Steps.Find(s => s.step_id == 101).today_dare_count);
 			Assert.Equal(5020u, hero.Base.exp);
 			Assert.Equal(1500u, hero.Base.gold);
+			Assert.Equal(0u, hero.Achievements.Find(a => a.id == 101).award);
 		});
 	}
 
@@ -127,6 +132,22 @@ public class CampaignTests
 			Assert.True(hero.IgnoreHurt);
 			Assert.Equal(1, hero.Steps.Find(s => s.step_id == 103).score);
 			Assert.Contains(3u, hero.OpenCities);
+		});
+	}
+
+	[Fact]
+	public void AGeneralWhoLosesAllItsTroopsIsHurtInTheGeneralsList()
+	{
+		Run((server, hero) =>
+		{
+			string stage = ThirdStage(hero);
+			hero.Arms[0].binglizhi = 5;
+			string screen = Play(server, stage + "click Top0/TipMsgUI/btnNo\nwait 6\ndump " + Head + "Result\n" + End
+				+ "click 30Bg/zhujiemian/001btnWuJian\nwait 3\ndump Top/WuJiangPreb/WujiangList0\n");
+			Assert.Contains("Result\n  Right\n    labBigFont sprite=\"labshibai2\"", screen);
+			Assert.Matches("labBingLi label=\"0\"\n *Name label=\"刘备\"\n(.*\n){3} *Flag sprite=\"hurt\"", screen);
+			Assert.Equal(1, hero.Arms[0].is_in_hurt);
+			Assert.Equal(0, hero.Arms[1].is_in_hurt);
 		});
 	}
 
