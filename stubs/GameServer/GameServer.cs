@@ -177,7 +177,7 @@ namespace GameServerStandIn
 					string[] nameAndExp = player.Split('@');
 					Player p = NewPlayer(NewId(), nameAndExp[0], 1);
 					p.Base.exp = nameAndExp.Length > 1 ? uint.Parse(nameAndExp[1]) : 0;
-					p.Base.title_id = (uint)GatePort.TitleOf(p.Base.exp);
+					p.Base.title_id = (uint)GameServerStandIn.GatePort.TitleOf(p.Base.exp);
 					p.Base.gold = nameAndExp.Length > 2 ? uint.Parse(nameAndExp[2]) : p.Base.gold;
 					account.Players.Add(p);
 				}
