@@ -28,7 +28,7 @@ public class ChatSE : BaseCommand
     /// </summary>
     public string to_playername = string.Empty;
     public ulong siLiaoID;
-    public string siLiaoName;
+    public string siLiaoName = string.Empty;
     /// <summary>
     /// 全部的缓存信息聊天
     /// </summary>

@@ -190,7 +190,7 @@ namespace GameServerStandIn
 			return Join(ack, Pushes(player));
 		}
 
-		/// <summary>The player's state in the order the client needs it (the courses ended while away, the tasks and achievements brought up to date first); AvailableSpaceListAck opens the city.</summary>
+		/// <summary>The player's state in the order the client needs it (the courses ended while away and those still running, the tasks and achievements brought up to date first); AvailableSpaceListAck opens the city.</summary>
 		byte[] Pushes(Player p)
 		{
 			byte[] ended = Ended(p);
@@ -218,6 +218,7 @@ namespace GameServerStandIn
 				Wire.Frame(ProtocType.BuildingData, buildings),
 				Wire.Frame(ProtocType.ArmList, arms),
 				ended,
+				Running(p),
 				Wire.Frame(ProtocType.PlayerPackage, package) };
 			foreach (GetCurBianDuiAck formation in p.Formations)
 			{

@@ -202,6 +202,18 @@ namespace GameServerStandIn
 			return Join(frames.ToArray());
 		}
 
+		/// <summary>The courses still running, each with the time it has left (sent at login, where the client learns of them).</summary>
+		static byte[] Running(Player player)
+		{
+			List<byte[]> frames = new List<byte[]>();
+			foreach (Course course in player.Courses)
+			{
+				BufferData left = new BufferData { id = course.Buffer.id, remaining_time = (ulong)Math.Ceiling((course.End - DateTime.Now).TotalSeconds), res2 = course.Buffer.res2 };
+				frames.Add(Wire.Frame(ProtocType.UpdateArmBuffer, new UpdateArmBuffer { armid = course.Arm.qwid, buffer = left }));
+			}
+			return Join(frames.ToArray());
+		}
+
 		static byte[] YuanBao(Player player)
 		{
 			return Wire.Frame(ProtocType.UpdateYuanBao, new UpdateYuanBao { yuan_bao = player.Base.yuan_bao });

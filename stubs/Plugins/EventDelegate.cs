@@ -26,7 +26,10 @@ public class EventDelegate
 		{
 			if (del == null) continue;
 			if (del.mCallback == null && del.mTarget != null) del.mCallback = (Callback)Delegate.CreateDelegate(typeof(Callback), del.mTarget, del.mMethodName);
-			if (del.mCallback != null) del.mCallback();
+			if (del.mCallback == null) continue;
+			// As the Unity player does with a script's exception: it is logged and the game goes on.
+			try { del.mCallback(); }
+			catch (Exception e) { Debug.LogException(e); }
 		}
 	}
 }

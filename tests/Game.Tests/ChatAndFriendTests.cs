@@ -97,9 +97,13 @@ public class ChatAndFriendTests
 		PlayerRun.Two("Liu@5000", "Guan@5000", (server, liu, guan) =>
 		{
 			MakeFriends(liu, guan);
-			string screen = Play(server, "u", Open + "click " + Chat + "Buttons/FindBt\nwait 2\nclick " + Find + "Buttons/MyFriendBt\nwait 1\n"
+			// The private tab with nobody chosen yet, then a friend chosen.
+			string screen = Play(server, "u", Open + "click " + Chat + "Buttons/SiLiaoBt\n" + Say("在吗") + "wait 0.3\ndump Top0/HUDText\n"
+				+ "click " + Chat + "Buttons/FindBt\nwait 2\nclick " + Find + "Buttons/MyFriendBt\nwait 1\n"
 				+ "click " + Find + "Panel/Table/ChatUserItem(Clone)/btnSiLiao\nwait 1\n" + Say("在吗") + "wait 0.5\ndump Top0/HUDText\n");
+			Assert.Contains("私聊前，请先选择好友", screen);
 			Assert.Contains("玩家已下线不可以发送私聊信息!", screen);
+			Assert.Single(server.ReceivedNames(), "ChatRpt");
 		});
 	}
 

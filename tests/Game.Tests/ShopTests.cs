@@ -57,11 +57,12 @@ public class ShopTests
 				+ "click " + Buy + "Buttons/BtZenSong\nwait 2\nclick Top0/Mid_ShopZenSongUI/BtZenSong\n" + FloatText
 				+ "click Top0/Mid_ShopZenSongUI/BtFriend\ndump Top0/Mid_ShopZenSongUI/Panel\n"
 				+ "click Top0/Mid_ShopZenSongUI/Panel/table/FriendItemMM(Clone)\nclick Top0/Mid_ShopZenSongUI/BtZenSong\n" + FloatText
-				+ "click " + Buy + "Buttons/BtZenSong\nwait 2\ntype Top0/Mid_ShopZenSongUI/NumberInput 2\ntype Top0/Mid_ShopZenSongUI/NameInput2 Zhang\n"
+				+ "click " + Buy + "Buttons/BtZenSong\nwait 2\ntype Top0/Mid_ShopZenSongUI/NumberInput abc\ntype Top0/Mid_ShopZenSongUI/NumberInput 2\ntype Top0/Mid_ShopZenSongUI/NameInput2 Zhang\n"
 				+ "dump Top0/Mid_ShopZenSongUI/Labels\nclick Top0/Mid_ShopZenSongUI/BtZenSong\n" + FloatText).Replace("\r", "");
 			Assert.Contains("输入格式出错", screen);
 			Assert.Contains("Label label=\"Zhang\"", screen);
 			Assert.Contains("赠送好友成功", screen);
+			// Two typed after "abc", whose exception the player logs and goes on.
 			Assert.Contains("Label6 label=\"20\"", screen);
 			Assert.Equal(50u, hero.Base.yuan_bao);
 			Assert.Equal(5u, pal.Items.Find(i => i.@base.goods_id == 79).@base.number);

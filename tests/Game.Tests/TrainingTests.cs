@@ -25,23 +25,27 @@ public class TrainingTests
 		{
 			server.AddAccount("trainer", "", "Hero#0#@5000");
 			string screen = LoginTests.Play(server, LoginTests.Login("trainer", "") + Hall + Pick(0) + Train + Look
-				+ ClearCd + "click Top0/TipMsgUI/btnYes0\nwait 1\n"
+				+ ClearCd + "click Top0/TipMsgUI/btnYes0\nwait 1\n")
+				// Logged in again during the course, which the hall shows and stops.
+				+ LoginTests.Play(server, LoginTests.Login("trainer", "") + Hall + Look
 				+ Train + "dump Top0/TipMsgUI\nclick Top0/TipMsgUI/btnYes0\nwait 2\n" + Look
 				+ Pick(1) + "click " + Screen + "/XiuLianGroup/BtnXiuLian\ndump Top0/HUDText\n" + Look).Replace("\r", "");
-			// The screen and the gold after starting, after stopping, and with the second general.
+			// The screen and the gold after starting, after logging in again, after stopping, and with the second general.
 			string[] looks = ("\n" + screen).Split(new[] { "\nInfoGroup\n" }, System.StringSplitOptions.None);
-			Assert.Equal(4, looks.Length);
+			Assert.Equal(5, looks.Length);
 			string started = looks[1];
+			Assert.Contains("Label label=\"停止修炼\"", looks[2]);
+			Assert.Contains("TotalTime\n    Time label=\"00:04:", looks[2]);
 			Assert.Contains("Level label=\"Lv0 -> Lv1\"", started);
 			Assert.Contains("TiSheng label=\"0 -> 3\"", started);
 			Assert.Contains("Label label=\"停止修炼\"", started);
 			Assert.Contains("Number label=\"[fffec7]500[-]\"", started);
 			Assert.Contains("礼券和元宝不足,请充值", screen);
 			Assert.Contains("确定停止修炼吗", screen);
-			string stopped = looks[2];
+			string stopped = looks[3];
 			Assert.Contains("Label label=\"开始修炼\"", stopped);
 			Assert.Contains("Number label=\"[fffec7]1000[-]\"", stopped);
-			string second = looks[2] + looks[3];
+			string second = looks[3] + looks[4];
 			Assert.Contains("Level label=\"Lv10 -> Lv11\"", second);
 			Assert.Contains("RequreJinPo label=\"110\"", second);
 			Assert.Contains("精魄值不足", second);
