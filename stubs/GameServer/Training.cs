@@ -158,7 +158,7 @@ namespace GameServerStandIn
 			player.Courses.Remove(course);
 			player.Base.gold += course.Gold;
 			player.Base.jingPo += course.JingPo;
-			return Join(Resources(player, course), Stopped(course), Wire.Frame(ackType, healing ? (object)new StopTreatArmAck() : new StopLearnAck()));
+			return Join(Resources(player, course), Left(course, 0), Wire.Frame(ackType, healing ? (object)new StopTreatArmAck() : new StopLearnAck()));
 		}
 
 		/// <summary>Ends a general's training or healing now for yuan-bao.</summary>
@@ -197,7 +197,7 @@ namespace GameServerStandIn
 					Raise(arm, (LEARN_KIND)course.Buffer.id);
 				}
 				frames.Add(Wire.Frame(ProtocType.UpdateArm, new UpdateArm { arm = arm }));
-				frames.Add(Stopped(course));
+				frames.Add(Left(course, 0));
 			}
 			return Join(frames.ToArray());
 		}
@@ -208,8 +208,7 @@ namespace GameServerStandIn
 			List<byte[]> frames = new List<byte[]>();
 			foreach (Course course in player.Courses)
 			{
-				BufferData left = new BufferData { id = course.Buffer.id, remaining_time = (ulong)Math.Ceiling((course.End - DateTime.Now).TotalSeconds), res2 = course.Buffer.res2 };
-				frames.Add(Wire.Frame(ProtocType.UpdateArmBuffer, new UpdateArmBuffer { armid = course.Arm.qwid, buffer = left }));
+				frames.Add(Left(course, (ulong)Math.Ceiling((course.End - DateTime.Now).TotalSeconds)));
 			}
 			return Join(frames.ToArray());
 		}
@@ -219,10 +218,11 @@ namespace GameServerStandIn
 			return Wire.Frame(ProtocType.UpdateYuanBao, new UpdateYuanBao { yuan_bao = player.Base.yuan_bao });
 		}
 
-		static byte[] Stopped(Course course)
+		/// <summary>The course's buffer with that many seconds left; 0 ends it on the client.</summary>
+		static byte[] Left(Course course, ulong seconds)
 		{
-			BufferData over = new BufferData { id = course.Buffer.id, remaining_time = 0, res2 = course.Buffer.res2 };
-			return Wire.Frame(ProtocType.UpdateArmBuffer, new UpdateArmBuffer { armid = course.Arm.qwid, buffer = over });
+			BufferData left = new BufferData { id = course.Buffer.id, remaining_time = seconds, res2 = course.Buffer.res2 };
+			return Wire.Frame(ProtocType.UpdateArmBuffer, new UpdateArmBuffer { armid = course.Arm.qwid, buffer = left });
 		}
 
 		static byte[] Resources(Player player, Course course)
