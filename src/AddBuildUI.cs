@@ -26,6 +26,7 @@ public class AddBuildUI : BaseView
     string[] mBuildTextureNameStr = new string[] { "b5_1", "b6_1", "b7_1", "b8_1", "b9_1", "b10_1" };
     // 放在设置类型的时候做一下判空操作,默认为-1,
     int mBuildType = -1;
+    BuilingMsg mSelectedBuild;
 
     public override void onRegister()
     {
@@ -157,9 +158,8 @@ public class AddBuildUI : BaseView
                         Warn("选择为空");
                         return;
                     }
-                    // The gold check uses a fixed 100000 rather than the selected building's
-                    // costGold.
-                    if (PlayerSE.me.gold < 100000)
+                    // The gold check uses the selected building's costGold.
+                    if (PlayerSE.me.gold < mSelectedBuild.costGold)
                     {
                         Warn("金币不足,无法新建");
                         return;
@@ -193,6 +193,7 @@ public class AddBuildUI : BaseView
             GameObject grid = evt.Targert;
             int id = int.Parse(evt.Targert.name.Replace("_" + pageHepler.itemName, string.Empty));
             build = pageHepler.GetData<BuilingMsg>(id);
+            mSelectedBuild = build;
             foreach (GameObject item in pageHepler.Items())
             {
                 item.transform.FindChild("fix").FindChild("Select").gameObject.SetActive(false);
