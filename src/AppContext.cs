@@ -488,9 +488,9 @@ public class AppContext : BaseView
             {
                 NoFightRoot = GuidUI.transform.FindChild("NoFight").gameObject.GetComponent<NoFight>();
             }
-            // Only when the queue is empty is ResultEnd raised and isFight cleared; chained
-            // replays therefore report a single end.
-            if (waitFightReport.Count > 0)
+            // Only when the queue is empty, or boss auto mode skips replays, is ResultEnd raised
+            // and isFight cleared; chained replays therefore report a single end.
+            if (waitFightReport.Count > 0 && !BossWarSE.me.isGJ)
             {
                 NextWar();
             }
