@@ -24,6 +24,11 @@ public class ArmSE : BaseCommand
     /// Buffer updates that came before the hero list, replayed in order once it is filled.
     /// </summary>
     private List<ReviceEvent> WaitArmListBuffer = new List<ReviceEvent>();
+
+    /// <summary>
+    /// Buffer list notices that came before the hero list, replayed once it is filled.
+    /// </summary>
+    private List<ReviceEvent> WaitArmBufferListNtf = new List<ReviceEvent>();
     public ArmSE()
     {
     }
@@ -134,8 +139,8 @@ public class ArmSE : BaseCommand
         {
 
             if (mode == ArmViewMode.All
-                || (BianDuiDict[0].Arms.Contains(recard) && mode == ArmViewMode.Fight)
-                || ((!BianDuiDict[0].Arms.Contains(recard)) && mode == ArmViewMode.Empty)
+                || (mode == ArmViewMode.Fight && BianDuiDict[0].Arms.Contains(recard))
+                || (mode == ArmViewMode.Empty && (!BianDuiDict[0].Arms.Contains(recard)))
                 || (mode == ArmViewMode.ShouShang && recard.Record.is_in_hurt == 1)
                 || (mode == ArmViewMode.NoBuffer && !IsInHospetal(recard) && recard.Record.is_in_hurt == 0 && recard.Record.position == 0)
                 || (mode == ArmViewMode.ShengXing && recard.BufferList.Count == 0 && recard.Record.is_in_hurt == 0 && recard.Record.position == 0)
@@ -370,7 +375,7 @@ public class ArmSE : BaseCommand
                             arr.Add(d);
                             // Fires once, on the tick the time crosses zero, since later ticks
                             // skip buffers at zero or below.
-                            if (item.remaining_time <= 0)
+                            if (item.remaining_time <= 0 && item.Build.InBuildArm != null)
                             {
                                 // item.Build.InBuildArm may already be null if the building was
                                 // freed.
@@ -417,8 +422,11 @@ public class ArmSE : BaseCommand
                     BufferObject item = armDict[info.armid].BufferList[i];
                     if (item != null && item.id == info.buffer.id)
                     {
-                        // Writes back the same object; incoming values are not copied into it,
-                        // only the building link is refreshed.
+                        // Replaces the entry with the incoming values, keeping the building link,
+                        // which is then refreshed.
+                        BufferObject updated = new BufferObject(info.buffer);
+                        updated.Build = item.Build;
+                        item = updated;
                         armDict[info.armid].BufferList[i] = item;
                         // Buffer ids 1 to 7 are the building-linked ones, matched to a building by
                         // res2 against bd_pos.
@@ -476,6 +484,16 @@ public class ArmSE : BaseCommand
     private void onArmBufferListNtf(ReviceEvent evt)
     {
         var ack = evt.GetMsg<protoc.gameproto.ArmBufferListNtf>();
+        if (armDict.Count == 0)
+        {
+            WaitArmBufferListNtf.Add(evt);
+            return;
+        }
+        if (!armDict.ContainsKey(ack.armid))
+        {
+            Debug.LogWarning("找不到id为:" + ack.armid + "的武将");
+            return;
+        }
         // The outer loop runs the same unlink once per old buffer; unlinking just needs one pass.
         foreach (var buff in armDict[ack.armid].BufferList)
         {
@@ -667,6 +685,13 @@ public class ArmSE : BaseCommand
         foreach (var item in tmpArmDict)
         {
             armDict.Add(item.id, item);
+        }
+
+        ReviceEvent[] parkedLists = WaitArmBufferListNtf.ToArray();
+        WaitArmBufferListNtf.Clear();
+        foreach (var v in parkedLists)
+        {
+            onArmBufferListNtf(v);
         }
 
         // Replay needs armDict filled, otherwise the updates would be parked again.
