@@ -56,7 +56,7 @@ public class AssetData
     }
 	public bool Only(string ui)
 	{
-		return UIList.Contains(ui) && UIList.Count == 1;
+		return UIList.Contains(ui.ToLower()) && UIList.Count == 1;
 	}
 	public static AssetData CreatePack(string dataName)
 	{
