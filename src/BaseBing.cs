@@ -349,7 +349,7 @@ public class BaseBing : BaseView
         get
         {
             if (TGrid != null)
-                return TGrid.FindNode((int)localPoint.y, (int)localPoint.x).transform;
+                return TGrid.FindNode((int)localPoint.x, (int)localPoint.y).transform;
 
             return null;
         }
@@ -361,7 +361,7 @@ public class BaseBing : BaseView
         get
         {
             if (BGrid != null)
-                return BGrid.FindNode((int)localPoint.y, (int)localPoint.x).transform;
+                return BGrid.FindNode((int)localPoint.x, (int)localPoint.y).transform;
 
             return null;
         }
@@ -613,11 +613,11 @@ public class BaseBing : BaseView
 
         #region 动作速度计算
 
-        // The check compares against SpeedController fps, but localRate is then set to the clip
-        // frameRate. While these differ, this block runs on every frame.
+        // The check compares against SpeedController fps, and localRate is then set to that fps,
+        // so this block runs again only when the fps or Speed changes.
         if (localRate != SpeedController.me.fps || localSpeed != Speed)
         {
-            localRate = model.animation.clip.frameRate;
+            localRate = SpeedController.me.fps;
             localSpeed = Speed;
             if (localRate > 0)
             {
@@ -627,6 +627,8 @@ public class BaseBing : BaseView
             {
                 CurrentState.speed = localSpeed;
             }
+
+            CurrentState.speed *= AppContext.me.FightSpeed;
         }
 
 
@@ -1008,7 +1010,13 @@ public class BaseBing : BaseView
 
         if (spa.oldFPS == 0)
         {
-            spa.oldFPS = spa.DefaultClip.fps;
+            float tFps;
+            if (!baseClipFps.TryGetValue(spa.DefaultClip, out tFps))
+            {
+                tFps = spa.DefaultClip.fps;
+                baseClipFps[spa.DefaultClip] = tFps;
+            }
+            spa.oldFPS = tFps;
         }
         UIRecord record = spa.GetComponent<UIRecord>();
         if (record == null)
@@ -1023,6 +1031,8 @@ public class BaseBing : BaseView
 
         return spa;
     }
+
+    private static readonly Dictionary<tk2dSpriteAnimationClip, float> baseClipFps = new Dictionary<tk2dSpriteAnimationClip, float>();
 
     /// <summary>
     /// Undoes LoadEff: it stops tracking the animator, restores the clip fps and destroys the
@@ -1506,7 +1516,7 @@ public class BaseBing : BaseView
 
         WaitAdd(" DecHp");
 
-        List<object> tHangHai = null;
+        List<object> tHangHai = new List<object>();
         List<object> de2 = new List<object>();
 
         if (HpEffects.Count > 0)
@@ -1539,8 +1549,7 @@ public class BaseBing : BaseView
 
 
 
-        // With no HP effect queued, tHangHai is null and HuiFu will read Params.Count on a null
-        // list.
+        // With no HP effect queued, tHangHai stays empty and HuiFu shows no number.
         StartCoroutine(WaitAndRun((int)second * AppContext.me.FightSpeed, HuiFu, tHangHai));//至平绿光
     }
 
@@ -1645,7 +1654,7 @@ public class BaseBing : BaseView
             tk2dSpriteAnimator tSpa = null;
 
             // A hit effect is chosen only for lt, rt, rb and lb. With keep, tSpa stays null and
-            // the next line throws.
+            // no hit effect is played.
             switch (FangXiang)
             {
                 case Way.lt:
@@ -1664,8 +1673,11 @@ public class BaseBing : BaseView
 
 
 
-            tSpa.AnimationCompleted += onAniReturn;
-            tSpa.Play();
+            if (tSpa != null)
+            {
+                tSpa.AnimationCompleted += onAniReturn;
+                tSpa.Play();
+            }
 
 
 
