@@ -111,6 +111,8 @@ public class BaseSkill : BaseCommand
     {
         // Reset so a reused instance starts again from the top of the phase ladder.
         waitState = 4;
+        sf是否连击 = false;
+        sf是否守护 = false;
         m_armAction = _armAction;
         AllBings = _AllBings;
         ui = _ui;
@@ -209,7 +211,7 @@ public class BaseSkill : BaseCommand
         if (outStates.Count > 0)
         {
             var set = new SkillSet();
-            set.Add(SetItemType.ChangeState).SetState(outStates);
+            set.Add(SetItemType.RemoveState).SetState(outStates);
 
             RunSet(set, actionBing, null);
         }
@@ -586,9 +588,9 @@ public class BaseSkill : BaseCommand
 
                 foreach (WAR_STATE aState in target.states)
                 {
-                    // Compared with the actor's states, not the target's own, so a state the actor
-                    // already has is never shown on a target.
-                    if (!actionBing.states.Contains(aState))
+                    // Compared with the target's own states, so only states it does not already
+                    // have are shown.
+                    if (!bing.states.Contains(aState))
                     {
                         init1.Add(aState);
                     }
@@ -826,6 +828,7 @@ public class BaseSkill : BaseCommand
                 case SetItemType.ChangeAction:
                 case SetItemType.BActionWaitEff:
                 case SetItemType.ActionShangHaiTimeOut:
+                case SetItemType.ActionHuiFuTimeOut:
                 case SetItemType.ChangeState:
                 case SetItemType.WaitSecond:
                 case SetItemType.RemoveState:
