@@ -124,11 +124,10 @@ public class BattleReadyUI:BaseView {
         {
             for (int i = 0; i < myTeam.Count; i++)
             {
-                // The first general with no item stops the whole method, so later labels stay as
-                // they were and the enemy side is skipped too.
+                // A general with no item is skipped; its label stays as it was.
                 if (myTeam[i].item_id == 0)
                 {
-                    return;
+                    continue;
                 }
                 // The indexer expects every nonzero item_id to be present in the item config.
                 NormalItemRecord nitem = ConfigController.me.LoadConfig<ItemConfig>().NormalItemRecords[myTeam[i].item_id];
@@ -136,7 +135,7 @@ public class BattleReadyUI:BaseView {
                 if (myTeam[i].id == myMainArm)
                 {
                     // Shows the commander marker on the slot of the general whose id matches
-                    // main_arm; this runs only for generals reached before the first empty item.
+                    // main_arm; this runs only for generals that carry an item.
                     BRWJLList.transform.FindChild("Wujiangitem" + i).FindChild("Tongshuai").GetComponent<UISprite>().alpha = 255;//显示主将在哪个
                 }
 
@@ -151,7 +150,7 @@ public class BattleReadyUI:BaseView {
             {
                 if (enemyTeam[j].item_id == 0)
                 {
-                    return;
+                    continue;
                 }
                 NormalItemRecord nitem = ConfigController.me.LoadConfig<ItemConfig>().NormalItemRecords[enemyTeam[j].item_id];
                 BRDjsR.transform.FindChild("LJL" + (j + 1)).GetComponent<UILabel>().text = nitem.name;
@@ -198,6 +197,7 @@ public class BattleReadyUI:BaseView {
                 for (int i = 0; i < TeamNumber; i++)
                 {
                     Transform WuJiangTra = ArmsList.transform.GetChild(i);
+                    WuJiangTra.gameObject.SetActive(true);
                     updateCardData(WuJiangTra, team[i]);
 
                 }
@@ -207,13 +207,13 @@ public class BattleReadyUI:BaseView {
             {
                 for (int k = TeamNumber; k < WujiangLiebiaoNumber; k++)
                 {
-                    // Hidden slots are never reactivated here, so a later, larger team keeps them
-                    // hidden.
+                    // Spare slots are hidden here; slots in use are shown again below.
                     ArmsList.transform.FindChild("Wujiangitem" + k).gameObject.SetActive(false);
                 }
                 for (int j = 0; j < TeamNumber; j++)
                 {
                     Transform WuJiangTra = ArmsList.transform.FindChild("Wujiangitem" + j).transform;
+                    WuJiangTra.gameObject.SetActive(true);
                     updateCardData(WuJiangTra, team[j]);
                 }
 
