@@ -64,6 +64,7 @@ public class BianduiSMUI : BaseView
         MonoBehaviour.print("index" + index);
         //-------自定义开始-----------
         mCurrentXPos = index * 847;
+        mycenter.PageIndex = index;
         mPosxFixObj.transform.localPosition = new Vector3(-mCurrentXPos, -14.27f, 0);
         mPosxFixObj.clipRange = new Vector4(mCurrentXPos, 0, 800f, 495.4f);
         mPosxFixObj.gameObject.SetActive(true);
