@@ -484,6 +484,10 @@ public class BianduiUI : BaseView
                 {
                     updateArmIDList.Clear();
                 }
+                AutoCheckIsChangeArm();
+                oldArmTeamIDList.AddRange(updateArmIDList);
+                updateArmIDList.Clear();
+                isChangePos = false;
 
                 bdo.zxID = (uint)zhenxingKind;
 
@@ -620,8 +624,8 @@ public class BianduiUI : BaseView
     {
         SubBianDuiReq subBianDuiReq = new SubBianDuiReq();
 
-        // The loading indicator is shown before validation. The early return below relies on no
-        // indicator being left open by the caller.
+        // The loading indicator is shown before validation. The early return below closes it
+        // again.
         AppContext.me.ShowXiaoJuHua("数据请求中...");
         subBianDuiReq.arm.Clear();
         //筛选数据
@@ -662,6 +666,7 @@ public class BianduiUI : BaseView
         if (subBianDuiReq.arm.Count == 0)
         {
             Warn("编队武将数量不能为0!");
+            AppContext.me.CloseXiaoJuHua();
             return;
         }
         subBianDuiReq.zhenxing_id = (uint)zhenxingKind;
@@ -1002,6 +1007,13 @@ public class BianduiUI : BaseView
                 ObjPool.ReturnObj(UI.BJWJItem, posZx[j2].transform.GetChild(1).gameObject);
             }
         }
+        foreach (ArmObject sel in mTempWJListObj)
+        {
+            if (bdo.Arms.Contains(sel))
+            {
+                mTempWJIndex.Remove((int)bdo.ArmsIndex[sel.id]);
+            }
+        }
         for (int k = 0; k < mTempWJListObj.Count; k++)
         {
 
@@ -1039,7 +1051,7 @@ public class BianduiUI : BaseView
             else
             {
                 // A new general takes the lowest slot still in mTempWJIndex. The free list starts
-                // as 0..4 and shrinks as slots are used.
+                // as 0..4 without the slots recorded for selected squad members, and shrinks as slots are used.
                 mTempWJObjs[k] = ObjPool.TransformOne(posZx[mTempWJIndex[0]].transform, UI.BJWJItem);
                 mTempWJObjs[k].name = "WujiangItem" + mTempWJListObj[k].id;
                 mTempWJObjs[k].AddComponent<Tips>();
