@@ -434,6 +434,7 @@ public class CangKuSE : BaseCommand
         for (int i = 0; i < cardObj.number; i++)
         {
             CardItemObj ti = new CardItemObj(msg.card.@base, msg.card.card_star, msg.card.card_level);
+            ti.number = 1;
             cardObj.tk摊开.Add(ti);
             tk摊开卡牌.Add(ti);
             ti.isNew = true;
@@ -552,11 +553,10 @@ public class CangKuSE : BaseCommand
         foreach (var item in msg.NormalItemPkg)
         {
             NormalItemObj ItemObj = new NormalItemObj(item.@base);
-            // Stops at the first item without a Record, so every later item in the package is
-            // dropped as well.
+            // Skips any item without a Record; later items in the package are still kept.
             if (ItemObj.Record == null)
             {
-                break;
+                continue;
             }
             if (ItemObj.Record.min_kind == 0)
             {
