@@ -220,9 +220,9 @@ public class ChatPaoMaDeng : BaseView {
         }
 
         // mes always holds at least the system prefix, so a SystemMessage with no repeat node is
-        // shown with repeat 0 and plays once.
+        // shown with repeat 1 and plays once.
         if(mes.Length >0){
-            showPaoMaDengContent(mes,(int)num);
+            showPaoMaDengContent(mes, num > 0 ? (int)num : 1);
         }
     }
 
