@@ -29,8 +29,8 @@ public class ChengjiuSE : BaseCommand
     public List<int> ky领奖id列表 = new List<int>();
 
     /// <summary>
-    /// Rebuilds the tables from config after clearing. The flags, total, claim count and claim list
-    /// are not reset.
+    /// Rebuilds the tables from config after clearing and resets the flags. The total, claim count
+    /// and claim list are not reset.
     /// </summary>
     public void Clear()
     {
@@ -38,6 +38,8 @@ public class ChengjiuSE : BaseCommand
         kindJS.Clear();
         kindWJ.Clear();
         CJDict.Clear();
+        wjflag = false;
+        jsflag = false;
 
         //初始化
         InitData();
