@@ -137,7 +137,8 @@ public class CkMessageUI : BaseView
         foreach (Transform tf in mJiangLiObj)
         {
            tf.FindChild("WaitPic").gameObject.SetActive(false);
-           tf.FindChild("icon").gameObject.SetActive(true);
+           tf.FindChild("ziyuanIcon").gameObject.SetActive(true);
+           tf.FindChild("ziyuanBg").gameObject.SetActive(true);
         }
         ObjPool.ReturnCollect(UI.YouJianJL, mJiangLiObj);
         tipbgObj.SetActive(true);
