@@ -44,9 +44,8 @@ public class ColdArrayUI : BaseView
         addEventListener (RenWuEvent._countChange,onWeiTuoCoutChange);//委托次数更新
     }
     private void onWeiTuoCoutChange(CEvent evt){
-        // Looks the row up by the name "WeiTuo" that ReDrawList gives it; onQueueChange renames
-        // that row to "item"+i on a "move" entry, and after that this lookup no longer finds it by
-        // that name.
+        // Looks the row up by the name "WeiTuo" that ReDrawList gives it; onQueueChange keeps
+        // that name on a "move" entry, so this lookup still finds it.
         UILabel lable = ItemList.FindChild("WeiTuo").FindChild("Label").GetComponent<UILabel>();
         if(lable!=null){
             lable.text="今日委托次数 "+TaskSE.me.curWeiTuoCount+"/"+TaskSE.me.weiTuoTotal;
@@ -241,7 +240,7 @@ public class ColdArrayUI : BaseView
                         shilian = changes[i];
                             break;
                     case "move":
-                        ItemObjects[buidlength].name = "item" + i;
+                        ItemObjects[buidlength].name = "WeiTuo";
                         ItemObjects[buidlength].transform.FindChild("Label").GetComponent<UILabel>().text = StrHelper.SecondTohms(changes[i].current);
                         ItemObjects[flag].transform.FindChild("Label").GetComponent<UILabel>().color = Color.red;
                         if (changes[i].current <= 0)
