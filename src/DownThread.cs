@@ -43,7 +43,14 @@ public class DownThread
             {
                 request.AddRange((int)currentSize);
             }
-            Stream st = request.GetResponse().GetResponseStream();
+            HttpWebResponse response = (HttpWebResponse)request.GetResponse();
+            if (currentSize > 0 && response.StatusCode != HttpStatusCode.PartialContent)
+            {
+                // The server sent the whole file, so it replaces what is on disk.
+                fs.SetLength(0);
+                fs.Seek(0, SeekOrigin.Begin);
+            }
+            Stream st = response.GetResponseStream();
             byte[] buffer = new byte[1024];
             int count = 0;
             count = st.Read(buffer, 0, 1024);
