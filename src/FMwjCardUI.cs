@@ -147,9 +147,8 @@ public class FMwjCardUI : BaseView
             {
                 mFMSkillLab[i].text = string.Empty;
             }
-            // There are only three skill labels, so an arm with more than three skills would run
-            // past the end of the array.
-            for (int i = 0; i < armSkills.Count; i++)
+            // There are only three skill labels, so skills past the third are not shown.
+            for (int i = 0; i < armSkills.Count && i < mFMSkillLab.Length; i++)
             {
                 mFMSkillLab[i].text = armSkills[i].name;
                 mFMSkillLab[i].color = mSkillColor[armSkills[i].pinzhi - 1];
@@ -179,7 +178,7 @@ public class FMwjCardUI : BaseView
             {
                 mFMSkillLab[i].text = string.Empty;
             }
-            for (int i = 0; i < cardSkills.Count; i++)
+            for (int i = 0; i < cardSkills.Count && i < mFMSkillLab.Length; i++)
             {
                 mFMSkillLab[i].text = cardSkills[i].SkillItemConfig.name;
                 mFMSkillLab[i].color = mSkillColor[cardSkills[i].SkillItemConfig.pinzhi - 1];
