@@ -929,15 +929,15 @@ public class FightUI : BaseView
             PlayMoveSoundEff(string.Empty, false);
         }
 
-        // Without a skill, cp 0 ends the action at once and a normal attack runs through
-        // BaseSkill. Any other cp leaves ActionEndFlag false, which stalls playback.
+        // Without a skill, cp 0 ends the action at once; any other cp runs through BaseSkill, a
+        // normal attack for e_pu_tong_gongji, otherwise only states and passive skills.
         if (CurrentAction.skill_id == 0)
         {
             if ((int)CurrentAction.cp == 0)
             {
                 onActionEnd(null);
             }
-            else if (CurrentAction.cp == WAR_ACTION.e_pu_tong_gongji)
+            else
             {
                 CurrentSkill = new BaseSkill();
                 CurrentSkill.addViewEventListener(FightEvent.ActionEnd, onActionEnd);
