@@ -38,6 +38,7 @@ public class Filtrate2
             if (oldStr.Length == 1)
             {
                 dict[firstChar].value = newStr;
+                dict[firstChar].isWord = true;
             }
             else
             {
@@ -50,6 +51,7 @@ public class Filtrate2
             if (oldStr.Length == 1)
             {
                 CharNode cn = new CharNode(newStr, 1);
+                cn.isWord = true;
                 dict.Add(firstChar, cn);
             }
             else
@@ -83,6 +85,8 @@ public class Filtrate2
             if (dict.ContainsKey(c))
             {
                 int i = dict[c].replace(s, head, ref sb);
+                if (i == 0)
+                    sb.Append(s[head++]);
                 head += i;
                 status = true;
             }
@@ -102,6 +106,7 @@ public class CharNode
 {
     public string value;
     public int index;
+    public bool isWord;
 
     public Dictionary<char, CharNode> dict = new Dictionary<char, CharNode>();
     public CharNode(string _value, int _index)
@@ -111,8 +116,8 @@ public class CharNode
     }
 
     /// <summary>
-    /// Follows the longest path in the tree from position i, appends that node's value and returns
-    /// how many characters it covers, which is the node's depth.
+    /// Follows the longest path in the tree from position i, appends the value of the deepest node on
+    /// it that ends a word and returns that node's depth, or 0 when no word ends on the path.
     /// </summary>
     public int replace(string intpuntstring, int i, ref StringBuilder sb)
     {
@@ -127,9 +132,13 @@ public class CharNode
             char c = intpuntstring[j];
             if (dict.ContainsKey(c))
             {
-                return dict[c].replace(intpuntstring, j, ref sb);
+                int n = dict[c].replace(intpuntstring, j, ref sb);
+                if (n > 0)
+                    return n;
             }
         }
+        if (!isWord)
+            return 0;
         sb.Append(value);
         return index;
     }
@@ -143,9 +152,10 @@ public class CharNode
             {
                 dict[firstChar].index = index + 1;
                 dict[firstChar].value = newStr;
+                dict[firstChar].isWord = true;
             }
             else
-                dict.Add(firstChar, new CharNode(newStr, index + 1));
+                dict.Add(firstChar, new CharNode(newStr, index + 1) { isWord = true });
         }
         else
         {
