@@ -64,8 +64,9 @@ public class FriendReqUI : BaseView
         ResertBar();
         if (Table.transform.childCount > 0)
         {
-            // Highlights the first row as a default, but selItem is not changed, so the highlight
-            // and the actual selection can differ.
+            // Highlights and selects the first row as a default, so the highlight and the actual
+            // selection match.
+            selItem = Table.transform.GetChild(0).gameObject;
             Table.transform.GetChild(0).FindChild("FriendDivde").GetComponent<UISprite>().alpha = 255;
         }
     }
