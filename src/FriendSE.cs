@@ -13,8 +13,8 @@ public class FriendSE : BaseCommand {
     public Dictionary<ulong, PlayerMessage> playerList = new Dictionary<ulong, PlayerMessage>();
     public Dictionary<ulong, string> lianMenDic = new Dictionary<ulong, string>();
     /// <summary>
-    /// Null until ReceptAllInviteAck arrives; Clear and onReceptOneInviteNotify dereference it and
-    /// throw before then.
+    /// Null until ReceptAllInviteAck arrives; Clear and onReceptOneInviteNotify allow for the null
+    /// case before then.
     /// </summary>
     public List<AskFriendData> invites;
     public bool InitFlag = false;
@@ -23,7 +23,9 @@ public class FriendSE : BaseCommand {
     public void Clear() {
         playerList.Clear();
         lianMenDic.Clear();
-        invites.Clear();
+        if (invites != null) {
+            invites.Clear();
+        }
     }
 
     public override void onRegister() {
@@ -83,6 +85,9 @@ public class FriendSE : BaseCommand {
         AskFriendData data = req.invite;
         // Duplicates are found with List.Contains, using whatever equality AskFriendData defines.
         // The notice text below is shown even for duplicates.
+        if (invites == null) {
+            invites = new List<AskFriendData>();
+        }
         if (invites.Contains(data) == false) {
             invites.Add(data);
             TipSE.me.HaoYou = true;
