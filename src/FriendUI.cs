@@ -31,6 +31,8 @@ public class FriendUI:BaseView
 
 	List<int> liquList = new List<int>();
 
+	Queue<ulong> lianMengReqIds = new Queue<ulong>();
+
 	public override void onRegister()
 	{
 		Labels = transform.FindChild ("Labels").gameObject;
@@ -77,19 +79,26 @@ public class FriendUI:BaseView
 	void sendGetLianMengNameByMemberReq(ulong _playerid){
 		protoc.gameproto.GetLianMengNameByMemberReq req = new protoc.gameproto.GetLianMengNameByMemberReq ();
 		req.qwid = _playerid;
+		lianMengReqIds.Enqueue (_playerid);
 		Send (ProtocType.GetLianMengNameByMemberReq,req);
 	}
 
 	void onGetLianMengNameByMemberAck(ReviceEvent evt){
 		protoc.gameproto.GetLianMengNameByMemberAck ack = evt.GetMsg<protoc.gameproto.GetLianMengNameByMemberAck> ();
-		lianMeng = ack.strname;
+		if (lianMengReqIds.Count == 0) {
+			return;
+		}
+		ulong reqId = lianMengReqIds.Dequeue ();
 		if (selectfriend != null) {
-			// The reply is stored under the currently selected friend, not the id it was asked
-			// for, so switching selection before it arrives files the name under another player.
-			if (FriendSE.me.lianMenDic.ContainsKey (selectfriend.playerid)) {
+			// Replies arrive in request order, so each one is stored under the id it was asked for.
+			if (selectfriend.playerid == reqId) {
+				lianMeng = ack.strname;
+				Labels.transform.FindChild("Label10").GetComponent<UILabel>().text = lianMeng; //联盟
+			}
+			if (FriendSE.me.lianMenDic.ContainsKey (reqId)) {
 				return;
 			} else {
-				FriendSE.me.lianMenDic.Add (selectfriend.playerid,ack.strname);
+				FriendSE.me.lianMenDic.Add (reqId,ack.strname);
 			}
 
 		} else {
@@ -191,10 +200,11 @@ public class FriendUI:BaseView
 		if (friend != null) {
 			selectfriend = friend;
 			// Alliance names are cached per player id; when missing, a request is sent and the
-			// label shows the previous lianMeng value until the friend is selected again.
+			// label stays empty until the reply for this friend arrives.
 			if (FriendSE.me.lianMenDic.ContainsKey (friend.playerid)) {
 				lianMeng = FriendSE.me.lianMenDic [friend.playerid];
 			} else {
+				lianMeng = string.Empty;
 				sendGetLianMengNameByMemberReq (friend.playerid);
 			}
 			// A friend can be claimed only when the server flag is 0, closeness is above zero and
@@ -330,6 +340,7 @@ public class FriendUI:BaseView
 			}
 			if (!flag) {
 				GameObject objItem = ObjPool.TransformOne (Table.transform, UI.FriendItem);
+				objItem.name = (Table.transform.childCount - 1) + "_" + UI.FriendItem;
 
 				objItem.AddComponent<FriendItemObj> ().playerMessage = mess;
 
@@ -524,8 +535,7 @@ public class FriendUI:BaseView
 			return;
 		}
 		// The centred item's index is read back from its name, which only works for items named
-		// "i_FriendItem" by loadFriendList; an item added by onFriendDataAddOneFriend keeps its
-		// pool name and would not parse.
+		// "i_FriendItem" by loadFriendList or onFriendDataAddOneFriend.
 		int selIndex = int.Parse (uiCenterOnChild.centeredObject.name.Replace("_" + UI.FriendItem, string.Empty));
 		// The first four items fit on screen, so the up arrow is shown only once the centred index
 		// passes 3.

@@ -142,10 +142,10 @@ public class ChatAndFriendTests
 			Assert.Contains("申请栏不能为空,请重新输入", screens[0]);
 			Assert.Contains("找不到该角色", screens[0]);
 			Assert.Contains("申请Guan成功,等待对方同意", screens[0]);
-			Assert.Contains("FriendItem(Clone)\n      FriendHeartNum label=\"0\"\n      FriendName label=\"Guan\"", screens[0]);
+			Assert.Contains("0_FriendItem\n      FriendHeartNum label=\"0\"\n      FriendName label=\"Guan\"", screens[0]);
 			Assert.Contains("grid\n  9ji\n  0hao", screens[1]);
 			Assert.Contains("FriendReqItem(Clone)1\n      Label3 label=\"Liu\"\n      Label4 label=\"乡侯\"", screens[1]);
-			Assert.Contains("FriendItem(Clone)\n      FriendHeartNum label=\"0\"\n      FriendName label=\"Liu\"", screens[1]);
+			Assert.Contains("0_FriendItem\n      FriendHeartNum label=\"0\"\n      FriendName label=\"Liu\"", screens[1]);
 			Assert.Empty(guan.Invites);
 			Assert.Equal("Guan", liu.Friend(guan.DigitId).name);
 		});
