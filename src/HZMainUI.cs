@@ -375,8 +375,8 @@ public class HZMainUI : BaseView
         {
             TQDiXing = "森林" + myQueue.scene;
         }
-        // queueNumber picks which lane the labels go to and only grows. Nothing shown resets it,
-        // so only the first three calls write labels and later refreshes leave them as they are.
+        // queueNumber picks which lane the labels go to. showqueuesPair resets it before each
+        // drawing, so each drawing writes the labels of up to three lanes.
         if (queueNumber<3)
         {
             Transform QBRightLeft = wayGroup[queueNumber].transform.FindChild("RedQiBing").FindChild("QinBao").FindChild("Left");
@@ -782,6 +782,7 @@ public class HZMainUI : BaseView
         CampData camp = _gbpa.camps[0];
         if(queuesPair != null)
         {
+            queueNumber = 0;
             for (int i = 0; i < wayGroup.Length; i++)
             {
                 // battle_state 0 hides every lane. State 1 shows lanes with sleeping riders and no
@@ -816,14 +817,14 @@ public class HZMainUI : BaseView
                     fb.transform.FindChild("BlueQiBing").FindChild("sleep").gameObject.SetActive(false);
                     Debug.Log("播放战动画中....................");
                 }
-                // A lane with no matching pair is hidden. The return then ends the whole method,
-                // so later lanes are not updated and isShowOne stays set. For example, with 2
+                // A lane with no matching pair is hidden. The break then ends the lane loop,
+                // so later lanes are not updated. For example, with 2
                 // pairs, lane index 2 is hidden here.
                 if(i > queuesPair.Count-1)
                 {
                     Debug.Log("第"+i+"路被击溃了!");
                     wayGroup[i].SetActive(false);
-                    return;
+                    break;
                 }
                 BattleQueuePair pair = queuesPair[i];
                 BattleQueue firstQueue;//红色阵营
@@ -1643,10 +1644,15 @@ public class HZMainUI : BaseView
             if (body.failure_bei_zhong_jie_liansheng > 0)
             {
                 Debug.Log("被终节.....");
-                // _exit becomes the same object as body, so setting opt to 4 also changes the
-                // entry added above. The log then holds that object twice, both as opt 4.
+                // _exit is a separate entry that copies the names, ids and streak from body, so
+                // the entry added above keeps its own opt.
                 AddBattleWarLogNtf _exit = new AddBattleWarLogNtf();
-                _exit = body;
+                _exit.attacker_name = body.attacker_name;
+                _exit.attack_id = body.attack_id;
+                _exit.attack_masterid = body.attack_masterid;
+                _exit.unattacker_name = body.unattacker_name;
+                _exit.unattacker_id = body.unattacker_id;
+                _exit.failure_bei_zhong_jie_liansheng = body.failure_bei_zhong_jie_liansheng;
                 _exit.opt = 4;
                 HuizhanSE.me.logs.Add(_exit);
             }
@@ -1661,6 +1667,7 @@ public class HZMainUI : BaseView
                 GameObject cam = ObjPool.TransformOne(effectObj.transform,UI.HZUIRoot2);
                 // The extra UI root is moved far out of view and destroyed after 1 second.
                 cam.transform.localPosition = new Vector3(-100000,0,0);
+                StartCoroutine(yiedCloseEffectCam2(cam));
                 if (body.attack_masterid == _myMasterId)
                 {
                     // GetHashCode on an enum returns its underlying value, so this checks for
@@ -1669,11 +1676,6 @@ public class HZMainUI : BaseView
                     {
                         Debug.Log("播放雷电效果");
                         GameObject _effect = ObjPool.TransformOne(cam.transform.FindChild("Camera").FindChild("Anchor").FindChild("Panel").transform,UI.HZLightClip);
-                        
-                        if(cam != null)
-                        {
-                            StartCoroutine(yiedCloseEffectCam2(cam));
-                        }
                         
                     }
                     else
@@ -1708,7 +1710,7 @@ public class HZMainUI : BaseView
     }
 
     /// <summary>
-    /// Removes the extra effect camera 1 second after the lightning starts.
+    /// Removes the extra effect camera 1 second after it is created.
     /// </summary>
     IEnumerator yiedCloseEffectCam2(GameObject _effCam)
     {
