@@ -313,14 +313,16 @@ public class JiangLiUI:BaseView
 	/// </summary>
 	internal void Hide(){
 		// This loop only ends if each pass detaches child 0 from the table. Unity's Destroy is
-		// deferred to the end of the frame, so the destroy branch may not lower childCount within
-		// this loop.
+		// deferred to the end of the frame, so the destroy branch detaches the child first to
+		// lower childCount within this loop.
 		while(table.transform.childCount>0){
 			UIRecord _uir=table.transform.GetChild(0).GetComponent<UIRecord>();
 			if(_uir!=null){
 				ObjPool.ReturnObj(_uir.ui,_uir.gameObject);
 			}else{
-				GameObject.DestroyObject(table.transform.GetChild(0).gameObject);
+				Transform _child=table.transform.GetChild(0);
+				_child.parent=null;
+				GameObject.DestroyObject(_child.gameObject);
 			}
 		}
 		// Clearing waitAni stops a popup hidden mid-animation from still raising JiangLiBegin.
