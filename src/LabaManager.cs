@@ -260,6 +260,8 @@ public class LaBaManager : BaseView
         mLaba3Onoff = false;
         mLaba3.SetTextureOffset(tex, Vector2.zero);
         mLaba3.mainTexture = mTexture[2];
+        mLaba4Onoff = false;
+        mLaba4.mainTexture = mTexture[3];
 
         AppContext.me.WaitTip = false;
         Warn("领取成功");
