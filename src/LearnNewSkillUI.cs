@@ -145,6 +145,11 @@ public class LearnNewSkillUI : BaseView
         pageHepler.DataClear();
         pageHepler.Clear();
         pageHepler.InitList<WaitLearnSkill>(armWaitLearnSkills);
+        if (mCurrentPageIndex >= armWaitLearnSkills.Count)
+        {
+            mCurrentPageIndex = armWaitLearnSkills.Count - 1;
+        }
+        pageHepler.PageIndex = mCurrentPageIndex;
         pageHepler.ChangePage();
         transform.FindChild("Page").GetComponent<UILabel>().text = "第" + (pageHepler.PageIndex + 1) + "/" + pageHepler.PageCount + "页";
     }
