@@ -67,9 +67,10 @@ public class LianMengDongTaiUI : BaseView
             for (int i = 0; i < _gengao.Count; i++)
             {
                 GameObject _obj = ObjPool.TransformOne(table, UI.LiangMengDongTaItem);
-                // Appending the index makes each row name unique, for example the third row gets
-                // the suffix 2; the click handler still matches rows by the name prefix.
-                _obj.name = _obj.name + i;
+                // Appending the zero-padded index makes each row name unique, for example the third
+                // row gets the suffix 2 (or 02 with ten or more rows); the click handler still
+                // matches rows by the name prefix.
+                _obj.name = _obj.name + i.ToString().PadLeft(_gengao.Count.ToString().Length, '0');
                 _obj.transform.FindChild("Label").GetComponent<UILabel>().text = StrHelper.GetTime(_gengao[i].genggaotime) + " : " + _gengao[i].str;
                 _obj.transform.FindChild("Bg").GetComponent<UISprite>().alpha = 0;
                 if (i == 0)
@@ -80,8 +81,8 @@ public class LianMengDongTaiUI : BaseView
                 }
 
             }
-            // Sorted mode orders the grid by child name, so rows 10 and up sort as text, between 1
-            // and 2.
+            // Sorted mode orders the grid by child name; the padded suffixes keep rows in index
+            // order.
             table.GetComponent<UIGrid>().sorted = true;
             table.GetComponent<UIGrid>().Reposition();
         }
