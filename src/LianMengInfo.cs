@@ -90,9 +90,9 @@ public class LianMengInfo : BaseView
     private void onManagerLianMengMemberAck(ReviceEvent evt)
     {
         ManagerLianMengMemberAck _vo=evt.GetMsg<ManagerLianMengMemberAck>();
-        // Leaving is handled before the error code is checked, so a failed leave still clears the
-        // local alliance and closes the screen.
-        if (_vo.etype == E_OPERATE_MEMBER.e_tuimeng)
+        // Leaving only clears the local alliance and closes the screen when the server accepts it.
+        bool ok = ErrorCode(_vo.error_no);
+        if (_vo.etype == E_OPERATE_MEMBER.e_tuimeng && ok)
         {
             // The id is zeroed before the reference is dropped, so any other holder of the same
             // data object also sees id 0.
@@ -101,7 +101,7 @@ public class LianMengInfo : BaseView
             dEvent(new LiangMenEvent(LiangMenEvent.LiangMengJieSanChengGong, null, null));
             Close();
         }
-        if (ErrorCode(_vo.error_no))
+        if (ok)
         {
             Warn("操作联盟成员成功");
         }
