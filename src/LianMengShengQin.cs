@@ -40,6 +40,7 @@ public class LianMengShengQin : BaseView {
         reciveListener(protoc.ProtocType.ShowDongTaiAck, this.onShowDongTaiAck);
         reciveListener(protoc.ProtocType.ReplyAskLianMengAck, this.onReplyAskLianMengAck);
         reciveListener(protoc.ProtocType.ShowOneAskLianMengAck, this.onShowOneAskLianMengAck);
+        addEventListener(LiangMenEvent.UpdateLianMengAsk, onUpdateLianMengAsk);
         sendShowDongTaiReq();
     }
 
@@ -81,7 +82,8 @@ public class LianMengShengQin : BaseView {
         protoc.gameproto.AskLianMengData data = (protoc.gameproto.AskLianMengData)evnt.Data;
         if (data != null) {
             ulong id = data.askid;
-            // When the table is empty the new request is not added here.
+            bool exists = false;
+            // When the table is empty the new request is added without searching.
             if (table.childCount > 0) {
                 for (int i = 0; i < table.childCount;i++ ) {
                     LianMengShenQinObj comp = table.GetChild(i).GetComponent<LianMengShenQinObj>();
@@ -89,20 +91,23 @@ public class LianMengShengQin : BaseView {
                         //循环列表判定有没有相同的id，有相同的说明列表中已经有了，就不更新数据了
                         if (comp._askData.askid == id) {
                             Debug.Log("列表中已经存在，不需要更新列表");
+                            exists = true;
                             break;
-                        } else {
-                            Debug.Log("增加一条新的申请记录");
-                            GameObject obj = ObjPool.TransformOne(this.table, UI.PlayerShenQingItem);
-                            UILabel laber = obj.transform.FindChild("Label").GetComponent<UILabel>();
-                            laber.text = data.strname;
-                            UISprite sprite = obj.transform.FindChild("Bg").GetComponent<UISprite>();
-                            sprite.alpha = 0;
                         }
                     }
                 }
-                
-                table.GetComponent<UIGrid>().Reposition();
             }
+            if (!exists) {
+                Debug.Log("增加一条新的申请记录");
+                GameObject obj = ObjPool.TransformOne(this.table, UI.PlayerShenQingItem);
+                LianMengShenQinObj newComp = obj.AddComponent<LianMengShenQinObj>();
+                newComp._askData = data;
+                UILabel laber = obj.transform.FindChild("Label").GetComponent<UILabel>();
+                laber.text = data.strname;
+                UISprite sprite = obj.transform.FindChild("Bg").GetComponent<UISprite>();
+                sprite.alpha = 0;
+            }
+            table.GetComponent<UIGrid>().Reposition();
         }
     }
 
@@ -148,9 +153,11 @@ public class LianMengShengQin : BaseView {
                     // Rows are matched by the selected id, not by msg.askid.
                     if (comp != null && (int)comp._askData.askid == this._curAskid) {
                         Debug.Log("执行到这里，删除该成员");
-                        // Unity destroys the object at the end of the frame, so childCount and
-                        // Reposition in this pass still include this row.
-                        GameObject.Destroy(table.GetChild(i).gameObject);
+                        // The row is destroyed immediately, so childCount and Reposition in this
+                        // pass no longer include it.
+                        GameObject.DestroyImmediate(table.GetChild(i).gameObject);
+                        i--;
+                        this._curAskid = -1;
                         if (table.childCount == 0)
                         {
                             showAsk(null); 
