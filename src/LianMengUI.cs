@@ -1249,7 +1249,7 @@ public class LianMengUI : BaseView
         if (isChange2)//如果超过2000，显示本来的数量
         {
             Debug.Log("今日捐献的元宝数" + _todyOldYuanBao);
-            if (int.Parse(yuanBaoNumber.text) <= 2000)
+            if (int.Parse(yuanBaoNumber.text.Replace("|", string.Empty)) <= 2000)
             {
                 yuanBaoNumber.text = (2000 - _todyOldYuanBao).ToString();
                 yuanBaoGongXian.text = ((2000 - _todyOldYuanBao) * 10).ToString();
