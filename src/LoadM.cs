@@ -203,8 +203,13 @@ public class LoadM : BaseView
                 //检查载入器是否发生错误
                 if (www.error != null)
                 {
-                    // A download error is thrown rather than retried.
-                    throw new Exception("AssetBundle - WWW 下载出错:" + www.error);
+                    // A download error drops the current request and is thrown rather than retried.
+                    string error = www.error;
+                    www.Dispose();
+                    www = null;
+                    WaitList.RemoveAt(0);
+                    CurrentData = null;
+                    throw new Exception("AssetBundle - WWW 下载出错:" + error);
                 }
                 //载入器没出错就引用载入的资源对象
                 this.CurrentBundle = this.www.assetBundle;
@@ -326,7 +331,7 @@ public class LoadM : BaseView
                     string path2 = Path.Combine(AppContext.me._FileLocation, "Bundles/" + pack);
                     if (Application.platform == RuntimePlatform.Android)
                     {
-                        FileInfo CheckITem = new FileInfo(path2 + pack);
+                        FileInfo CheckITem = new FileInfo(path2);
                         if (CheckITem.Exists)
                         {
                             // LoadFromCacheOrDownload reuses Unity's cached copy for the same
