@@ -926,6 +926,7 @@ public class MainUI : BaseView
     {
         if (ack.activity_id != 0)
         {
+            mJianLiObj.SetActive(true);
             curReiJiID = ack.activity_id;
             if (ack.next_time > ack.server_time)
             {
