@@ -383,7 +383,7 @@ public class MarketPanel : BaseView {
             }
             else if (curtPage == totalPage - 1)
             {
-                AddPageData(curtPage, goodsList, curtPage - 1);
+                AddPageData(curtPage - 1, goodsList, curtPage - 1);
                 AddPageData(curtPage, goodsList, curtPage - 1);
             }
             else
