@@ -97,17 +97,17 @@ public class MusicManagerUI : BaseView
    void onPlayMoveMusic(CEvent evt)
    {
        AudioEvent evData = evt.toEvent<AudioEvent>();
-       mFXaudioSource.clip = GetAudioClipByName(evData.MusicClipStr);
+       mMoveaudioSource.clip = GetAudioClipByName(evData.MusicClipStr);
        // A looping request starts the clip and a non-looping one stops playback, so sending isLoop
        // false is how a movement sound is ended.
-       mFXaudioSource.loop = evData.isLoop;
+       mMoveaudioSource.loop = evData.isLoop;
        if (evData.isLoop)
        {
-           mFXaudioSource.Play();
+           mMoveaudioSource.Play();
        }
        else
        {
-           mFXaudioSource.Stop();
+           mMoveaudioSource.Stop();
        }
    }
 }
