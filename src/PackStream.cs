@@ -38,7 +38,7 @@ public class PackStream
 		int len = 0;
 		msg = null;
 		int oldP = _position;
-		if (_length > 6)
+		if (_length >= 6)
 		{
 			_position = 0;
 			len = ReadInt();
