@@ -382,23 +382,32 @@ public class PaiHangUI : BaseView
         {
             mLabJueWei.text = "[fffce7]武将[-]";
 
+            if (mArmNo1 != null)
+            {
             FistPlayerGo.transform.FindChild("PlayerName").GetComponent<UILabel>().text = "[fffce7]" + mArmNo1.name + "[-]";
             FistPlayerGo.transform.FindChild("ID").GetComponent<UILabel>().text = mArmNo1.armid.ToString();
             FistPlayerGo.transform.FindChild("RankName").GetComponent<UILabel>().text = "[fffce7]状元[-]";
             FistPlayerGo.transform.FindChild("Exp").GetComponent<UILabel>().text = "[fffce7]" + mArmNo1.zhanli.ToString() + "[-]";
             FistPlayerGo.transform.FindChild("ArmName").GetComponent<UILabel>().text = MyCardConfig.me.Cards[(uint)mArmNo1.cardid].name.ToString() + "[-]";
+            }
 
+            if (mArmNo2 != null)
+            {
             SecondPlayerGo.transform.FindChild("PlayerName").GetComponent<UILabel>().text = "[fffce7]" + mArmNo2.name + "[-]";
             SecondPlayerGo.transform.FindChild("ID").GetComponent<UILabel>().text = mArmNo2.armid.ToString();
             SecondPlayerGo.transform.FindChild("RankName").GetComponent<UILabel>().text = "[fffce7]榜眼[-]";
             SecondPlayerGo.transform.FindChild("Exp").GetComponent<UILabel>().text = "[fffce7]" + mArmNo2.zhanli.ToString() + "[-]";
             SecondPlayerGo.transform.FindChild("ArmName").GetComponent<UILabel>().text = "[fffce7]" + MyCardConfig.me.Cards[(uint)mArmNo2.cardid].name.ToString() + "[-]";
+            }
 
+            if (mArmNo3 != null)
+            {
             ThridPlayerGo.transform.FindChild("PlayerName").GetComponent<UILabel>().text = "[fffce7]" + mArmNo3.name + "[-]";
             ThridPlayerGo.transform.FindChild("ID").GetComponent<UILabel>().text = mArmNo3.armid.ToString();
             ThridPlayerGo.transform.FindChild("RankName").GetComponent<UILabel>().text = "[fffce7]探花[-]";
             ThridPlayerGo.transform.FindChild("Exp").GetComponent<UILabel>().text = "[fffce7]" + mArmNo3.zhanli.ToString() + "[-]";
             ThridPlayerGo.transform.FindChild("ArmName").GetComponent<UILabel>().text = "[fffce7]" + MyCardConfig.me.Cards[(uint)mArmNo3.cardid].name.ToString() + "[-]";
+            }
 
            
             GetArmZhanli();
@@ -410,6 +419,8 @@ public class PaiHangUI : BaseView
             SecondPlayerGo.transform.FindChild("BG").gameObject.SetActive(false);
             ThridPlayerGo.transform.FindChild("BG").gameObject.SetActive(false);
 
+            if (mArmNo1 != null)
+            {
             WaitLoadHelper loader1 = FistPlayerGo.transform.FindChild("WaitPic").GetComponent<WaitLoadHelper>();
             loader1.Respath = "mobile/arm/head/";
             // General portraits are .jpg files found by the card ID string. Player portraits are
@@ -418,71 +429,96 @@ public class PaiHangUI : BaseView
             loader1.Postion = new Vector3(0, 0, -3f);
             loader1.Scale = new Vector3(110f, 110f, 1);
             loader1.Load();
+            }
 
+            if (mArmNo2 != null)
+            {
             WaitLoadHelper loader2 = SecondPlayerGo.transform.FindChild("WaitPic").GetComponent<WaitLoadHelper>();
             loader2.Respath = "mobile/arm/head/";
             loader2.url = IDSE.me.GetIDString(mArmNo2.cardid) + ".jpg";
             loader2.Postion = new Vector3(0, 0, -3f);
             loader2.Scale = new Vector3(110f, 110f, 1);
             loader2.Load();
+            }
 
+            if (mArmNo3 != null)
+            {
             WaitLoadHelper loader3 = ThridPlayerGo.transform.FindChild("WaitPic").GetComponent<WaitLoadHelper>();
             loader3.Respath = "mobile/arm/head/";
             loader3.url = IDSE.me.GetIDString(mArmNo3.cardid) + ".jpg";
             loader3.Postion = new Vector3(0, 0, -3f);
             loader3.Scale = new Vector3(110f, 110f, 1);
             loader3.Load();
+            }
         }               
         else
         {
             mLabJueWei.text = "[fffce7]爵位[-]";
 
+            if (no1 != null)
+            {
             FistPlayerGo.transform.FindChild("PlayerName").GetComponent<UILabel>().text = "[fffce7]" + no1.name + "[-]";
             FistPlayerGo.transform.FindChild("ID").GetComponent<UILabel>().text = no1.playerid.ToString();
             FistPlayerGo.transform.FindChild("RankName").GetComponent<UILabel>().text = "[fffce7]状元[-]";
             FistPlayerGo.transform.FindChild("Exp").GetComponent<UILabel>().text = "[fffce7]" + no1.exp.ToString() + "[-]";
             var name = ConfigController.me.LoadConfig<pEntitys.Config.PlayerLevelConfig>().PlayerLevelRecords[no1.title].name;
             FistPlayerGo.transform.FindChild("ArmName").GetComponent<UILabel>().text = "[fffce7]" + name + "[-]";
+            }
 
+            if (no2 != null)
+            {
             SecondPlayerGo.transform.FindChild("PlayerName").GetComponent<UILabel>().text = "[fffce7]" + no2.name + "[-]";
             SecondPlayerGo.transform.FindChild("ID").GetComponent<UILabel>().text = no2.playerid.ToString();
             SecondPlayerGo.transform.FindChild("RankName").GetComponent<UILabel>().text = "[fffce7]榜眼[-]";
             SecondPlayerGo.transform.FindChild("Exp").GetComponent<UILabel>().text = "[fffce7]" + no2.exp.ToString() + "[-]";
             var name1 = ConfigController.me.LoadConfig<pEntitys.Config.PlayerLevelConfig>().PlayerLevelRecords[no2.title].name;
             SecondPlayerGo.transform.FindChild("ArmName").GetComponent<UILabel>().text = "[fffce7]" + name1 + "[-]";
+            }
 
+            if (no3 != null)
+            {
             ThridPlayerGo.transform.FindChild("PlayerName").GetComponent<UILabel>().text = "[fffce7]" + no3.name + "[-]";
             ThridPlayerGo.transform.FindChild("ID").GetComponent<UILabel>().text = no3.playerid.ToString();
             ThridPlayerGo.transform.FindChild("RankName").GetComponent<UILabel>().text = "[fffce7]探花[-]";
             ThridPlayerGo.transform.FindChild("Exp").GetComponent<UILabel>().text = "[fffce7]" + no3.exp.ToString() + "[-]";
             var name2 = ConfigController.me.LoadConfig<pEntitys.Config.PlayerLevelConfig>().PlayerLevelRecords[no3.title].name;
             ThridPlayerGo.transform.FindChild("ArmName").GetComponent<UILabel>().text = "[fffce7]" + name2 + "[-]";
+            }
 
             // On the reputation tab the player's own value comes from local player data, not from
             // the list.
             mLabMyProperty.text = "我的声望:" + PlayerSE.me.exp.ToString();
             mLabTips.text = "[fffce7]声望[-]";
 
+            if (no1 != null)
+            {
             WaitLoadHelper loader1 = FistPlayerGo.transform.FindChild("WaitPic").GetComponent<WaitLoadHelper>();
             loader1.Respath = "mobile/player/yuan/";
             loader1.url = no1.headid + ".png";
             loader1.Postion = new Vector3(0.66f, 3.51f, -3f);
             loader1.Scale = new Vector3(110f, 110f, 1);
             loader1.Load();
+            }
 
+            if (no2 != null)
+            {
             WaitLoadHelper loader2 = SecondPlayerGo.transform.FindChild("WaitPic").GetComponent<WaitLoadHelper>();
             loader2.Respath = "mobile/player/yuan/";
             loader2.url = no2.headid + ".png";
             loader2.Postion = new Vector3(0.66f, 3.51f, -3f);
             loader2.Scale = new Vector3(110f, 110f, 1);
             loader2.Load();
+            }
 
+            if (no3 != null)
+            {
             WaitLoadHelper loader3 = ThridPlayerGo.transform.FindChild("WaitPic").GetComponent<WaitLoadHelper>();
             loader3.Respath = "mobile/player/yuan/";
             loader3.url = no3.headid + ".png";
             loader3.Postion = new Vector3(0.66f, 3.51f, -3f);
             loader3.Scale = new Vector3(110f, 110f, 1);
             loader3.Load();
+            }
         }     
     }
 

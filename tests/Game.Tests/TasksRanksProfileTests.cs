@@ -122,6 +122,23 @@ public class TasksRanksProfileTests
 	}
 
 	[Fact]
+	public void ALonePlayerIsFirstInTheRanksWithTheOtherPlacesLeftEmpty()
+	{
+		GameServer server = PlayerRun.Server();
+		try
+		{
+			server.AddAccount("u", "", "Hero#0#@5000");
+			string screen = Play(server, OpenRanks + "dump 20Middle/PaiHangBangUI\n");
+			Assert.Contains("PlayerName label=\"[fffce7]Hero#0#[-]\"", screen);
+			Assert.Contains("label=\"我的声望:5000\"", screen);
+		}
+		finally
+		{
+			server.Stop();
+		}
+	}
+
+	[Fact]
 	public void ClickingOnesOwnPlaceInTheRanksOpensNothing()
 	{
 		GameServer server = PlayerRun.Server();
