@@ -158,8 +158,7 @@ public class PoolHelper {
 	public GameObject TransformOne(Transform transform, string path, string name)
 	{
         
-		// Free objects are looked up under path but tracked in use under name, so returning must
-		// use the matching key.
+		// Free objects are looked up and tracked in use under path, so returning must use path.
 		List<GameObject> list = objList(path);
         GameObject obj;
 		if(list.Count >0)
@@ -186,9 +185,9 @@ public class PoolHelper {
                 obj = PrefabHepler.TransformChild(transform,name);
             }
 		}
-		if(!useList(name).Contains(obj))
+		if(!useList(path).Contains(obj))
 		{
-            useList(name).Add(obj);
+            useList(path).Add(obj);
 		}
 		return obj;
 	}
