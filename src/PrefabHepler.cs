@@ -6,7 +6,7 @@ using UnityEngine;
 public class PrefabHepler {
 
 	private static Vector3 vector3 = new Vector3(0f, 0f, 0f);
-	private static Quaternion quaternion = new Quaternion(0f, 0f, 0f, 0f);
+	private static Quaternion quaternion = new Quaternion(0f, 0f, 0f, 1f);
 	private static Vector3 vectorScal = new Vector3(1f, 1f, 1);
 	/// <summary>
 	/// Each TransformChild call with a path puts the next object 2 units further back on z, so
