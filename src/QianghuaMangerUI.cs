@@ -514,6 +514,7 @@ public class QianghuaMangerUI : BaseView
             {
 
                 Warn("指导武将和强化武将没有相同的技能,无法升级!");
+                ClearZhiDaoInfo();
                 return;
             }
         }
@@ -567,6 +568,7 @@ public class QianghuaMangerUI : BaseView
             if (!CheckHasSameSkill())
             {
                 Warn("指导武将和强化武将没有相同的技能,无法升级!");
+                mQiangHuaArmObj = null;
                 return;
             }
         }
@@ -1523,6 +1525,7 @@ public class QianghuaMangerUI : BaseView
         mBtnUseYuanBao.transform.FindChild("Label").GetComponent<UILabel>().text = "提高成功率";
         mBtnUseStroe.GetComponent<BoxCollider>().enabled = true;
         mBtnUseStroe.transform.FindChild("BG").gameObject.SetActive(true);
+        mBtnUseStroe.SetActive(true);
         mBtnHunli.GetComponent<BoxCollider>().enabled = true;
         isUseHunLi = false;
         mGetPercentFromWWW = false;
