@@ -33,9 +33,8 @@ public class ReadNativeErrorCode : BaseCommand
     {
         string line = null;
 
-        // Matches the text between '=' and ';' that contains no square brackets. That text must
-        // parse as an int, otherwise int.Parse throws outside the try block and the rest of the
-        // file is not read.
+        // Matches the text between '=' and ';' that contains no square brackets. Lines where that
+        // text does not parse as an int are skipped.
         Regex rgx1 = new Regex(@"(?<=\=)[^\[\]]+(?=\;)");
         // Takes everything after "//" to the end of the line. A line with no comment stores an
         // empty string.
@@ -45,7 +44,11 @@ public class ReadNativeErrorCode : BaseCommand
 
             if (line.Contains("="))
             {
-                int key = int.Parse(rgx1.Match(line).Value.Trim());
+                int key;
+                if (!int.TryParse(rgx1.Match(line).Value.Trim(), out key))
+                {
+                    continue;
+                }
                 string value = rgx.Match(line).Value.Trim();
                 try
                 {
