@@ -373,6 +373,7 @@ public class RonghunUI : BaseView
         // any reply.
         AppContext.me.CloseXiaoJuHua();
         mIsLockBtns = false;
+        wait10lianchou = false;
     }
     
     /// <summary>
