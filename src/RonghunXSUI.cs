@@ -188,14 +188,9 @@ public class RonghunXSUI : BaseView
 		// star and level.
 		for (int i = 0; i < mParentWJlist.Count; i++)
 		{
-			// This stores the shared config record, so the xin and level set below are written
-			// into MyCardConfig for every later reader.
+			// This stores the shared config record, so its xin and level are left untouched and
+			// the "other" star and level are read when the card is drawn.
 			cardlist.Add(MyCardConfig.me.Cards[mParentWJlist[i]]);
-			if (mParentOtherInfos.Count > i)
-			{
-				cardlist[i].xin = mParentOtherInfos[i].star;
-				cardlist[i].level = mParentOtherInfos[i].level;
-			}
 		}
 
 		// The helper is registered and filled only here, after cardlist is built, not in
@@ -210,6 +205,8 @@ public class RonghunXSUI : BaseView
 	{
 		UILabel[] labobj = new UILabel[3];
 		var dataitem = (CardRecordObject)data;
+		int infoIndex = int.Parse(item.name.Replace("_" + UI.RonghunZMCard, string.Empty));
+		bool hasInfo = infoIndex < mParentOtherInfos.Count;
 		// getSkill must run first, because the skill labels further down read cardSkills.
 		getSkill(dataitem);
 		// The card name is overwritten here, yet onCenterChange parses the centred item name as an
@@ -243,10 +240,10 @@ public class RonghunXSUI : BaseView
 		for (int i = 0; i < 5; i++) {
 			item.transform.FindChild("CardZMUI").FindChild("XinGroup").FindChild(i.ToString()).gameObject.SetActive(false);
 		}
-		for (int i = 0; i < dataitem.xin; i++) {
+		for (int i = 0; i < (hasInfo ? (int)mParentOtherInfos[infoIndex].star : (int)dataitem.xin); i++) {
 			item.transform.FindChild("CardZMUI").FindChild("XinGroup").FindChild(i.ToString()).gameObject.SetActive(true);
 		}
-		item.transform.FindChild("CardZMUI").FindChild("Level").FindChild("Label").GetComponent<UILabel>().text = dataitem.level.ToString();
+		item.transform.FindChild("CardZMUI").FindChild("Level").FindChild("Label").GetComponent<UILabel>().text = hasInfo ? mParentOtherInfos[infoIndex].level.ToString() : dataitem.level.ToString();
 		// Displayed power is the plain sum of the five stats, e.g. 10+20+30+40+50 = 150.
 		int zhanli = dataitem.wu + dataitem.fang + dataitem.min + dataitem.zhi +
 			dataitem.ren;
