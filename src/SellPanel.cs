@@ -17,8 +17,8 @@ public class SellPanel : BaseView
     private int pageSize = 3;
     private int mCurCount;
     /// <summary>
-    /// Cleared when a withdraw request is sent and set again only on a successful ack, so a failed
-    /// withdraw leaves the redo button inert until another success resets it.
+    /// Cleared when a withdraw request is sent and set again when its ack arrives, whether it
+    /// succeeded or not.
     /// </summary>
     private bool SendFlag = true;
     /// <summary>
@@ -112,6 +112,7 @@ public class SellPanel : BaseView
     void onPutArmOffSellAck(ReviceEvent evt)
     {
         PutArmOffSellAck ack = evt.GetMsg<PutArmOffSellAck>();
+        SendFlag = true;
         if (ErrorCode(ack.err_no))
         {
             // The withdrawn hero must still be in ArmSE.me.armDict, otherwise this lookup throws
@@ -429,8 +430,8 @@ public class SellPanel : BaseView
         currencyKind = 0;
         mBtnModel.transform.FindChild("BG").GetComponent<UISprite>().spriteName = "ic_jianghun";
         mBtnModel.transform.FindChild("Label").GetComponent<UILabel>().text = "将魂";
-        // Resets the label to the first duration but leaves index unchanged, so the next send uses
-        // the last chosen duration even though the label shows the first.
+        // Resets the label and index to the first duration, so the next send matches the label.
+        index = 0;
         mLabSellTime.text = mSellTimeList[0].ToString();
         mLabMoney.text = "30";
         mCurArm = null;
