@@ -48,6 +48,12 @@ public class ServerListUI : BaseView
     /// </summary>
     WWW www;
 
+    /// <summary>
+    /// Store uid before and after the prefix was added by the last successful check.
+    /// </summary>
+    string unprefixedUid;
+    string prefixedUid;
+
 
     public override void onRegister()
     {
@@ -111,8 +117,8 @@ public class ServerListUI : BaseView
     {
         var d = e.GetMsg<protoc.loginclient.WaitingLoinNtf>();
         // Any positive number means the player is queued, so the server list is hidden in favour
-        // of the queue label. Zero or less hides only the queue panel and does not bring the list
-        // back.
+        // of the queue label. Zero or less hides the queue panel and brings the list back once the
+        // store account is logged in.
         if (d.number > 0)
         {
             fix.gameObject.SetActive(false);
@@ -123,6 +129,7 @@ public class ServerListUI : BaseView
         {
 
             PaiDui.gameObject.SetActive(false);
+            fix.gameObject.SetActive(AppContext.me.Sdk.logined);
         }
     }
 
@@ -531,9 +538,11 @@ public class ServerListUI : BaseView
                     {
                         YYWCall call = AppContext.me.Sdk as YYWCall;
                         call.Yid = (string)jd["id"];
-                        // The prefix is added to the existing uid, so a second successful check
-                        // would add it twice.
+                        // The prefix is added to the existing uid; the unprefixed uid is kept so a
+                        // later check starts from it again.
+                        unprefixedUid = AppContext.me.Sdk.uid;
                         AppContext.me.Sdk.uid = "12_" + AppContext.me.Sdk.uid;
+                        prefixedUid = AppContext.me.Sdk.uid;
 
                         Login();
                     }
@@ -552,7 +561,9 @@ public class ServerListUI : BaseView
                     {
                         YiDongCall call = AppContext.me.Sdk as YiDongCall;
                         call.Yid = (string)jd["id"];
+                        unprefixedUid = AppContext.me.Sdk.uid;
                         AppContext.me.Sdk.uid = "9_" + AppContext.me.Sdk.uid;
+                        prefixedUid = AppContext.me.Sdk.uid;
 
                         Login();
                     }
@@ -674,6 +685,8 @@ public class ServerListUI : BaseView
             {
                 // Unlike the stores above, this branch starts a new request even while one is
                 // pending, and the new one replaces it.
+                if (prefixedUid != null && AppContext.me.Sdk.uid == prefixedUid)
+                    AppContext.me.Sdk.uid = unprefixedUid;
                 YYWCall call = AppContext.me.Sdk as YYWCall;
                 if (string.IsNullOrEmpty(call.uid))
                 {
@@ -691,6 +704,8 @@ public class ServerListUI : BaseView
             }
             else if (AppContext.me.sdkType == SDKType.yd移动基地)
             {
+                if (prefixedUid != null && AppContext.me.Sdk.uid == prefixedUid)
+                    AppContext.me.Sdk.uid = unprefixedUid;
                 YiDongCall call = AppContext.me.Sdk as YiDongCall;
                 if (string.IsNullOrEmpty(call.uid))
                 {
