@@ -71,6 +71,7 @@ public class ServerListUI2 : BaseView
         else
         {
             PaiDui.gameObject.SetActive(false);
+            fix.gameObject.SetActive(true);
         }
     }
 
