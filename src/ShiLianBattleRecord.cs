@@ -98,13 +98,12 @@ using NbLab.U3D.Event;
 			if( zj != null )
 			{
 				sInfo = "[1d9bff]" + zj.attacker.name + "[-]一不小心终结了[1d9bff]" + zj.unattacer.name + "[-]的[ff0000]" + zj.zhongjie_liansheng + "连胜[-]，额外获得了" + zj.liansheng_exp;
-				// The whole list is added to the table again on every notification, so earlier
-				// broadcasts appear again each time.
+				// Only the newest entry of the list is added to the table on each notification.
 				lsNtfList.Add( sInfo );
 				
 				if( lsNtfList.Count > 0 )
 				{
-					for( int i = 0; i < lsNtfList.Count; i ++ )
+					for( int i = lsNtfList.Count - 1; i < lsNtfList.Count; i ++ )
 					{
 						GameObject temp = ObjPool.TransformOne( Table.transform, UI.SLBattleRecord );
 						temp.transform.FindChild( "Label" ).GetComponent<UILabel>().text = lsNtfList[i];
@@ -134,7 +133,7 @@ using NbLab.U3D.Event;
 				zjNtfList.Add( sInfo );
 				if( zjNtfList.Count > 0 )
 				{
-					for( int i = 0; i < zjNtfList.Count; i ++ )
+					for( int i = zjNtfList.Count - 1; i < zjNtfList.Count; i ++ )
 					{
 						GameObject temp = ObjPool.TransformOne( Table.transform, UI.SLBattleRecord );
 						temp.transform.FindChild( "Label" ).GetComponent<UILabel>().text =zjNtfList[i];
@@ -307,6 +306,7 @@ using NbLab.U3D.Event;
 			if (isFist)
 			{
 				temp.transform.FindChild("Divide").GetComponent<UISprite>().alpha = 255;
+				logID = id;
 				isFist = false;
 			}
 			
@@ -368,7 +368,7 @@ using NbLab.U3D.Event;
 				case "BtChaKan":
 				PlaySoundEff(MusicManagerUI.me.MusicButton);
 				// The replay request goes out with whichever logID was last selected. If no row
-				// has been clicked it is still 0.
+				// has been clicked it is the first row's id, or 0 when there are no rows.
 				sendGetWatchExerciseWarLog();
 				Close();
 				break;
