@@ -65,7 +65,7 @@ public class ShiLianPaiHangUI : BaseView
         UpdateMyExerciseScoreNtf _exerciseScore = ShiLianSE.me.ExerciseScore;
         // Direct cast; if Data holds another type this throws InvalidCastException, but a null
         // Data passes and is handled below.
-        UpdateGetExerciseAwardNtf _getExerciseAward = (UpdateGetExerciseAwardNtf)ShiLianSE.me.shiLianAwardTimeData.Data;
+        UpdateGetExerciseAwardNtf _getExerciseAward = ShiLianSE.me.shiLianAwardTimeData != null ? (UpdateGetExerciseAwardNtf)ShiLianSE.me.shiLianAwardTimeData.Data : null;
 
 
         if (_exerciseScore != null)
