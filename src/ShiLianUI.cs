@@ -173,6 +173,7 @@ public class ShiLianUI : BaseView {
 		int minRank = 0;
 		int myRank = 0;
 		int maxRank = 0;
+		isFind = false;
 		
 		if(ShiLianSE.me.ExerciseCount != null)
 		{
@@ -346,8 +347,8 @@ public class ShiLianUI : BaseView {
 			}
 		}
 
-		// isFind is never reset, so after one match on screen this fallback does not run again on
-		// later refreshes.
+		// When no drawn row matched the default target on this refresh, the player at minRank is
+		// chosen instead.
 		if(!isFind)
 		{
 			for(int k=0;k<records.Count;k++)
