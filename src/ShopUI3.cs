@@ -341,6 +341,13 @@ public class ShopUI3 : BaseView
         Debug.Log("活动商品时间是" + info.end_time);
         UILabel label = pageitem.transform.FindChild("Labels").FindChild("Labe7").GetComponent<UILabel>();
 
+        // A pooled card may still carry timers from its previous goods; stop and remove them.
+        foreach (TimeItem oldTimer in pageitem.GetComponents<TimeItem>())
+        {
+            oldTimer.Stop();
+            UnityEngine.Object.Destroy(oldTimer);
+        }
+
         //默认这里是0
         int goodsNumber = 0;
 
@@ -379,8 +386,7 @@ public class ShopUI3 : BaseView
         }
         else if (info.limit_number == 0)
         {
-            // A component is added on each fill, so a pooled card that is filled again gets one
-            // more TimeItem.
+            // A component is added on each fill; any earlier TimeItem on this card was removed above.
             TimeItem timeItem = pageitem.AddComponent<TimeItem>();
             timeItem.label = pageitem.transform.FindChild("Labels").FindChild("Labe7").GetComponent<UILabel>();
             timeItem.leftTimes = info.end_time;
@@ -431,8 +437,8 @@ public class ShopUI3 : BaseView
     {
         GameObject go = evt.toEvent<HelpEvent>().go;
         // The page index is read from the centered child's name, so page objects must be named by
-        // number. The check reads pageHepler even when tab 2 is active.
-        if (pageHepler.PageIndex == int.Parse(go.name))
+        // number. The check reads the helper of the active tab.
+        if (currentPageHelper.PageIndex == int.Parse(go.name))
             return;
         ChangeIndex(int.Parse(go.name));
 
