@@ -390,6 +390,10 @@ public class SocketView : BaseView
                     }
                 }
             }
+            else
+            {
+                Closed();
+            }
         }
         finally
         {
