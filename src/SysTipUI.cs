@@ -157,8 +157,8 @@ public class SysTipUI : BaseView
 		if(TipSE.me.BossWar)
 		{
 			tipGrid.transform.FindChild("10BossWar").gameObject.SetActive(true);
-			// The event key is lowercase "10bosswar", while the child is named "10BossWar".
-			this.dEvent(new TipEvent(TipEvent.SysTip, "10bosswar"));
+			// The event key is the child name "10BossWar".
+			this.dEvent(new TipEvent(TipEvent.SysTip, "10BossWar"));
 		}
 		else{
 			tipGrid.transform.FindChild("10BossWar").gameObject.SetActive(false);
