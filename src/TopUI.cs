@@ -221,8 +221,9 @@ public class TopUI : BaseView {
             PacketFullNtf evt = (PacketFullNtf)o;
             tips.RemoveAt(0);
             // Re-raises the notice as PackIsFullEC, so onPackIsFullEC shows "bag full". No popup
-            // panel fires an end event here, so WaitTip stays true.
+            // panel fires an end event here, so WaitTip is released directly.
             dEvent(new DataChangeEvent(DataChangeEvent.PackIsFullEC, evt.err_no));
+            AppContext.me.WaitTip = false;
         } else {
             // Unknown entries stay at the head, so they are retried on every Update.
             AppContext.me.WaitTip = false;
@@ -239,7 +240,10 @@ public class TopUI : BaseView {
     }
     void onTipClose(Event evt) {
         // Each closed TipUI is added to the reuse list.
-        TipWinList.Add(evt.toEvent<TipEvent>().CloseWin);
+        GameObject closeWin = evt.toEvent<TipEvent>().CloseWin;
+        if(closeWin != null) {
+            TipWinList.Add(closeWin);
+        }
     }
     void onDialog(Event evt) {
         TipEvent tipEvt = evt.toEvent<TipEvent>();
