@@ -592,12 +592,15 @@ public class TueiSaoDangPanel : BaseView
         transform.FindChild("Sprites").FindChild("btnStart").FindChild("Label").GetComponent<UILabel>().text = "开始扫荡";
         transform.FindChild("Sprites").FindChild("btnStart").FindChild("Background").GetComponent<UISprite>().spriteName = "btn_greendark";
         sendCleanOutReq(false);
-        // The panel closes here only when a callback option was passed in. Otherwise the
-        // confirmation stops the run and the panel stays open.
+        // The callback option, when one was passed in, is run before the panel closes.
         if (option != null)
         {
             option.AddParam("close");
             option.Run();
+            Close();
+        }
+        else
+        {
             Close();
         }
     }
