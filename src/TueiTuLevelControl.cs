@@ -163,7 +163,7 @@ public class TueiTuLevelControl : BaseView
             // them in the same order.
             nextStepItem = ConfigController.me.LoadConfig<TuituConfig>().tuituDict[cityId].stepList[index + 1];
         }
-        if (nextStepItem != null)
+        if (nextStepItem != null && score > 0)
         {
             Debug.Log("下一个关卡的id是:" + nextStepItem.id);
             sendReadOneStepReq(nextStepItem.id);
@@ -213,7 +213,7 @@ public class TueiTuLevelControl : BaseView
                 if (_LevelObj.stepItem.id == levelId)
                 {
                     Debug.Log("查找到指定关卡，开始解锁");
-                    _BishiSp.SetActive(true);
+                    if (score > 0) _BishiSp.SetActive(true);
                     // Only dareType 1 and 2 count daily attempts locally. Normal stages (dareType
                     // 0) just get their star marker shown.
                     if (_LevelObj.stepItem.dareType == 1 || _LevelObj.stepItem.dareType == 2)
@@ -264,7 +264,7 @@ public class TueiTuLevelControl : BaseView
                     }
 
                 }
-                else if (nextStepItem != null && _LevelObj.stepItem.id == nextStepItem.id)
+                else if (nextStepItem != null && score > 0 && _LevelObj.stepItem.id == nextStepItem.id)
                 {
                     Debug.Log("查找到下一个关卡，解锁");
                     bool unlock=true;//判断是否要解锁
