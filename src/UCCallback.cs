@@ -301,10 +301,10 @@ public class UCCallback : BaseView
         JsonData j = se.Data;
         String msg = j.ToString(); int code = (int)j["code"]; JsonData data = j["data"];
 
-        // data is cast to bool before the code is checked, so it must be a JSON bool for every
+        // data is logged as it is before the code is checked, so it may be of any type for every
         // code.
         log(String.Format("UCCallbackMessage - OnIsUCVipResult: code={0}, isUCVip={1}",
-            code, (bool)data));
+            code, data));
 
         if (code == 0)
         {
@@ -327,7 +327,7 @@ public class UCCallback : BaseView
         String msg = j.ToString(); int code = (int)j["code"]; JsonData data = j["data"];
 
         log(String.Format("UCCallbackMessage - OnGetUCVipInfoResult: code={0}, data={1}",
-            code, data.ToJson()));
+            code, data != null ? data.ToJson() : "null"));
 
         if (code == 0)
         {
