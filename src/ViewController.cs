@@ -431,6 +431,11 @@ public class ViewController:BaseView
 		}
 
 		var obj = PrefabHepler.AddChild(parent, ui);
+		if (ui == FightUIName.FightRoot)
+		{
+			// As in onLoaded, the fight root's record goes on its "UI" child.
+			obj = obj.transform.Find("UI").gameObject;
+		}
 		
 		int id = GetParentID(parent);
 
