@@ -169,6 +169,7 @@ public class WJCardUI : BaseView
         mCard = null;
         mObj = objects["data"];
         ParentObj = (GameObject)objects["parent"];
+        mBtnSale.SetActive(true);
         if (mObj != null)
         {
             if (mObj is ArmObject)
@@ -679,7 +680,7 @@ public class WJCardUI : BaseView
             }
             // The back has three skill labels, so at most three skills can be listed here; the
             // labels are cleared first so fewer skills leave no old names.
-            for (int i = 0; i < armSkills.Count; i++)
+            for (int i = 0; i < armSkills.Count && i < mFMSkillLab.Length; i++)
             {
                 mFMSkillLab[i].text = armSkills[i].name;
                 mFMSkillLab[i].color = mSkillColor[armSkills[i].pinzhi - 1];
@@ -707,7 +708,7 @@ public class WJCardUI : BaseView
             {
                 mFMSkillLab[i].text = string.Empty;
             }
-            for (int i = 0; i < cardSkills.Count; i++)
+            for (int i = 0; i < cardSkills.Count && i < mFMSkillLab.Length; i++)
             {
                 mFMSkillLab[i].text = cardSkills[i].SkillItemConfig.name;
                 mFMSkillLab[i].color = mSkillColor[cardSkills[i].SkillItemConfig.pinzhi - 1];
