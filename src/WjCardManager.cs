@@ -130,6 +130,7 @@ public class WjCardManager : BaseView {
 		if (objects.ContainsKey("isShow"))
 		{
 			bool flag = (bool)objects["isShow"];
+			mBtnSale.SetActive(true);
 			if (!flag)
 			{
 				mBtnSale.SetActive(false);
