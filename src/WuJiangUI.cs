@@ -1207,10 +1207,10 @@ public class WuJiangUI : BaseView
             this.menuHelper.Enabled = true;//激活
             this.menuHelper.addEventListener(HelpEvent.TabChanged, new NbLab.U3D.Event.EventDispatcher.EventCallback(onMenuChanged));
             this.menuHelper.objects = this.btnList.ToArray();
-            // Setting SelectIndex fires TabChanged, which runs ShowTab and sets CurrentTab. The
-            // CurrentTab check below depends on that having happened.
+            // Setting SelectIndex fires TabChanged, which sets tabIndex and runs ShowTab. The
+            // tab check below reads tabIndex, which is set even when ShowTab only queues the tab.
             this.menuHelper.SelectIndex = 0;  //初始化第0个
-            if (this.UIMode == WuJiangUIMode.Normal && this.mNewWJCount > 0 && this.CurrentTab.name == "全部")
+            if (this.UIMode == WuJiangUIMode.Normal && this.mNewWJCount > 0 && this.tabs[this.tabIndex].name == "全部")
             {
                 // Index 3 is the fourth tab, 保管, which exists only in Normal mode. This code is
                 // reached only in Normal mode.
