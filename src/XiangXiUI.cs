@@ -127,6 +127,7 @@ public class XiangXiUI : BaseView
         bm_desc.GetComponent<UILabel>().text = card.Record.desc; //传闻志
         // The back face has only three skill slots (bm_skill is sized 3 in onRegister). A card
         // with more than three skills throws here.
+        for (int i = 0; i < bm_skill.Length; i++) bm_skill[i].GetComponent<UILabel>().text = String.Empty;
         for (int i = 0; i < cardSkills.Count; i++) //武将技能
         {
             bm_skill[i].GetComponent<UILabel>().text = cardSkills[i].SkillItemConfig.name;
@@ -164,16 +165,27 @@ public class XiangXiUI : BaseView
 
         //武将反面
         bm_name.GetComponent<UILabel>().text = arm.Card.name; //名称
+        bm_guanzhi.GetComponent<UILabel>().enabled = true;
+        bm_guanzhi.GetComponent<UILabel>().text = arm.Office != null ? arm.Office.offical_name : "无"; //官职
+        bm_gongxun.GetComponent<UILabel>().enabled = true;
         bm_gongxun.GetComponent<UILabel>().text = arm.Record.exploit.ToString(); //功勋
         bm_jiaoyi.GetComponent<UISprite>().enabled = (arm.Record.bind == 1 ? true : false); //可否交易
         // The level is shown against a fixed cap of 15.
+        bm_lv.GetComponent<UILabel>().enabled = true;
         bm_lv.GetComponent<UILabel>().text = arm.Record.level.ToString() + "/15"; //等级最大值15
         bm_zhiye.GetComponent<UILabel>().text = arm.Card.zhiYe; //执业
+        bm_desc.GetComponent<UILabel>().text = arm.Card.desc; //传闻志
         // Same three-slot limit as the card path. An arm with more than three skills throws.
+        for (int i = 0; i < bm_skill.Length; i++) bm_skill[i].GetComponent<UILabel>().text = String.Empty;
         for (int i = 0; i < armSkills.Count; i++) //武将技能
         {
             bm_skill[i].GetComponent<UILabel>().text = armSkills[i].name;
         }
+        bm_fang_lv.GetComponent<UILabel>().enabled = true;
+        bm_min_lv.GetComponent<UILabel>().enabled = true;
+        bm_ren_lv.GetComponent<UILabel>().enabled = true;
+        bm_zhi_lv.GetComponent<UILabel>().enabled = true;
+        bm_wu_lv.GetComponent<UILabel>().enabled = true;
         bm_fang_lv.GetComponent<UILabel>().text = "Lv " + arm.Record.fang_level.ToString(); //防御强化等级
         bm_min_lv.GetComponent<UILabel>().text = "Lv " + arm.Record.minjie_level.ToString(); //敏捷
         bm_ren_lv.GetComponent<UILabel>().text = "Lv " + arm.Record.ren_level.ToString(); //仁义
