@@ -1076,6 +1076,8 @@ public class XingJiUI : BaseView
         {
             ObjPool.ReturnObj(UI.TempSXCardItem, mSXCard);
             ObjPool.ReturnObj(UI.TempSXCardItem, mSXAfterCard);
+            mSXCard = null;
+            mSXAfterCard = null;
         }
         //升星条件
         mLabConditionLevel.text = string.Empty;
@@ -1096,6 +1098,7 @@ public class XingJiUI : BaseView
             if (mDaoJuGOs[i] != null)
             {
                 ObjPool.ReturnObj(UI.TempSXDaoJuItem, mDaoJuGOs[i]);
+                mDaoJuGOs[i] = null;
             }
         }
         mShengXingDaoJuOnOff = false;
@@ -1272,6 +1275,7 @@ public class XingJiUI : BaseView
             if (mTempTunShiWJList[i] != null)
             {
                 ObjPool.ReturnObj(UI.TempCardItem, mTempTunShiWJList[i]);
+                mTempTunShiWJList[i] = null;
                 mLabTunshi[i].SetActive(true);
             }
         }
