@@ -55,6 +55,8 @@ public class XuanShuaiUI:BaseView
 		mZXID=(int)objects["zhenxing"];
 		mBianduiKind=(int)objects["bianduiKind"];
 		bdo=(BianDuiObj)objects["curbiandui"];
+		mZSID=0;
+		initZhenXing();
 
 		for(int i=0;i<posZx.Length;i++){
 			// Child 0 is the slot's own content and child 1 the card item, so childCount > 1 means
@@ -71,7 +73,6 @@ public class XuanShuaiUI:BaseView
 			int y=zxc.zhenxingDict[mZXID].xy[i].y;
 			posZx[i].transform.localPosition=zxXY[x,y];
 		}
-		initZhenXing();
 	}
 		
 	/// <summary>
