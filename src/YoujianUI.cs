@@ -342,6 +342,11 @@ public class YoujianUI : BaseView
                 else if(tabIndex == 1) 
                 {
                     //战报查看
+                    if (Selected == null)
+                    {
+                        Warn("选择为空");
+                        return;
+                    }
                     gameproto.ReoprtWarLogReq ream = new gameproto.ReoprtWarLogReq();
                     ream.uRead = Selected.MsgId;//邮件id
                     Send(ProtocType.ReoprtWarLogReq, ream);
@@ -354,6 +359,11 @@ public class YoujianUI : BaseView
 	            {
 		            return;
 	            }
+                if (Selected == null)
+                {
+                    Warn("选择为空");
+                    return;
+                }
                 if (tabIndex == 0)//删除邮件
                 {
                     // A mail of type 3 is refused for deletion on both tabs until its attachment
