@@ -55,6 +55,11 @@ public class ZhenShouUI:BaseView
 
 
             }
+            else
+            {
+                transform.FindChild("Buttons").FindChild("BtQianZhen").GetComponent<BoxCollider>().enabled = true;
+                transform.FindChild("Buttons").FindChild("BtQianZhen").FindChild("Background").GetComponent<UISprite>().spriteName = "btn_blue";
+            }
             long curr_remaining_time = (long)PlayerSE.me.ZhenShouData.leftTime;
             int zheng_shou_gold = info.zhenshou_gold;
             int curr_zheng_shou_number = info.zhenshou_max_times;
