@@ -276,11 +276,13 @@ public class ZhuDianUI : BaseView
         if (ErrorCode(msg.error_no))
         {
             _list0 = new List<ZhuDianObj>(_list);
+            isModify = false;
             Warn("保存成功");
         }
         // The loading indicator is closed and the counts refreshed whether or not the save
         // succeeded.
         AppContext.me.CloseXiaoJuHua();
+        isSave = false;
         calGanZhiChengYanNumber();
     }
     void SaveUpdateInfo()
@@ -622,8 +624,8 @@ public class ZhuDianUI : BaseView
         {
             case "btnQuit":
                 PlaySoundEff(MusicManagerUI.me.MusicButton);
-                // Leaving asks for confirmation only if something was edited and no save has been
-                // sent since.
+                // Leaving asks for confirmation only if something was edited since the last save
+                // and no save is waiting for its answer.
                 if (isModify && !isSave)
                 {
                     YesOrNo("保存", "官职有变化，是否保存", onYes, null, onNo);

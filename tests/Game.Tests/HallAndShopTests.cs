@@ -34,10 +34,13 @@ public class HallAndShopTests
 				+ Appoint("Zhi5", "W0", "1_ArmHeadIitem1") + Appoint("Zhi5", "W1", "0_ArmHeadIitem1")
 				+ Appoint("Zhi4", "W0", "0_ArmHeadIitem1") + FloatText
 				+ "click 20Middle/GuanZhiUI/Panel2/Tabel/Zhi5\nclick 20Middle/GuanZhiUI/SaveBg\n" + FloatText
-				+ "click 20Middle/GuanZhiUI/btnQuit\nwait 1\n" + Hall + "dump 20Middle/GuanZhiUI/Labels\n"
+				// An edit after the save is asked about at the quit, and dropped with 否.
+				+ "click 20Middle/GuanZhiUI/AutoBg\nwait 1\nclick 20Middle/GuanZhiUI/btnQuit\nwait 1\ndump Top0/TipMsgUI\nclick Top0/TipMsgUI/btnNo\nwait 1\n"
+				+ Hall + "dump 20Middle/GuanZhiUI/Labels\n"
 				+ "click 20Middle/GuanZhiUI/Panel2/Tabel/Zhi5\nclick " + Offices + "W0\nwait 2\ndump Top/GuanZhiWJInfoUI");
 			Assert.Contains("武将功勋不足", screen);
 			Assert.Contains("保存成功", screen);
+			Assert.Contains("官职有变化，是否保存", screen);
 			// Exp 5000 reaches 乡侯 (title 3): (11 - 3) × 8 offices.
 			Assert.Contains("Labels\n  da label=\"乡侯\"\n  20 label=\"2/64\"", screen.Replace("\r", ""));
 			Assert.Contains("Label1 label=\"主簿\"", screen);
