@@ -66,8 +66,8 @@ public class dl_MainUserInfo : BaseView
         }
         if (evt.Targert.name == "btnLogin")
         {
-            // enter is set before validation and stays true if the name is rejected, so after a
-            // bad name later presses do nothing until something resets it.
+            // enter is set before validation and is cleared again if the name is rejected
+            // or no server has been chosen.
             if (!DengLu.enter)
             {
                 DengLu.enter = true;
@@ -75,7 +75,12 @@ public class dl_MainUserInfo : BaseView
                 // The name is read from the visible label text, not from the input value.
                 AppContext.me.username = InputName.label.text;
 
-                if (IsNatural_Number(AppContext.me.username))
+                if (AppContext.me.currentServer == null)
+                {
+                    DengLu.enter = false;
+                    Warn("请选择服务器");
+                }
+                else if (IsNatural_Number(AppContext.me.username))
                 {
                     AppContext.me.ip = AppContext.me.currentServer.ip;
                     // The port is taken from the chosen server here, and DengLu.Login reuses it.
@@ -87,6 +92,7 @@ public class dl_MainUserInfo : BaseView
                 }
                 else
                 {
+                    DengLu.enter = false;
                     Warn("用户名只能包含英文或数字");
                 }
             }

@@ -152,7 +152,9 @@ public class StartTests
 		try
 		{
 			server.AddAccount("u", "pw", "Hero@5000");
-			string screen = WebPlay(server, WebLogin("u", "guess") + Watch + WebLogin("u", "pw") + "wait 4\ndump 30Bg/zhujiemian/Top/ShengWangGroup\n");
+			// A name refused on the client first: the button still logs in afterwards.
+			string screen = WebPlay(server, WebLogin("u-1", "pw") + Watch + WebLogin("u", "guess") + Watch + WebLogin("u", "pw") + "wait 4\ndump 30Bg/zhujiemian/Top/ShengWangGroup\n");
+			Assert.Contains("label=\"用户名只能包含英文或数字\"", screen);
 			Assert.Contains("label=\"账号或密码错误\"", screen);
 			Assert.Contains("Number label=\"[fffec7]5000[-]\"", screen);
 			Assert.Equal(2, server.ReceivedNames().FindAll(n => n == "ClientWebLoginReq").Count);
