@@ -62,18 +62,25 @@ public class dl_ZhuCePage : BaseView
 			{
 				// The body is read only when there is no transport error, and errorcode 0 counts
 				// as success.
-				JsonDataObj result=JsonMapper.ToObject<JsonDataObj>(www.text);
-				if (result.errorcode==0)
+				try
 				{
-					Warn("注册成功");
-					MainUserInfo.InputName.value=AccountInfo.value;
-					MainUserInfo.InputPwd.value=Password1.value;
-					
-					DengLu.ChangeUI("MainUserInfo");
+					JsonDataObj result=JsonMapper.ToObject<JsonDataObj>(www.text);
+					if (result.errorcode==0)
+					{
+						Warn("注册成功");
+						MainUserInfo.InputName.value=AccountInfo.value;
+						MainUserInfo.InputPwd.value=Password1.value;
+						
+						DengLu.ChangeUI("MainUserInfo");
+					}
+					else
+					{
+						Error(result.result);
+					}
 				}
-				else
+				catch (Exception ex)
 				{
-					Error(result.result);
+					Error("注册失败:"+ex.Message);
 				}
 			}
 			// Runs on every completed reply, success or failure, so the busy indicator opened on
