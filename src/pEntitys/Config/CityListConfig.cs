@@ -14,10 +14,10 @@ namespace pEntitys.Config
     public class CityListConfig : BaseProtocConfig
     {
         /// <summary>
-        /// The static field is typed and created as ItemConfig, so it does not give a
+        /// The static field is typed and created as CityListConfig, so it gives the
         /// CityListConfig instance.
         /// </summary>
-        public static readonly ItemConfig me = new ItemConfig();
+        public static readonly CityListConfig me = new CityListConfig();
         public Dictionary<uint, CityRecord> CityRecords = new Dictionary<uint, CityRecord>();
         public Dictionary<uint, CampIDNameRecord> CampDict = new Dictionary<uint, CampIDNameRecord>();
 
