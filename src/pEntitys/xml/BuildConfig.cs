@@ -1,5 +1,6 @@
 using System.Xml;
 using System.Collections.Generic;
+using System.Globalization;
 using pEntitys.Base;
 
 namespace pEntitys.xml
@@ -316,7 +317,7 @@ namespace pEntitys.xml
 				yiguanItem temp = new yiguanItem(){
 				level=int.Parse(nl.Item(i).Attributes.Item(0).Value),
 				costtime=nl.Item(i).Attributes.Item(1).Value,
-				dectime=float.Parse(nl.Item(i).Attributes.Item(2).Value),
+				dectime=float.Parse(nl.Item(i).Attributes.Item(2).Value, CultureInfo.InvariantCulture),
 				costgold=int.Parse(nl.Item(i).Attributes.Item(3).Value),
 				zhudianlevel=nl.Item(i).Attributes.Item(4)!=null?int.Parse(nl.Item(i).Attributes.Item(4).Value):1,
 				};
