@@ -2,6 +2,7 @@ using UnityEngine;
 using System.Collections.Generic;
 using System.IO;
 using System.Xml;
+using System.Globalization;
 namespace pEntitys.xml
 {
     /// <summary>
@@ -85,16 +86,16 @@ namespace pEntitys.xml
                         armtype.Add(item);
                     }
                     // Line-up attributes are positional: level, weather, zhenxing, scene,
-                    // binglizhi, hurt. float.Parse uses the current culture, so a comma-decimal
-                    // locale can misread "1.5".
+                    // binglizhi, hurt. float.Parse uses the invariant culture, so "1.5" reads
+                    // the same in every locale.
                     armItem items = new armItem()
                     {
                         level = int.Parse(xnl_root1[j].Attributes.Item(0).Value),
                         weather = int.Parse(xnl_root1[j].Attributes.Item(1).Value),
                         zhenxing = int.Parse(xnl_root1[j].Attributes.Item(2).Value),
                         scene = int.Parse(xnl_root1[j].Attributes.Item(3).Value),
-                        binglizhi = float.Parse(xnl_root1[j].Attributes.Item(4).Value),
-                        hurt = float.Parse(xnl_root1[j].Attributes.Item(5).Value),
+                        binglizhi = float.Parse(xnl_root1[j].Attributes.Item(4).Value, CultureInfo.InvariantCulture),
+                        hurt = float.Parse(xnl_root1[j].Attributes.Item(5).Value, CultureInfo.InvariantCulture),
                         armsList = armtype
                     };
                     zululist.Add(items);
