@@ -1,6 +1,7 @@
 using System.Collections.Generic;
 using System.Xml;
 using System.IO;
+using System.Globalization;
 
 namespace pEntitys.xml
 {
@@ -67,7 +68,7 @@ namespace pEntitys.xml
                         id = xtfi.Item(j).Attributes.GetNamedItem("id") != null ? int.Parse(xtfi.Item(j).Attributes.GetNamedItem("id").Value) : 0,
                         pinzhi = xtfi.Item(j).Attributes.GetNamedItem("pinzhi") != null ? int.Parse(xtfi.Item(j).Attributes.GetNamedItem("pinzhi").Value) : 0,
                         level = xtfi.Item(j).Attributes.GetNamedItem("level") != null ? int.Parse(xtfi.Item(j).Attributes.GetNamedItem("level").Value) : 0,
-                        result = xtfi.Item(j).Attributes.GetNamedItem("result") != null ? float.Parse(xtfi.Item(j).Attributes.GetNamedItem("result").Value) : 0,
+                        result = xtfi.Item(j).Attributes.GetNamedItem("result") != null ? float.Parse(xtfi.Item(j).Attributes.GetNamedItem("result").Value, CultureInfo.InvariantCulture) : 0,
                         exploit_min = xtfi.Item(j).Attributes.GetNamedItem("exploit_min") != null ? int.Parse(xtfi.Item(j).Attributes.GetNamedItem("exploit_min").Value) : 0,
                         exploit_max = xtfi.Item(j).Attributes.GetNamedItem("exploit_max") != null ? int.Parse(xtfi.Item(j).Attributes.GetNamedItem("exploit_max").Value) : 0,
                         armpinzhi = xtfi.Item(j).Attributes.GetNamedItem("armpinzhi") != null ? int.Parse(xtfi.Item(j).Attributes.GetNamedItem("armpinzhi").Value) : 0,
@@ -126,7 +127,7 @@ namespace pEntitys.xml
                         level = xtfi.Item(j).Attributes.GetNamedItem("level") != null ? int.Parse(xtfi.Item(j).Attributes.GetNamedItem("level").Value) : 0,
                         strengpinzhi = xtfi.Item(j).Attributes.GetNamedItem("strengpinzhi") != null ? int.Parse(xtfi.Item(j).Attributes.GetNamedItem("strengpinzhi").Value) : 0,
                         strenglevel = xtfi.Item(j).Attributes.GetNamedItem("strenglevel") != null ? int.Parse(xtfi.Item(j).Attributes.GetNamedItem("strenglevel").Value) : 0,
-                        result = xtfi.Item(j).Attributes.GetNamedItem("result") != null ? float.Parse(xtfi.Item(j).Attributes.GetNamedItem("result").Value) : 0,
+                        result = xtfi.Item(j).Attributes.GetNamedItem("result") != null ? float.Parse(xtfi.Item(j).Attributes.GetNamedItem("result").Value, CultureInfo.InvariantCulture) : 0,
                         exploit_min = xtfi.Item(j).Attributes.GetNamedItem("exploit_min") != null ? int.Parse(xtfi.Item(j).Attributes.GetNamedItem("exploit_min").Value) : 0,
                         exploit_max = xtfi.Item(j).Attributes.GetNamedItem("exploit_max") != null ? int.Parse(xtfi.Item(j).Attributes.GetNamedItem("exploit_max").Value) : 0,
                         armpinzhi = xtfi.Item(j).Attributes.GetNamedItem("armpinzhi") != null ? int.Parse(xtfi.Item(j).Attributes.GetNamedItem("armpinzhi").Value) : 0,
@@ -193,7 +194,7 @@ namespace pEntitys.xml
                     lianhunfItem li = new lianhunfItem()
                     {
                         id = xtfi.Item(j).Attributes.GetNamedItem("id") != null ? int.Parse(xtfi.Item(j).Attributes.GetNamedItem("id").Value) : 0,
-                        result = xtfi.Item(j).Attributes.GetNamedItem("result") != null ? float.Parse(xtfi.Item(j).Attributes.GetNamedItem("result").Value) : 0,
+                        result = xtfi.Item(j).Attributes.GetNamedItem("result") != null ? float.Parse(xtfi.Item(j).Attributes.GetNamedItem("result").Value, CultureInfo.InvariantCulture) : 0,
                         exploit_min = xtfi.Item(j).Attributes.GetNamedItem("exploit_min") != null ? int.Parse(xtfi.Item(j).Attributes.GetNamedItem("exploit_min").Value) : 0,
                         exploit_max = xtfi.Item(j).Attributes.GetNamedItem("exploit_max") != null ? int.Parse(xtfi.Item(j).Attributes.GetNamedItem("exploit_max").Value) : 0,
                         armpinzhi = xtfi.Item(j).Attributes.GetNamedItem("armpinzhi") != null ? int.Parse(xtfi.Item(j).Attributes.GetNamedItem("armpinzhi").Value) : 0,
@@ -274,11 +275,11 @@ namespace pEntitys.xml
             }
             xt = xd.SelectNodes("/root/streng_fail_limit/item");
             // Only the first /root/streng_fail_limit/item is used. First attribute is the int
-            // limit, second is the float fates, which is parsed with the current culture.
+            // limit, second is the float fates, which is parsed with the invariant culture.
             strengfaillimit = new strengfaillimitItem()
             {
                 limit = int.Parse(xt.Item(0).Attributes.Item(0).Value),
-                fates = float.Parse(xt.Item(0).Attributes.Item(1).Value)
+                fates = float.Parse(xt.Item(0).Attributes.Item(1).Value, CultureInfo.InvariantCulture)
             };
         }
 
