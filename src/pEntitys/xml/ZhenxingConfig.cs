@@ -84,9 +84,9 @@ namespace pEntitys.xml
 						xyA[j % 5].x =int.Parse(xyList.Item(j).Attributes.GetNamedItem("x").Value);
 						xyA[j % 5].y =int.Parse(xyList.Item(j).Attributes.GetNamedItem("y").Value);
 						xyA[j % 5].xp =int.Parse(xyList.Item(j).Attributes.GetNamedItem("xp").Value);
-						// yp is the only float here, and float.Parse uses the current culture's
+						// yp is the only float here, and it is parsed with the invariant culture's
 						// decimal separator.
-						xyA[j % 5].yp =float.Parse(xyList.Item(j).Attributes.GetNamedItem("yp").Value);
+						xyA[j % 5].yp =float.Parse(xyList.Item(j).Attributes.GetNamedItem("yp").Value, System.Globalization.CultureInfo.InvariantCulture);
 						xyA[j % 5].posid =int.Parse(xyList.Item(j).Attributes.GetNamedItem("posid").Value);
 						xyA[j % 5].desc =xyList.Item(j).Attributes.GetNamedItem("desc").Value;
 						// The hurt and skill percentages are optional and default to 0. x, y, xp,
