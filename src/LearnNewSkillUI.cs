@@ -299,9 +299,9 @@ public class LearnNewSkillUI : BaseView
                 mFMSkillLab[i].text = string.Empty;
             }
 
-            // Assumes at most three skills, one per label. pinzhi is 1-based into the five
+            // At most three skills are shown, one per label. pinzhi is 1-based into the five
             // colours.
-            for (int i = 0; i < armSkills.Count; i++)
+            for (int i = 0; i < armSkills.Count && i < mFMSkillLab.Length; i++)
             {
                 mFMSkillLab[i].text = armSkills[i].name;
                 mFMSkillLab[i].color = mSkillColor[armSkills[i].pinzhi - 1];

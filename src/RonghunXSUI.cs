@@ -275,8 +275,8 @@ public class RonghunXSUI : BaseView
 		{
 			labobj[i].text = string.Empty;
 		}
-		// Only three skill labels exist, so a card with more than three skills throws here.
-		for (int z = 0; z < cardSkills.Count; z++)
+		// Only three skill labels exist, so skills past the third are not shown.
+		for (int z = 0; z < cardSkills.Count && z < labobj.Length; z++)
 		{
 			labobj[z].text = cardSkills[z].SkillItemConfig.name;
 			labobj[z].color = mSkillColor[cardSkills[z].SkillItemConfig.pinzhi-1];

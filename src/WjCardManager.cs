@@ -440,9 +440,8 @@ public class WjCardManager : BaseView {
 				mFMSkillLab[i].text = string.Empty;
 			}
 			
-			// Only three labels exist, so a card with more than three skills would index past
-			// them.
-			for (int i = 0; i < armSkills.Count; i ++)
+			// Only three labels exist, so skills past the third are not shown.
+			for (int i = 0; i < armSkills.Count && i < mFMSkillLab.Length; i ++)
 			{
 				mFMSkillLab[i].text = armSkills[i].SkillItemConfig.name;
 				mFMSkillLab[i].color = mSkillColor[armSkills[i].SkillItemConfig.pinzhi - 1];

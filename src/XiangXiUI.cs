@@ -125,10 +125,10 @@ public class XiangXiUI : BaseView
         bm_lv.GetComponent<UILabel>().enabled = false; //等级(卡牌没有等级)
         bm_zhiye.GetComponent<UILabel>().text = card.Record.zhiYe; //执业
         bm_desc.GetComponent<UILabel>().text = card.Record.desc; //传闻志
-        // The back face has only three skill slots (bm_skill is sized 3 in onRegister). A card
-        // with more than three skills throws here.
+        // The back face has only three skill slots (bm_skill is sized 3 in onRegister), so skills
+        // past the third are not shown.
         for (int i = 0; i < bm_skill.Length; i++) bm_skill[i].GetComponent<UILabel>().text = String.Empty;
-        for (int i = 0; i < cardSkills.Count; i++) //武将技能
+        for (int i = 0; i < cardSkills.Count && i < bm_skill.Length; i++) //武将技能
         {
             bm_skill[i].GetComponent<UILabel>().text = cardSkills[i].SkillItemConfig.name;
         }
@@ -175,9 +175,9 @@ public class XiangXiUI : BaseView
         bm_lv.GetComponent<UILabel>().text = arm.Record.level.ToString() + "/15"; //等级最大值15
         bm_zhiye.GetComponent<UILabel>().text = arm.Card.zhiYe; //执业
         bm_desc.GetComponent<UILabel>().text = arm.Card.desc; //传闻志
-        // Same three-slot limit as the card path. An arm with more than three skills throws.
+        // Same three-slot limit as the card path; skills past the third are not shown.
         for (int i = 0; i < bm_skill.Length; i++) bm_skill[i].GetComponent<UILabel>().text = String.Empty;
-        for (int i = 0; i < armSkills.Count; i++) //武将技能
+        for (int i = 0; i < armSkills.Count && i < bm_skill.Length; i++) //武将技能
         {
             bm_skill[i].GetComponent<UILabel>().text = armSkills[i].name;
         }
