@@ -123,15 +123,15 @@ public class TueiTuLevelControl : BaseView
         {
             //j记录最好的成绩;
             DareAwardResultNtf _dareAwardResultNtf = PlayerSE.me.dareAwardResult;
-            // The score is written onto the cached step for the stage that was last clicked
-            // (_mstep_id, set in UI_OnClick). Results that arrive after a different stage was
-            // clicked go to that other stage.
+            // A better score is written onto the cached step for the stage that was last clicked
+            // (_mstep_id, set in UI_OnClick); a lost fight (score 0) keeps the stage's best.
+            // Results that arrive after a different stage was clicked go to that other stage.
             for (int i = 0; i < TueiTuSE.me.cachSteps.Count; i++)
             {
                 if (TueiTuSE.me.cachSteps[i].step_id == this._mstep_id)
                 {
                     var temp = TueiTuSE.me.cachSteps[i];
-                    temp.score = _dareAwardResultNtf.score;
+                    if (_dareAwardResultNtf.score > temp.score) temp.score = _dareAwardResultNtf.score;
                 }
             }
             if (_dareAwardResultNtf.is_new_score)
