@@ -939,8 +939,8 @@ public class LianMengUI : BaseView
         }
         else if (mCurPage == mTotalPage - 1)
         {
+            AddPageData((int)mCurPage - 1, DataList, (int)mCurPage - 1);
             AddPageData((int)mCurPage, DataList, (int)mCurPage - 1);
-            AddPageData((int)(mCurPage + 1), DataList, (int)mCurPage - 1);
         }
         else
         {
