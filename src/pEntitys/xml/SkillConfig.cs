@@ -75,9 +75,9 @@ namespace pEntitys.xml
                 si.add_shibi_percent = xt.Item(i).Attributes.GetNamedItem("add_shibi_percent") != null ? int.Parse(xt.Item(i).Attributes.GetNamedItem("add_shibi_percent").Value) : 0;
                 si.add_binglizhi_percent = xt.Item(i).Attributes.GetNamedItem("add_binglizhi_percent") != null ? int.Parse(xt.Item(i).Attributes.GetNamedItem("add_binglizhi_percent").Value) : 0;
                 si.itemvector = xt.Item(i).Attributes.GetNamedItem("itemvector") != null ? xt.Item(i).Attributes.GetNamedItem("itemvector").Value : string.Empty;
-                // float.Parse follows the current culture. In a culture whose decimal separator is
-                // a comma, "0.5" does not read as one half.
-                si.normal_hurt_percent = xt.Item(i).Attributes.GetNamedItem("normal_hurt_percent") != null ? float.Parse(xt.Item(i).Attributes.GetNamedItem("normal_hurt_percent").Value) : 0;
+                // float.Parse uses the invariant culture, so "0.5" reads as one half in every
+                // locale.
+                si.normal_hurt_percent = xt.Item(i).Attributes.GetNamedItem("normal_hurt_percent") != null ? float.Parse(xt.Item(i).Attributes.GetNamedItem("normal_hurt_percent").Value, System.Globalization.CultureInfo.InvariantCulture) : 0;
 
                 // A duplicate id throws ArgumentException. Skills added before it stay in the
                 // dictionary.

@@ -63,9 +63,9 @@ namespace pEntitys.xml
 			        XmlNodeList bb = qianghua.Item(i-1).SelectNodes("item");
 			        a = new float[bb.Count];
 			        for(int j= 0;j< bb.Count ;j ++){
-			            // float.Parse follows the current culture, so the decimal separator must
-			            // match it.
-			            a[j] = float.Parse(bb.Item(j).Attributes.GetNamedItem("val").Value);
+			            // float.Parse uses the invariant culture, so "0.5" reads the same in every
+			            // locale.
+			            a[j] = float.Parse(bb.Item(j).Attributes.GetNamedItem("val").Value, System.Globalization.CultureInfo.InvariantCulture);
 			        }
 			    }
 				vipItem item = new vipItem();
@@ -92,7 +92,7 @@ namespace pEntitys.xml
 				item.qiangzheng = zhengshouList.Item(i-1).Attributes.GetNamedItem("val") != null ? int.Parse(zhengshouList.Item(i-1).Attributes.GetNamedItem("val").Value) : 0;
 				item.shilian = shilianList.Item(i-1).Attributes.GetNamedItem("val") != null ? int.Parse(shilianList.Item(i-1).Attributes.GetNamedItem("val").Value) : 0;
 				item.shuangbeika = shuanBeikaList.Item(i).Attributes.GetNamedItem("val") != null ? int.Parse(shuanBeikaList.Item(i).Attributes.GetNamedItem("val").Value) : 0;
-				item.zhandoujiasu = zhandoujiasuList.Item(i-1).Attributes.GetNamedItem("val") != null ? float.Parse(zhandoujiasuList.Item(i-1).Attributes.GetNamedItem("val").Value) : 0;
+				item.zhandoujiasu = zhandoujiasuList.Item(i-1).Attributes.GetNamedItem("val") != null ? float.Parse(zhandoujiasuList.Item(i-1).Attributes.GetNamedItem("val").Value, System.Globalization.CultureInfo.InvariantCulture) : 0;
 				item.jiaoyiwei = jiaoyiwei.Item(i).Attributes.GetNamedItem("val") != null ? int.Parse(jiaoyiwei.Item(i).Attributes.GetNamedItem("val").Value) : 0;
 				item.jiaoyishijian = jiaoyishijian.Item(i).Attributes.GetNamedItem("val") != null ? int.Parse(jiaoyishijian.Item(i).Attributes.GetNamedItem("val").Value) : 0;
 				item.qianghua = a;
