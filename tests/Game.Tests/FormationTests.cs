@@ -64,7 +64,7 @@ public class FormationTests
 		GameServer server = PlayerRun.Server();
 		try
 		{
-			// 关羽 already placed beside 刘备 in the campaign formation (as job 16 saves it).
+			// 关羽 already placed beside 刘备 in the campaign formation (as the formation screen saves it).
 			Player hero = server.AddAccount("smith", "", "Hero#0#@5000").Players[0];
 			hero.Formations[0].arm.Add(new ArmInBianDui { arm_id = hero.Arms[1].qwid, idx = 1 });
 			string screen = LoginTests.Play(server, LoginTests.Login("smith", "") + Open + Equip + Pick(1) + Pick(2)

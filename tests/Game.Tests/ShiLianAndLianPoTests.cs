@@ -114,7 +114,7 @@ public class ShiLianAndLianPoTests
 	{
 		Run((server, hero, bob) =>
 		{
-			// 关羽 joins 刘备 in the campaign formation (the formation screen, job 16).
+			// 关羽 joins 刘备 in the campaign formation (the formation screen).
 			string formation = "click 30Bg/zhujiemian/Right/002btnBianDu\nwait 2\nclick 20Middle/Mid_biandui2/Btn_Select\nwait 2\n"
 				+ "click Top/WuJiangPreb/WujiangList2/WuJiangGrid/0/1_ArmHeadIitem1\nclick Top/WuJiangPreb/UIGroup/BtnCommit\nwait 1\n"
 				+ "click 20Middle/Mid_biandui2/Btn_gengxin\nwait 1\nclick 20Middle/Mid_biandui2/btnQuit\nwait 1\n";

@@ -118,7 +118,7 @@ public class TrainingTests
 		GameServer server = PlayerRun.Server();
 		try
 		{
-			// A hospital built on plot 6 (job 8) and 关羽 hurt in a battle.
+			// A hospital built on plot 6 and 关羽 hurt in a battle.
 			Player hero = server.AddAccount("healer", "", "Hero#0#@5000").Players[0];
 			hero.Buildings.Add(new CBuildingPro { bd_kind = BUILDING_KIND.e_building_yi_guan, bd_level = 1, bd_pos = 6 });
 			hero.Spaces.RemoveAll(s => s.pos == 6);
