@@ -145,6 +145,11 @@ public class LearnNewSkillUI : BaseView
         pageHepler.DataClear();
         pageHepler.Clear();
         pageHepler.InitList<WaitLearnSkill>(armWaitLearnSkills);
+        if (mCurrentPageIndex >= armWaitLearnSkills.Count)
+        {
+            mCurrentPageIndex = armWaitLearnSkills.Count - 1;
+        }
+        pageHepler.PageIndex = mCurrentPageIndex;
         pageHepler.ChangePage();
         transform.FindChild("Page").GetComponent<UILabel>().text = "第" + (pageHepler.PageIndex + 1) + "/" + pageHepler.PageCount + "页";
     }
@@ -294,9 +299,9 @@ public class LearnNewSkillUI : BaseView
                 mFMSkillLab[i].text = string.Empty;
             }
 
-            // Assumes at most three skills, one per label. pinzhi is 1-based into the five
+            // At most three skills are shown, one per label. pinzhi is 1-based into the five
             // colours.
-            for (int i = 0; i < armSkills.Count; i++)
+            for (int i = 0; i < armSkills.Count && i < mFMSkillLab.Length; i++)
             {
                 mFMSkillLab[i].text = armSkills[i].name;
                 mFMSkillLab[i].color = mSkillColor[armSkills[i].pinzhi - 1];

@@ -123,15 +123,15 @@ public class TueiTuLevelControl : BaseView
         {
             //j记录最好的成绩;
             DareAwardResultNtf _dareAwardResultNtf = PlayerSE.me.dareAwardResult;
-            // The score is written onto the cached step for the stage that was last clicked
-            // (_mstep_id, set in UI_OnClick). Results that arrive after a different stage was
-            // clicked go to that other stage.
+            // A better score is written onto the cached step for the stage that was last clicked
+            // (_mstep_id, set in UI_OnClick); a lost fight (score 0) keeps the stage's best.
+            // Results that arrive after a different stage was clicked go to that other stage.
             for (int i = 0; i < TueiTuSE.me.cachSteps.Count; i++)
             {
                 if (TueiTuSE.me.cachSteps[i].step_id == this._mstep_id)
                 {
                     var temp = TueiTuSE.me.cachSteps[i];
-                    temp.score = _dareAwardResultNtf.score;
+                    if (_dareAwardResultNtf.score > temp.score) temp.score = _dareAwardResultNtf.score;
                 }
             }
             if (_dareAwardResultNtf.is_new_score)
@@ -163,7 +163,7 @@ public class TueiTuLevelControl : BaseView
             // them in the same order.
             nextStepItem = ConfigController.me.LoadConfig<TuituConfig>().tuituDict[cityId].stepList[index + 1];
         }
-        if (nextStepItem != null)
+        if (nextStepItem != null && score > 0)
         {
             Debug.Log("下一个关卡的id是:" + nextStepItem.id);
             sendReadOneStepReq(nextStepItem.id);
@@ -213,7 +213,7 @@ public class TueiTuLevelControl : BaseView
                 if (_LevelObj.stepItem.id == levelId)
                 {
                     Debug.Log("查找到指定关卡，开始解锁");
-                    _BishiSp.SetActive(true);
+                    if (score > 0) _BishiSp.SetActive(true);
                     // Only dareType 1 and 2 count daily attempts locally. Normal stages (dareType
                     // 0) just get their star marker shown.
                     if (_LevelObj.stepItem.dareType == 1 || _LevelObj.stepItem.dareType == 2)
@@ -264,7 +264,7 @@ public class TueiTuLevelControl : BaseView
                     }
 
                 }
-                else if (nextStepItem != null && _LevelObj.stepItem.id == nextStepItem.id)
+                else if (nextStepItem != null && score > 0 && _LevelObj.stepItem.id == nextStepItem.id)
                 {
                     Debug.Log("查找到下一个关卡，解锁");
                     bool unlock=true;//判断是否要解锁
