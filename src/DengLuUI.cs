@@ -203,7 +203,7 @@ public class DengLuUI:BaseView
 		if (ErrorCode(ack.error_code))
 		{
 			PlayerPrefs.SetString ("login_un",AppContext.me.username);
-			PlayerPrefs.SetString ("login_pwd",AppContext.me.password);
+			PlayerPrefs.DeleteKey ("login_pwd");
 			PlayerPrefs.SetString ("servername",AppContext.me.currentServer.name);
 			Debug.Log ("用户名"+AppContext.me.username);
 		}

@@ -9,6 +9,8 @@ public class StartTests
 		GameServer server = PlayerRun.Server();
 		try
 		{
+			// A config URL with no version after '?' is fetched and cached as version 1.
+			server.Settings.Urls = server.WebGate + "Servers.aspx";
 			string screen = PlayerRun.Play(server, "wait 4\ndump Top0/LoginUI");
 			Assert.Contains("checkVer.aspx", server.ReceivedNames());
 			Assert.Contains("iptUserName", screen);
@@ -41,9 +43,9 @@ public class StartTests
 	// The web-login path (SDKType jy91): Servers.aspx, then DengLuUI (ZhuCeDiaUI) with its pages.
 	const string Web = "Top0/ZhuCeDiaUI/", Page = Web + "ZhuCePage/", Form = Web + "MainUserInfo/";
 
-	static string WebPlay(GameServer server, string actions)
+	static string WebPlay(GameServer server, string actions, string data = null)
 	{
-		return PlayerRun.Play(server, "wait 5\n" + actions, options: "--sdk-type jy91");
+		return PlayerRun.Play(server, "wait 5\n" + actions, data, "--sdk-type jy91");
 	}
 
 	static string Register(string name, string password)
@@ -67,11 +69,12 @@ public class StartTests
 		try
 		{
 			// A name with '_' is refused, as the login page would refuse it.
+			string data = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "player-" + System.Guid.NewGuid().ToString("N"));
 			string screen = WebPlay(server, Register("zhao_1", "pw123") + "type " + Page + "AccountInfo/Input zhao\nclick " + Page + "btnReg\n" + Watch
 				+ "dump " + Web + "MainUserInfo\nclick " + Form + "btnLogin\nwait 4\n"
 				+ "type Top0/CreatePlayerName/PlayerName/InputPlayerName ZhaoYun\nclick Top0/CreatePlayerName/btn_Commit\nwait 2\n"
 				+ "click Top0/CreatePlayerName/LabTips/Btn\nwait 2\nclick Top0/CreatePlayerName/LabTips/Btn\nwait 3\n"
-				+ "click 30Bg/zhujiemian/Top/Touxiang\nwait 2\ndump 20Middle/PlayerInfoUI/HeadImg\n");
+				+ "click 30Bg/zhujiemian/Top/Touxiang\nwait 2\ndump 20Middle/PlayerInfoUI/HeadImg\n", data);
 			Assert.Contains("label=\"账号只能包含英文或数字\"", screen);
 			Assert.Null(server.FindAccount("zhao_1"));
 			Assert.Contains("label=\"注册成功\"", screen);
@@ -79,6 +82,10 @@ public class StartTests
 			Assert.Contains("PlyaerNameLab label=\"ZhaoYun\"", screen);
 			Assert.Equal("pw123", server.FindAccount("zhao").Password);
 			Assert.Equal("ZhaoYun", server.FindAccount("zhao").Players[0].Name);
+			// The name is remembered for the next start, the password is not.
+			string prefs = System.IO.File.ReadAllText(System.IO.Path.Combine(data, "PlayerPrefs.txt"));
+			Assert.Contains("login_un=s%3Azhao", prefs);
+			Assert.DoesNotContain("pw123", prefs);
 		}
 		finally
 		{
