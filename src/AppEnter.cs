@@ -200,7 +200,7 @@ public class AppEnter: BaseView
 					file=afiles[afiles.Length-1];
 					afiles=file.Split('?');
 					file=afiles[0];
-					ver=int.Parse(afiles[1]);
+					if(afiles.Length<2||!int.TryParse(afiles[1],out ver)) ver=1;
 				}
 				if(PlayerPrefs.HasKey(file))
 				{
