@@ -51,6 +51,7 @@ public class XxMessageUI : BaseView
         if (ack.err_no == 0)
         {
             Warn("邮件已发送");
+            AppContext.me.PopObj();
             Close();
         }
     }
@@ -98,9 +99,7 @@ public class XxMessageUI : BaseView
                     Error(ErrorSE.me.Err[3]);
                     return;
                 }
-                // The view is popped before sending but closed only when the success reply
-                // arrives.
-                AppContext.me.PopObj();
+                // The view is popped and closed only when the success reply arrives.
                 Send(protoc.ProtocType.SendEmailReq, mail);
                 break;
             case "btnQuit":

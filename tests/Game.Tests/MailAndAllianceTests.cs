@@ -47,10 +47,12 @@ public class MailAndAllianceTests
 			Task<string> bobSees = Task.Run(() => Play(server, "b", "wait 16\ndump 30Bg/Systip\nclick 30Bg/Systip/grid/1you/bg\nwait 2\ndump " + YJ + "Xiaoxi\n"
 				+ View + "dump Top/youjianck\nclick Top/youjianck/btnQuit\nwait 1\nclick " + YJ + "Xiaoxi/XiaoxiPanel/ItemList/0/1_XiaoxiItem\n"
 				+ "click " + YJ + "btnShanchu\n" + Tip + View + "dump Top/youjianck\nclick Top/youjianck/btnLingQu\n" + Tip + "dump 30Bg/zhujiemian/Top/GoldGroup\n"));
-			string screen = Play(server, "u", Mail + "click " + YJ + "btnXiexin\nwait 2\n" + Write("Nobody") + Tip + Write("Bob#0#") + Tip);
+			string screen = Play(server, "u", Mail + "click " + YJ + "btnXiexin\nwait 2\n" + Write("Nobody") + Tip + Write("Bob#0#") + Tip + "dump 20Middle\n");
 			string bobScreen = bobSees.Result;
 			Assert.Contains("收件人不存在", screen);
 			Assert.Contains("邮件已发送", screen);
+			// Only the mail list comes back: the refused send popped nothing.
+			Assert.Contains("20Middle\n  youjianui\n", screen);
 			Assert.Contains("Systip\n  grid\n    1you", bobScreen);
 			Assert.Contains("Sender label=\"发送者：Hero#0#\"\n              Tips label=\"主题：约战\"", bobScreen);
 			Assert.Contains("Sender label=\"发送者：系统消息\"\n              Tips label=\"主题：活动奖励\"", bobScreen);
