@@ -812,13 +812,14 @@ public class QianghuaMangerUI : BaseView
 
 
     /// <summary>
-    /// This spends the full cauldron (聚魂鼎). The gauge resets to 0/60 and the button locks until
-    /// SkillTabClearInfo, and the rate goes up by half, for example 40 becomes 60. Only isUseHunLi
-    /// carries it into the request, as jihunding = 1.
+    /// This spends the full cauldron (聚魂鼎). The gauge resets to 0/60 and stays spent until a
+    /// full gauge is reported again, and the rate goes up by half, for example 40 becomes 60. Only
+    /// isUseHunLi carries it into the request, as jihunding = 1.
     /// </summary>
     void JuHunDingCallBack(List<object> Params)
     {
         isUseHunLi = true;
+        isShowHunLiTip = false;
         mLabHunli.text = "魂力:" + 0 + "/60";
         // Subtracting 0.1 at a time ends at or below 0 in one frame, so there is no animation.
         while (mSprHunli.fillAmount > 0)

@@ -13,7 +13,7 @@ namespace GameServerStandIn
 	sealed partial class Player
 	{
 		/// <summary>Strengthening attempts failed since the last success (魂力), up to StrengFailLimit.</summary>
-		internal uint StrengFails;
+		public uint StrengFails;
 		/// <summary>Card skills a general has turned down or forgotten: they are no longer offered.</summary>
 		internal readonly List<CurNewSkillNtf> Declined = new List<CurNewSkillNtf>();
 	}

@@ -94,18 +94,19 @@ public class SkillTests
 		GameServer server = PlayerRun.Server();
 		try
 		{
-			// 关羽 has learnt 愤怒; 刘虞 knows 治疗; jiang-hun for two lessons.
+			// 关羽 has learnt 愤怒; 刘虞 knows 治疗; jiang-hun for two lessons; one failure short of a full 魂力 gauge.
 			Player hero = server.AddAccount("teacher", "", "Hero#0#@5000").Players[0];
 			hero.Arms[1].skills.Add(19);
 			hero.Arms.Add(General(901, 7, 9));
 			hero.Base.np = 200;
+			hero.StrengFails = 59;
 			string screen = LoginTests.Play(server, LoginTests.Login("teacher", "") + QiangHua
 				+ "click " + Dia + "/ButtonGroup/BtnQiangHua\ndump Top0/HUDText\n" + Pick("BtnSelectQH", 0) + Pick("BtnSelectZD", 0)
 				+ "click " + Dia + "/SkillGroup/RightList/RItem1\nwait 1\ndump " + Dia + "/ButtomTips\ndump " + Dia + "/Percentage\n"
 				+ "click " + Dia + "/ButtonGroup/BtnAddRate\nwait 1\nclick Top/AddSucRate/AddRatePage/RateGroup/tabSeleBtn1\nclick Top/AddSucRate/AddRatePage/BtnYes\n"
 				+ "dump Top/AddSucRate\ndump Top0/HUDText\nclick Top/AddSucRate/BtnClose\n" + Commit + "dump " + Dia + "/GuanziGroup\n"
 				+ Pick("BtnSelectQH", 0) + Pick("BtnSelectZD", 0) + "click " + Dia + "/SkillGroup/RightList/RItem1\nwait 1\ndump " + Dia + "/Percentage\n"
-				+ Commit + "dump " + Dia + "/JiangHun\n").Replace("\r", "");
+				+ "click " + Dia + "/GuanziGroup\ndump " + Dia + "/Percentage\n" + Commit + "dump " + Dia + "/JiangHun\nclick " + Dia + "/GuanziGroup\nwait 0.3\ndump Top0/HUDText\n").Replace("\r", "");
 			string[] results = screen.Split(new[] { "QiangHuaResult\n" }, System.StringSplitOptions.None);
 			Assert.Equal(3, results.Length);
 			Assert.Contains("请选择指导武将", results[0]);
@@ -115,8 +116,11 @@ public class SkillTests
 			Assert.Contains("道具不足", results[0]);
 			Assert.Contains("技能传授失败", results[0]);
 			Assert.Contains("Ttitle sprite=\"qhfailed\"", results[1]);
-			Assert.Contains("Label label=\"魂力:1/60\"", results[1]);
+			Assert.Contains("Label label=\"魂力:60/60\"", results[1]);
 			Assert.Contains("Label label=\"60.00%\"", results[1]);
+			// The full gauge raises the rate by half once; spent, it cannot be used again.
+			Assert.Contains("Label label=\"90.00%\"", results[1]);
+			Assert.Contains("当前魂力未满,不能使用!", results[2]);
 			Assert.Contains("Skill2 label=\"治疗\"", results[2]);
 			Assert.Contains("Ttitle sprite=\"qhsuc\"", results[2]);
 			Assert.Contains("JiangHun\n  Label label=\"0\"", results[2]);
