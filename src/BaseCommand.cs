@@ -333,7 +333,8 @@ public abstract class BaseCommand
 		foreach (KeyValuePair<string, List<EventCallback>> item in eventDict)
         {
             List<EventCallback> list = eventList(item.Key);
-            for (int i2 = 0; i2 < list.Count; i2++)
+            // Backwards, as removeEvent takes each callback out of this same list.
+            for (int i2 = list.Count - 1; i2 >= 0; i2--)
             {
                 if (list[i2] != null)
                 {
@@ -367,7 +368,7 @@ public abstract class BaseCommand
         foreach (KeyValuePair<string, List<EventCallback>> item in vEventDict)
         {
             List<EventCallback> list = vEventList(item.Key);
-            for (int i2 = 0; i2 < list.Count; i2++)
+            for (int i2 = list.Count - 1; i2 >= 0; i2--)
             {
                 if (list[i2] != null)
                 {
