@@ -168,6 +168,18 @@ public class LaBaManager : BaseView
             this.SetLaBaStyle(mLabaZhongJianIndex);
             // Tells HuoDongManager to refresh its draw-count badge.
             dEvent(new ActivityEevent(ActivityEevent.GetLabaAck)); //发送活动界面事件
+            // The reels spin until the result is here, then stop one second apart, 3, 4 and 5
+            // seconds on, on the faces SetLaBaStyle chose.
+            Invoke("EndItem1Spin", 3.0f);
+            Invoke("EndItem2Spin", 4.0f);
+            Invoke("EndItem3Spin", 5.0f);
+        }
+        else
+        {
+            // A refused draw stops the reels where they are and lets the player try again.
+            mLaba1Onoff = mLaba2Onoff = mLaba3Onoff = mLaba4Onoff = false;
+            AppContext.me.WaitTip = false;
+            isClick = true;
         }
     }
 
@@ -182,7 +194,7 @@ public class LaBaManager : BaseView
                 if (AppContext.me.mLabChouJiangCount > 0)
                 {
                     // isClick goes false in StartRotate and back to true only when the third reel
-                    // stops, blocking a second spin mid-draw.
+                    // stops or the draw is refused, blocking a second spin mid-draw.
                     if (isClick)
                     {
                         AppContext.me.WaitTip = true;
@@ -193,12 +205,6 @@ public class LaBaManager : BaseView
                         mLaba2Onoff = true;
                         mLaba3Onoff = true;
                         mLaba4Onoff = true;
-
-                        // Reels stop one second apart, at 3, 4 and 5 seconds; the server reply
-                        // must arrive before then or the reels show the previous faces.
-                        Invoke("EndItem1Spin", 3.0f);
-                        Invoke("EndItem2Spin", 4.0f);
-                        Invoke("EndItem3Spin", 5.0f);
 
                         PySend(PythonMsgType.PyLABAGiftReq, null);
                     }
