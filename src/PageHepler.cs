@@ -231,11 +231,11 @@ public class PageHepler:BaseHelper {
 					// names with int.Parse, so every rootGrid child needs a numeric name.
 					UnityEngine.GameObject newpage = ObjPool.TransformOne(rootGrid.transform,pageName);
 					PageView view = newpage.GetComponent<PageView>();
-					allPages.Add(view);
 					if(view == null)
 					{
 						view = newpage.AddComponent<PageView>();
 					}
+					allPages.Add(view);
 					view.itemName = itemName;
 					if(i == PageIndex) CurrentPage = view;
 					view.ui = pageName;
@@ -625,15 +625,14 @@ public class PageHepler:BaseHelper {
 				UnityEngine.GameObject item = ObjPool.TransformOne(page.transform,itemName);
 				object data = pagedata[j];
 				PageItem view = item.GetComponent<PageItem>();
-				// Item setup runs only when a PageItem is added, so a pooled item that already has
-				// one keeps its old Data and IndexinPage; onFillItem always gets the new data.
+				// A pooled item keeps its PageItem; its Data and IndexinPage are set again here.
 				if(view == null)
 				{
 					view = item.AddComponent<PageItem>();
 					view.ui = itemName;
-					view.Data = data;
-					view.IndexinPage = j;
 				}
+				view.Data = data;
+				view.IndexinPage = j;
 				// Name is the global item index then itemName, e.g. page 2, PageSize 10, j 3 gives
 				// "23_" + itemName. Items() finds items by this suffix.
 				item.name = PageIndex*pageData.PageSize + j+"_"+itemName;
