@@ -67,8 +67,9 @@ public class BossFuHuoTip:BaseView {
 
     private void onSure() {
         if(isAutoFight) {
-            // An existing panel is reshown instead of a second one being created; BossGJ sets
-            // BossGJPanel when it registers and clears it when auto-battle is cancelled.
+            // An existing panel is reshown instead of a second one being created, and is handed the
+            // auto-revive choice as a new one would be; BossGJ sets BossGJPanel when it registers
+            // and clears it when auto-battle is cancelled.
             if(BossWarSE.me.BossGJPanel==null) {
                 UIShow(UI.BSBossGJs)
                          .SetParent(UILayer.top)
@@ -77,6 +78,7 @@ public class BossFuHuoTip:BaseView {
                          .dEvent();
             } else {
                 BossWarSE.me.BossGJPanel.SetActive(true);
+                BossWarSE.me.BossGJPanel.GetComponent<BossGJ>().InitData(new System.Collections.Generic.Dictionary<string,object> { { "isAutoFuHuo",isAutoFuHuo } });
             }
             Close();
         }

@@ -122,12 +122,11 @@ public class FinishPanel : BaseView
     {
         GetTradeGoodsAwardAck proto = evt.GetMsg<GetTradeGoodsAwardAck>();
         AppContext.me.CloseXiaoJuHua();
-        // If the claim fails, flag stays false and btnGet keeps doing nothing until a later
-        // success sets it again.
+        // Any reply, success or error, lets btnGet send the next claim.
+        flag = true;
         if (ErrorCode(proto.err_no))
         {
             Warn("领取成功");
-            flag = true;
             // Clears the selection so the claimed item cannot be sent a second time.
             mCurrentWJID = 0;
             Send(ProtocType.GetSellGoodsAwardReq,null);            

@@ -70,33 +70,6 @@ public class GuidTools : BaseView
         labx.text = XValue.ToString();
         laby.text = YValue.ToString();
     }
-    /// <summary>
-    /// Pressing down on a button steps the value once here, and the click that follows steps it
-    /// again, so one tap moves the value by 2.
-    /// </summary>
-    public override void UI_OnPress(NGUIEvent evt)
-    {
-        base.UI_OnPress(evt);
-        // evt.Data is treated as the pressed flag; it must be a boxed bool or the cast throws.
-        if ((bool)evt.Data)
-        {
-            if (evt.Targert.name == "btnxa")
-            {
-                XValue++;
-            }else if (evt.Targert.name == "btnxd")
-            {
-                XValue--;
-            }else if (evt.Targert.name == "btnya")
-            {
-                YValue++;
-            }else if (evt.Targert.name == "btnyd")
-            {
-                YValue--;
-            }
-            labx.text = XValue.ToString();
-            laby.text = YValue.ToString();
-        }
-    }
 }
 
 [Serializable]

@@ -39,8 +39,9 @@ public class JiaGuanJinJueUI : BaseView
         this.labName.text = ConfigController.me.LoadConfig<PlayerLevelConfig>().PlayerLevelRecords[titleid].name;
         this.context.gameObject.SetActive(false);
         this.gameObject.SetActive(true);
-        light.Play();
+        // The light is made active first: an inactive object's animation does not play.
         light.gameObject.SetActive(true);
+        light.Play();
         // Update polls this flag and shows the content once the animation stops.
         waitplay = true;
     }

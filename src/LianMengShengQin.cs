@@ -14,7 +14,7 @@ public class LianMengShengQin : BaseView {
     /// approve and reject buttons test for -1 before sending, and row matching on reply compares
     /// against this int form of askid.
     /// </summary>
-    private int _curAskid=-1;//当前申请联盟成为的id
+    private long _curAskid=-1;//当前申请联盟成为的id
 
     private UISprite _icon;
 
@@ -151,7 +151,7 @@ public class LianMengShengQin : BaseView {
                 for (int i = 0; i < table.childCount; i++) {
                     LianMengShenQinObj comp = table.GetChild(i).GetComponent<LianMengShenQinObj>();
                     // Rows are matched by the selected id, not by msg.askid.
-                    if (comp != null && (int)comp._askData.askid == this._curAskid) {
+                    if (comp != null && (long)comp._askData.askid == this._curAskid) {
                         Debug.Log("执行到这里，删除该成员");
                         // The row is destroyed immediately, so childCount and Reposition in this
                         // pass no longer include it.
@@ -236,7 +236,7 @@ public class LianMengShengQin : BaseView {
                 if (i == 0)
                 {
                     sprite.alpha = 255;
-                    this._curAskid = (int)this._askdata[i].askid;
+                    this._curAskid = (long)this._askdata[i].askid;
                     showAsk(this._askdata[i]);
                 }
                 table.GetComponent<UIGrid>().Reposition();
@@ -322,7 +322,7 @@ public class LianMengShengQin : BaseView {
             if (evt.Targert.GetComponent<LianMengShenQinObj>())
             {
                 protoc.gameproto.AskLianMengData data = evt.Targert.GetComponent<LianMengShenQinObj>()._askData;
-                this._curAskid = (int)data.askid;
+                this._curAskid = (long)data.askid;
                 showAsk(data);
             }
         }
