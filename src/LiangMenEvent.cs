@@ -1,8 +1,7 @@
 using NbLab.U3D.Event;
 
 /// <summary>
-/// Alliance events. The only constructor takes payloads, so senders must pass both objects, even
-/// when null.
+/// Alliance events. Both payloads are optional and default to null.
 /// </summary>
 public class LiangMenEvent : CEvent
 {
