@@ -10,9 +10,9 @@ public class LianMengShengQin : BaseView {
     private Transform table;
 
     /// <summary>
-    /// Holds the selected request's askid cast to int, with -1 meaning no request is selected. The
+    /// Holds the selected request's askid cast to long, with -1 meaning no request is selected. The
     /// approve and reject buttons test for -1 before sending, and row matching on reply compares
-    /// against this int form of askid.
+    /// against this long form of askid.
     /// </summary>
     private long _curAskid=-1;//当前申请联盟成为的id
 
